@@ -1,0 +1,26 @@
+using System;
+using System.Diagnostics;
+using System.Reflection;
+using System.Windows.Forms;
+
+namespace Dice.Tests
+{
+    // Helpers for driving a form in the test's own thread.
+    static class Ui
+    {
+        public static void PumpUntil(Func<bool> done, int seconds = 20)
+        {
+            var clock = Stopwatch.StartNew();
+            while (!done())
+            {
+                if (clock.Elapsed.TotalSeconds > seconds)
+                    throw new TimeoutException("the form did not get there in time");
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(5);
+            }
+        }
+
+        public static object Field(object target, string name) =>
+            target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(target);
+    }
+}
