@@ -91,7 +91,7 @@ namespace Dice.Tests
         {
             Get<Button>("D4RollButton").PerformClick();
             var label = Get<Label>("D4ResultLabel3");
-            typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(label, new object[] { EventArgs.Empty });
+            Ui.Click(label);
             Assert.Equal(label.Text, Clipboard.GetText());
         }
 

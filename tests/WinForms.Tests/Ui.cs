@@ -22,6 +22,10 @@ namespace Dice.Tests
             }
         }
 
+        // A click as the mouse makes it, through the control's own OnClick.
+        public static void Click(Control control) =>
+            typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { EventArgs.Empty });
+
         public static object Field(object target, string name) =>
             target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(target);
     }
