@@ -1,6 +1,6 @@
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
-using AvatarCustomAnimation;
+using CustomAvatarAnimation;
 
 namespace Dice
 {

@@ -13,7 +13,7 @@ using System.Xml.Serialization;
 using System.IO.IsolatedStorage;
 using Microsoft.Xna.Framework.Storage;
 using EasyStorage;
-using AvatarCustomAnimation;
+using CustomAvatarAnimation;
 using SpriteSheetRuntime;
 
 
@@ -130,7 +130,7 @@ namespace Dice
             
             if (menuEntries.Count == 0)
             {
-                menuEntry.extraPosition = GlobalProperties.getOneHeightPercentage(20) + menuEntry.GetHeight(this) * 2f;
+                menuEntry.extraPosition = GlobalProperties.getOneHeightPercentage(20, true) + menuEntry.GetHeight(this) * 2f;
             }
             else
             {

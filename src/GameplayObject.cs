@@ -8,7 +8,7 @@ namespace Dice
     /// Base class for common gameplay-related object that are updated and drawn by the game; includes common
     /// methods to hookup to these actions and setup and lifecycle control.
     /// </summary>
-    public abstract class GameplayObject
+    public abstract partial class GameplayObject
     {
         #region Fields
 
@@ -21,13 +21,6 @@ namespace Dice
         #endregion
 
         #region Initialization
-        /// <summary>
-        /// Constructor.
-        /// </summary>
-        protected GameplayObject()
-        {
-        }
-
         /// <summary>
         /// Initializes the object state according to game play requirements, concrete classes should override this
         /// method and manage their own implementation logic.
@@ -91,8 +84,9 @@ namespace Dice
         /// concrete object does not support controlled cleanup, it will be reinitialized on next use.</param> 
         public virtual void Die(GameplayObject source, bool cleanupOnly)
         {
-            // The base death routine only clears the flag; source and cleanupOnly are not used
-            // here and are left for overrides.
+            // The base death routine hides the object and clears the flag; source and cleanupOnly
+            // are not used here and are left for overrides.
+            visible = false;
             if (active)
             {
                 active = false;

@@ -213,6 +213,48 @@ namespace Dice
         /// Any stick deflection counts every frame it is held, but buttons and Space count only on
         /// the frame they go down. A resting stick with drift can therefore keep this true.
         /// </summary>
+        public static bool IsMenuLeft(PlayerIndex? controllingPlayer)
+        {
+            PlayerIndex playerIndex;
+
+            return (IsNewKeyPress(Keys.Left, controllingPlayer, out playerIndex) ||
+                    IsNewButtonPress(Buttons.DPadLeft, controllingPlayer, out playerIndex) ||
+                    IsNewButtonPress(Buttons.LeftThumbstickLeft, controllingPlayer, out playerIndex));
+        }
+
+        public static bool IsMenuRight(PlayerIndex? controllingPlayer)
+        {
+            PlayerIndex playerIndex;
+
+            return (IsNewKeyPress(Keys.Right, controllingPlayer, out playerIndex) ||
+                    IsNewButtonPress(Buttons.DPadRight, controllingPlayer, out playerIndex) ||
+                    IsNewButtonPress(Buttons.LeftThumbstickRight, controllingPlayer, out playerIndex));
+        }
+
+        /// <summary>
+        /// True while the instructions key is held down (Y on the pad or the keyboard), not only
+        /// on the frame it is pressed.
+        /// </summary>
+        public static bool IsShowInstructionsTrue(PlayerIndex? controllingPlayer, out PlayerIndex playerIndex)
+        {
+            if (controllingPlayer.HasValue)
+            {
+                playerIndex = controllingPlayer.Value;
+
+                int i = (int)playerIndex;
+
+                return (CurrentKeyboardStates[i].IsKeyDown(Keys.Y) ||
+                        CurrentGamePadStates[i].IsButtonDown(Buttons.Y));
+            }
+            else
+            {
+                return (IsShowInstructionsTrue(PlayerIndex.One, out playerIndex) ||
+                        IsShowInstructionsTrue(PlayerIndex.Two, out playerIndex) ||
+                        IsShowInstructionsTrue(PlayerIndex.Three, out playerIndex) ||
+                        IsShowInstructionsTrue(PlayerIndex.Four, out playerIndex));
+            }
+        }
+
         public static bool isAnyButtonDown()
         {
             PlayerIndex playerIndex;

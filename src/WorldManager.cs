@@ -10,7 +10,7 @@ using System.Xml.Serialization;
 using System.IO.IsolatedStorage;
 using Microsoft.Xna.Framework.Storage;
 using EasyStorage;
-using AvatarCustomAnimation;
+using CustomAvatarAnimation;
 using SpriteSheetRuntime;
 #endregion
 
