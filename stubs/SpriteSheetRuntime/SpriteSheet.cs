@@ -1,7 +1,8 @@
 // Replacement for the SpriteSheetRuntime library (a texture packed with named sprites), loaded with
 // Content.Load<SpriteSheet>. Only the members the game calls. Its content is written by the
 // pipeline extension in stubs/SpriteSheetRuntime/Pipeline and read by SpriteSheetReader below:
-// the texture, the number of sprites, each sprite's rectangle, then each name with its index.
+// the texture, the number of sprites, each sprite's rectangle (x, y, width, height), then each
+// name with its index.
 using System.Collections.Generic;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Content;
@@ -43,7 +44,7 @@ namespace SpriteSheetRuntime
             int count = input.ReadInt32();
             List<Rectangle> rectangles = new List<Rectangle>(count);
             for (int i = 0; i < count; i++)
-                rectangles.Add(input.ReadObject<Rectangle>());
+                rectangles.Add(new Rectangle(input.ReadInt32(), input.ReadInt32(), input.ReadInt32(), input.ReadInt32()));
             Dictionary<string, int> indices = new Dictionary<string, int>();
             for (int i = 0; i < count; i++)
                 indices.Add(input.ReadString(), input.ReadInt32());
