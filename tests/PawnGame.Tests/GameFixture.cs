@@ -1,0 +1,128 @@
+using System;
+using System.Collections.Concurrent;
+using System.Runtime.InteropServices;
+using System.Threading;
+using Microsoft.Xna.Framework;
+using Microsoft.Xna.Framework.Input;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Dice.Tests
+{
+    /// <summary>
+    /// One PawnGame for all the tests (its screens are static), started as Program starts it and
+    /// run by its own loop on a thread of its own. Tests hand it work that runs inside its Update,
+    /// between frames, and press keys through SDL's event queue, which the game reads as it reads
+    /// a real keyboard.
+    /// </summary>
+    public sealed class GameFixture : IDisposable
+    {
+        readonly BlockingCollection<Action> work = new BlockingCollection<Action>();
+        readonly ManualResetEventSlim started = new ManualResetEventSlim();
+        public readonly ManualResetEventSlim Exited = new ManualResetEventSlim();
+        public PawnGame Game;
+        public int Frame;
+
+        public GameFixture()
+        {
+            Thread thread = new Thread(() =>
+            {
+                using (Game = new PawnGame())
+                {
+                    Game.Components.Add(new Driver(this));
+                    Game.Run();
+                }
+                Exited.Set();
+            });
+            thread.IsBackground = true;
+            thread.Start();
+            Assert.True(started.Wait(TimeSpan.FromSeconds(60)), "the game did not start");
+        }
+
+        public void Dispose()
+        {
+            if (!Exited.IsSet)
+                OnGame(() => Game.Exit());
+        }
+
+        /// <summary>Runs f inside the game's next Update and returns its result.</summary>
+        public T OnGame<T>(Func<T> f)
+        {
+            T result = default(T);
+            Exception error = null;
+            ManualResetEventSlim done = new ManualResetEventSlim();
+            work.Add(() =>
+            {
+                try { result = f(); }
+                catch (Exception e) { error = e; }
+                done.Set();
+            });
+            Assert.True(done.Wait(TimeSpan.FromSeconds(30)), "the game stopped running frames");
+            if (error != null)
+                throw new Exception("in the game: " + error.Message, error);
+            return result;
+        }
+
+        public void OnGame(Action action) => OnGame(() => { action(); return 0; });
+
+        /// <summary>Lets the game run n frames.</summary>
+        public void Frames(int n)
+        {
+            int until = OnGame(() => Frame) + n;
+            while (OnGame(() => Frame) < until) { }
+        }
+
+        /// <summary>Waits, frame by frame, until the condition holds in the game.</summary>
+        public void Until(Func<bool> condition, int maxFrames = 600)
+        {
+            for (int i = 0; i < maxFrames; i++)
+                if (OnGame(condition))
+                    return;
+            Assert.Fail("the game did not get there in " + maxFrames + " frames");
+        }
+
+        /// <summary>Presses and releases a key, the way SDL reports a real keyboard.</summary>
+        public void Press(int sdlKeycode)
+        {
+            PushKey(SDL_KEYDOWN, sdlKeycode);
+            Frames(3);
+            PushKey(SDL_KEYUP, sdlKeycode);
+            Frames(3);
+        }
+
+        public const int SDLK_RETURN = 13, SDLK_ESCAPE = 27;
+        const uint SDL_KEYDOWN = 0x300, SDL_KEYUP = 0x301;
+
+        static void PushKey(uint type, int keycode)
+        {
+            byte[] sdlEvent = new byte[56];
+            BitConverter.GetBytes(type).CopyTo(sdlEvent, 0);
+            sdlEvent[12] = (byte)(type == SDL_KEYDOWN ? 1 : 0);
+            BitConverter.GetBytes(keycode).CopyTo(sdlEvent, 20);
+            Assert.Equal(1, SDL_PushEvent(sdlEvent));
+        }
+
+        [DllImport("libSDL2-2.0.so.0")]
+        static extern int SDL_PushEvent(byte[] sdlEvent);
+
+        /// <summary>Runs the tests' work at the end of each of the game's updates.</summary>
+        class Driver : GameComponent
+        {
+            readonly GameFixture fixture;
+
+            public Driver(GameFixture fixture) : base(fixture.Game) { this.fixture = fixture; }
+
+            public override void Update(GameTime gameTime)
+            {
+                fixture.Frame++;
+                fixture.started.Set();
+                while (fixture.work.TryTake(out Action action))
+                    action();
+            }
+        }
+    }
+
+    [CollectionDefinition("game")]
+    public class GameCollection : ICollectionFixture<GameFixture> { }
+}
