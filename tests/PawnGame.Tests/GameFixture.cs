@@ -1,10 +1,14 @@
 using System;
 using System.Collections.Concurrent;
+using System.Collections.Generic;
+using System.Linq;
 using System.Runtime.InteropServices;
 using System.Threading;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Input;
 using Xunit;
+using Xunit.Abstractions;
+using Xunit.Sdk;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
@@ -30,6 +34,8 @@ namespace Dice.Tests
             {
                 using (Game = new PawnGame())
                 {
+                    // As Program's start does with PAWNGAME_VIRTUAL_PAD=1.
+                    Game.Components.Add(new VirtualPad.VirtualPad(Game));
                     Game.Components.Add(new Driver(this));
                     Game.Run();
                 }
@@ -91,6 +97,21 @@ namespace Dice.Tests
             Frames(3);
         }
 
+        /// <summary>Holds a key down for a few frames, for keys the stand-in pad turns into a
+        /// held button or stick; then releases it.</summary>
+        public void Hold(params int[] sdlKeycodes)
+        {
+            foreach (int key in sdlKeycodes)
+                PushKey(SDL_KEYDOWN, key);
+            Frames(4);
+            foreach (int key in sdlKeycodes)
+                PushKey(SDL_KEYUP, key);
+            Frames(4);
+        }
+
+        /// <summary>Puts Return down without waiting for frames that an exiting game will not run.</summary>
+        public void PushSelect() => PushKey(SDL_KEYDOWN, SDLK_RETURN);
+
         public const int SDLK_RETURN = 13, SDLK_ESCAPE = 27;
         const uint SDL_KEYDOWN = 0x300, SDL_KEYUP = 0x301;
 
@@ -125,4 +146,13 @@ namespace Dice.Tests
 
     [CollectionDefinition("game")]
     public class GameCollection : ICollectionFixture<GameFixture> { }
+
+    /// <summary>Runs a class's tests in the order they are written: they share one game.</summary>
+    public class WrittenOrder : ITestCaseOrderer
+    {
+        public IEnumerable<TTestCase> OrderTestCases<TTestCase>(IEnumerable<TTestCase> testCases) where TTestCase : ITestCase
+        {
+            return testCases.OrderBy(test => test.TestMethod.Method.ToRuntimeMethod().MetadataToken);
+        }
+    }
 }
