@@ -13,6 +13,19 @@ namespace Dice {
 		/// <summary>
 		/// Konstruktor für das Anwendungsobjekt auf Telefonebene.
 		/// </summary>
+		private static MainViewModel viewModel = null;
+
+		/// <summary>
+		/// The view model that MainPage binds to, created on first use.
+		/// </summary>
+		public static MainViewModel ViewModel {
+			get {
+				if(viewModel == null)
+					viewModel = new MainViewModel();
+				return viewModel;
+			}
+		}
+
 		public App() {
 			// Globale Handler für nicht abgefangene Ausnahmen.
 			UnhandledException += Application_UnhandledException;
