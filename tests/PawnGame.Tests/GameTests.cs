@@ -13,7 +13,7 @@ namespace Dice.Tests
     [TestCaseOrderer("Dice.Tests.WrittenOrder", "PawnGame.Tests")]
     public class GameTests
     {
-        const int W = 'w', A = 'a', S = 's', D = 'd', PadA = 'k', PadB = 'l', PadBack = 'b', LeftTrigger = 'q', RightTrigger = 'e', RightBumper = 'c';
+        const int W = 'w', A = 'a', S = 's', D = 'd', PadA = 'k', PadB = 'l', PadBack = 'b', LeftTrigger = 'q', RightTrigger = 'e', LeftBumper = 'z', RightBumper = 'c';
 
         readonly GameFixture game;
 
@@ -60,13 +60,13 @@ namespace Dice.Tests
         {
             ToEmptyDiceScreen();
             AddDie(D);      // right: the 6-sided die
-            AddDie(S, D);   // down-right: the 8-sided die
+            AddDie(W, D);   // up-right: the 4-sided die
             Assert.Equal(2, game.OnGame(() => GlobalProperties.nrOfDices));
 
             game.Hold(PadA);
             var (first, second, total) = game.OnGame(() => (GlobalProperties.diceNr1Result, GlobalProperties.diceNr2Result, GlobalProperties.dicesTotalResult));
             Assert.InRange(first, 1, 6);
-            Assert.InRange(second, 1, 8);
+            Assert.InRange(second, 1, 4);
             Assert.Equal(first + second, total);
             Assert.True(game.OnGame(() => Dice.timerForDicesRunning));
 
@@ -77,11 +77,14 @@ namespace Dice.Tests
         }
 
         [Fact]
-        public void ABumperMovesTheModifierByOne()
+        public void TheBumpersMoveTheModifierByOne()
         {
             int before = game.OnGame(() => GlobalProperties.extraDiceResult);
             game.Hold(RightBumper);
             Assert.Equal(before + 1, game.OnGame(() => GlobalProperties.extraDiceResult));
+            game.Hold(LeftBumper);
+            game.Hold(LeftBumper);
+            Assert.Equal(before - 1, game.OnGame(() => GlobalProperties.extraDiceResult));
         }
 
         [Fact]
@@ -89,10 +92,10 @@ namespace Dice.Tests
         {
             ToEmptyDiceScreen();
             AddDie(D);
-            AddDie(W, D);   // up-right: the 4-sided die
+            AddDie(S, D);   // down-right: the 8-sided die
             game.Hold(PadA);
             var (second, total) = game.OnGame(() => (GlobalProperties.diceNr2Result, GlobalProperties.dicesTotalResult));
-            Assert.InRange(second, 1, 4);
+            Assert.InRange(second, 1, 8);
 
             game.Hold(PadB);
             Assert.Equal(1, game.OnGame(() => GlobalProperties.nrOfDices));
