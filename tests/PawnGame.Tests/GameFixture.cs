@@ -5,7 +5,6 @@ using System.Linq;
 using System.Runtime.InteropServices;
 using System.Threading;
 using Microsoft.Xna.Framework;
-using Microsoft.Xna.Framework.Input;
 using Xunit;
 using Xunit.Abstractions;
 using Xunit.Sdk;
@@ -88,18 +87,10 @@ namespace Dice.Tests
             Assert.Fail("the game did not get there in " + maxFrames + " frames");
         }
 
-        /// <summary>Presses and releases a key, the way SDL reports a real keyboard.</summary>
-        public void Press(int sdlKeycode)
-        {
-            PushKey(SDL_KEYDOWN, sdlKeycode);
-            Frames(3);
-            PushKey(SDL_KEYUP, sdlKeycode);
-            Frames(3);
-        }
-
-        /// <summary>Holds a key down for a few frames, for keys the stand-in pad turns into a
-        /// held button or stick; then releases it.</summary>
-        public void Hold(params int[] sdlKeycodes)
+        /// <summary>Presses keys together, the way SDL reports a real keyboard, and holds them a
+        /// few frames (long enough for the stand-in pad to turn them into buttons or the stick);
+        /// then releases them.</summary>
+        public void Press(params int[] sdlKeycodes)
         {
             foreach (int key in sdlKeycodes)
                 PushKey(SDL_KEYDOWN, key);

@@ -26,7 +26,7 @@ namespace Dice.Tests
         {
             if (game.OnGame(() => ScreenControl.StoryPickScreen.active))
                 game.Press(GameFixture.SDLK_ESCAPE);
-            game.Hold(PadBack);
+            game.Press(PadBack);
             game.Until(() => ScreenControl.PressStartScreen.active && ScreenControl.PressStartScreen.handleInput);
             for (int i = 0; i < 5 && !game.OnGame(() => ScreenControl.StoryPickScreen.active); i++)
                 game.Press(GameFixture.SDLK_RETURN);
@@ -37,7 +37,7 @@ namespace Dice.Tests
         /// <summary>Aims the stick at a die and pulls the right trigger while it is held.</summary>
         void AddDie(params int[] stick)
         {
-            game.Hold(stick.Concat(new[] { RightTrigger }).ToArray());
+            game.Press(stick.Concat(new[] { RightTrigger }).ToArray());
         }
 
         [Fact]
@@ -63,7 +63,7 @@ namespace Dice.Tests
             AddDie(W, D);   // up-right: the 4-sided die
             Assert.Equal(2, game.OnGame(() => GlobalProperties.nrOfDices));
 
-            game.Hold(PadA);
+            game.Press(PadA);
             var (first, second, total) = game.OnGame(() => (GlobalProperties.diceNr1Result, GlobalProperties.diceNr2Result, GlobalProperties.dicesTotalResult));
             Assert.InRange(first, 1, 6);
             Assert.InRange(second, 1, 4);
@@ -71,7 +71,7 @@ namespace Dice.Tests
             Assert.True(game.OnGame(() => Dice.timerForDicesRunning));
 
             // A second press skips the reveal and rolls nothing new.
-            game.Hold(PadA);
+            game.Press(PadA);
             Assert.True(game.OnGame(() => Dice.timerShowDices) >= 1000);
             Assert.Equal(total, game.OnGame(() => GlobalProperties.dicesTotalResult));
         }
@@ -80,10 +80,10 @@ namespace Dice.Tests
         public void TheBumpersMoveTheModifierByOne()
         {
             int before = game.OnGame(() => GlobalProperties.extraDiceResult);
-            game.Hold(RightBumper);
+            game.Press(RightBumper);
             Assert.Equal(before + 1, game.OnGame(() => GlobalProperties.extraDiceResult));
-            game.Hold(LeftBumper);
-            game.Hold(LeftBumper);
+            game.Press(LeftBumper);
+            game.Press(LeftBumper);
             Assert.Equal(before - 1, game.OnGame(() => GlobalProperties.extraDiceResult));
         }
 
@@ -93,15 +93,15 @@ namespace Dice.Tests
             ToEmptyDiceScreen();
             AddDie(D);
             AddDie(S, D);   // down-right: the 8-sided die
-            game.Hold(PadA);
+            game.Press(PadA);
             var (second, total) = game.OnGame(() => (GlobalProperties.diceNr2Result, GlobalProperties.dicesTotalResult));
             Assert.InRange(second, 1, 8);
 
-            game.Hold(PadB);
+            game.Press(PadB);
             Assert.Equal(1, game.OnGame(() => GlobalProperties.nrOfDices));
             Assert.Equal(total - second, game.OnGame(() => GlobalProperties.dicesTotalResult));
 
-            game.Hold(LeftTrigger);
+            game.Press(LeftTrigger);
             Assert.Equal(0, game.OnGame(() => GlobalProperties.nrOfDices));
             Assert.Equal(0, game.OnGame(() => GlobalProperties.dicesTotalResult));
             Assert.True(game.OnGame(() => Dice.active));
@@ -112,11 +112,11 @@ namespace Dice.Tests
         {
             ToEmptyDiceScreen();
             game.OnGame(() => Dice.noDices = "");
-            game.Hold(PadA);
+            game.Press(PadA);
             Assert.Equal("No dices are selected", game.OnGame(() => Dice.noDices));
             Assert.Equal(0, game.OnGame(() => GlobalProperties.dicesTotalResult));
 
-            game.Hold(PadB);
+            game.Press(PadB);
             game.Until(() => ScreenControl.PressStartScreen.active && !ScreenControl.StoryPickScreen.active);
         }
 
@@ -145,7 +145,7 @@ namespace Dice.Tests
         public void PressStartsCancelAsksToQuitAndAcceptExits()
         {
             ToEmptyDiceScreen();
-            game.Hold(PadBack);
+            game.Press(PadBack);
             // Leaving the dice screen covers Press Start; the first cancel would only clear that.
             game.Until(() => ScreenControl.PressStartScreen.handleInput && EffectManager.CoveredEffect.alphaLevel <= 0.05f);
 
