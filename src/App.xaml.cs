@@ -10,9 +10,6 @@ using Microsoft.Phone.Shell;
 
 namespace Dice {
 	public partial class App : Application {
-		/// <summary>
-		/// Konstruktor für das Anwendungsobjekt auf Telefonebene.
-		/// </summary>
 		private static MainViewModel viewModel = null;
 
 		/// <summary>
@@ -26,6 +23,9 @@ namespace Dice {
 			}
 		}
 
+		/// <summary>
+		/// Konstruktor für das Anwendungsobjekt auf Telefonebene.
+		/// </summary>
 		public App() {
 			// Globale Handler für nicht abgefangene Ausnahmen.
 			UnhandledException += Application_UnhandledException;

@@ -22,7 +22,6 @@ namespace Dice
         {
         }
 
-        public bool IsNewKeyPress(Keys key, PlayerIndex? controllingPlayer, out PlayerIndex playerIndex) { return UserInput.IsNewKeyPress(key, controllingPlayer, out playerIndex); }
         public bool IsNewButtonPress(Buttons button, PlayerIndex? controllingPlayer, out PlayerIndex playerIndex) { return UserInput.IsNewButtonPress(button, controllingPlayer, out playerIndex); }
         public bool IsMenuSelect(PlayerIndex? controllingPlayer, out PlayerIndex playerIndex) { return UserInput.IsMenuSelect(controllingPlayer, out playerIndex); }
         public bool IsMenuCancel(PlayerIndex? controllingPlayer, out PlayerIndex playerIndex) { return UserInput.IsMenuCancel(controllingPlayer, out playerIndex); }

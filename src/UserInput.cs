@@ -209,9 +209,9 @@ namespace Dice
                     IsNewButtonPress(Buttons.LeftThumbstickDown, controllingPlayer, out playerIndex));
         }
 
+
         /// <summary>
-        /// Any stick deflection counts every frame it is held, but buttons and Space count only on
-        /// the frame they go down. A resting stick with drift can therefore keep this true.
+        /// Checks for a "menu left" input action.
         /// </summary>
         public static bool IsMenuLeft(PlayerIndex? controllingPlayer)
         {
@@ -222,6 +222,10 @@ namespace Dice
                     IsNewButtonPress(Buttons.LeftThumbstickLeft, controllingPlayer, out playerIndex));
         }
 
+
+        /// <summary>
+        /// Checks for a "menu right" input action.
+        /// </summary>
         public static bool IsMenuRight(PlayerIndex? controllingPlayer)
         {
             PlayerIndex playerIndex;
@@ -230,6 +234,7 @@ namespace Dice
                     IsNewButtonPress(Buttons.DPadRight, controllingPlayer, out playerIndex) ||
                     IsNewButtonPress(Buttons.LeftThumbstickRight, controllingPlayer, out playerIndex));
         }
+
 
         /// <summary>
         /// True while the instructions key is held down (Y on the pad or the keyboard), not only
@@ -255,6 +260,10 @@ namespace Dice
             }
         }
 
+        /// <summary>
+        /// Any stick deflection counts every frame it is held, but buttons and Space count only on
+        /// the frame they go down. A resting stick with drift can therefore keep this true.
+        /// </summary>
         public static bool isAnyButtonDown()
         {
             PlayerIndex playerIndex;

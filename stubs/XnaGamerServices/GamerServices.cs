@@ -87,7 +87,6 @@ namespace Microsoft.Xna.Framework.GamerServices
     public class GamerPresence
     {
         public GamerPresenceMode PresenceMode { get; set; }
-        public int PresenceValue { get; set; }
     }
 
     public class GamerPrivileges

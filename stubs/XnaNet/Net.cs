@@ -15,8 +15,6 @@ namespace Microsoft.Xna.Framework.Net
 
     public enum NetworkSessionState { Lobby, Playing, Ended }
 
-    public enum NetworkSessionEndReason { ClientSignedOut, HostEndedSession, RemovedByHost, Disconnected }
-
     public enum NetworkSessionJoinError { SessionNotFound, SessionNotJoinable, SessionFull }
 
     [Flags]
@@ -142,21 +140,19 @@ namespace Microsoft.Xna.Framework.Net
     public class PacketWriter : BinaryWriter
     {
         public PacketWriter() : base(new MemoryStream()) { }
-        public int Length { get { return (int)BaseStream.Length; } }
         internal void Reset() { BaseStream.SetLength(0); }
     }
 
     public class PacketReader : BinaryReader
     {
         public PacketReader() : base(new MemoryStream()) { }
-        public int Length { get { return (int)BaseStream.Length; } }
     }
 
     public class GamerJoinedEventArgs : EventArgs { public NetworkGamer Gamer { get; protected set; } }
     public class GamerLeftEventArgs : EventArgs { public NetworkGamer Gamer { get; protected set; } }
     public class GameStartedEventArgs : EventArgs { }
     public class GameEndedEventArgs : EventArgs { }
-    public class NetworkSessionEndedEventArgs : EventArgs { public NetworkSessionEndReason EndReason { get; protected set; } }
+    public class NetworkSessionEndedEventArgs : EventArgs { }
 
     public class InviteAcceptedEventArgs : EventArgs
     {
