@@ -118,6 +118,24 @@ namespace Dice.Tests
         [DllImport("libSDL2-2.0.so.0")]
         static extern int SDL_PushEvent(byte[] sdlEvent);
 
+        /// <summary>The game window's size as the X server has it (SDL keeps the size it asked for).</summary>
+        public Point WindowSize()
+        {
+            byte[] info = new byte[64];
+            info[0] = 2; // SDL_SysWMinfo for SDL 2: the X11 display at 8, the window at 16
+            Assert.Equal(1, SDL_GetWindowWMInfo(Game.Window.Handle, info));
+            XGetGeometry((IntPtr)BitConverter.ToInt64(info, 8), (IntPtr)BitConverter.ToInt64(info, 16),
+                out _, out _, out _, out uint width, out uint height, out _, out _);
+            return new Point((int)width, (int)height);
+        }
+
+        [DllImport("libSDL2-2.0.so.0")]
+        static extern int SDL_GetWindowWMInfo(IntPtr window, byte[] info);
+
+        [DllImport("libX11.so.6")]
+        static extern int XGetGeometry(IntPtr display, IntPtr drawable, out IntPtr root, out int x, out int y,
+            out uint width, out uint height, out uint border, out uint depth);
+
         /// <summary>Runs the tests' work at the end of each of the game's updates.</summary>
         class Driver : GameComponent
         {

@@ -1,4 +1,5 @@
 using System.Linq;
+using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.GamerServices;
 using Xunit;
 
@@ -45,6 +46,10 @@ namespace Dice.Tests
         {
             Assert.True(game.OnGame(() => ScreenControl.LogoScreen.active && ScreenControl.LogoScreen.handleInput));
             Assert.False(game.OnGame(() => ScreenControl.PressStartScreen.active));
+            // Full screen: the window covers the display the back buffer was sized for.
+            game.Until(() => game.WindowSize() == new Point(
+                game.Game.GraphicsDevice.PresentationParameters.BackBufferWidth,
+                game.Game.GraphicsDevice.PresentationParameters.BackBufferHeight));
 
             game.Frames(5);
             game.Press(GameFixture.SDLK_RETURN);
