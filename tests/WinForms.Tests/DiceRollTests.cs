@@ -59,14 +59,18 @@ namespace Dice.Tests
         }
 
         [Fact]
-        public void RngOpensAGeneratorWhoseDrawFallsBetweenItsBounds()
+        public void RngDrawsBetweenTheTypedBoundsAndSaysWhenOneIsNotAWholeNumber()
         {
             Get<Button>("button1").PerformClick();
             var rng = Application.OpenForms.OfType<Dice_Roll.Form2>().Last();
-            Get<NumericUpDown>(rng, "nud_min").Value = 10;
-            Get<NumericUpDown>(rng, "nud_max").Value = 12;
+            Get<TextBox>(rng, "txt_min").Text = "12";
+            Get<TextBox>(rng, "txt_max").Text = "10";
             Get<Button>(rng, "btn_generate").PerformClick();
             Assert.InRange(int.Parse(Get<Label>(rng, "lbl_result").Text), 10, 12);
+
+            Get<TextBox>(rng, "txt_max").Text = "";
+            Get<Button>(rng, "btn_generate").PerformClick();
+            Assert.Equal("The bounds are not whole numbers", Get<Label>(rng, "lbl_result").Text);
             rng.Close();
         }
     }
