@@ -11,19 +11,16 @@ namespace Dice
     {
         public enum FontType { normalFont, introFont, friendsListFont, HEAVY, story }
 
-        public static SpriteFont font;
-        public static SpriteFont introFont;
-        public static SpriteFont friendsListFont;
+        // The menus' three fonts are the ones ScreenControl loads before it builds the screens.
+        public static SpriteFont font { get { return ScreenControl.font; } }
+        public static SpriteFont introFont { get { return ScreenControl.introFont; } }
+        public static SpriteFont friendsListFont { get { return ScreenControl.friendsListFont; } }
         public static SpriteFont DiceFont;
         public static SpriteFont DiceTotalResultFont;
         public static SpriteFont DescriptionFont;
 
         public static void LoadContent(ContentManager content)
         {
-            // The same three that ScreenControl loads for the menus.
-            font = content.Load<SpriteFont>("Fonts/AJ");
-            introFont = content.Load<SpriteFont>("Fonts/introFont");
-            friendsListFont = content.Load<SpriteFont>("Fonts/listFont");
             DiceFont = content.Load<SpriteFont>("Fonts/DiceFont");
             DiceTotalResultFont = content.Load<SpriteFont>("Fonts/DiceTotalResultFont");
             DescriptionFont = content.Load<SpriteFont>("Fonts/DescriptionFont");
