@@ -113,9 +113,9 @@ namespace Dice.Tests
             timer.Start();
             Get<Button>("GearButton").PerformClick();
 
-            Assert.Equal(System.Drawing.Color.FromArgb(10, 20, 30).ToArgb(), Get<Panel>("D5Panel").BackColor.ToArgb());
-            Assert.Equal(2, (int)typeof(Form1).GetField("__Rolls_", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null));
             var panel = Get<Panel>("D5Panel");
+            Assert.Equal(System.Drawing.Color.FromArgb(10, 20, 30).ToArgb(), panel.BackColor.ToArgb());
+            Assert.Equal(2, (int)typeof(Form1).GetField("__Rolls_", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null));
             Assert.Equal(Get<Label>("D5ResultLabel2").Top + 30, panel.Height);
         }
 
