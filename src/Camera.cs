@@ -111,8 +111,8 @@ namespace Dice
         // Public method to move the camera to a new position
         public static void setPosition(float x, float y, float z)
         {
-            // The clamping below only runs when steering is off, but Update sets cameraSteeringOn
-            // to true every frame, so after the first Update this block is skipped.
+            // The clamping below only runs when steering is off; Update turns steering on only
+            // while the level editor runs.
             if (!cameraSteeringOn)
             {
                 // The incoming depth is moved back by 50 and held at 0 or more; for example z = 80
@@ -205,7 +205,7 @@ namespace Dice
             rightStickX = rightStick.X;
             rightStickY = rightStick.Y;
 
-            cameraSteeringOn = true;
+            cameraSteeringOn = GameManager.LevelEditorRunning;
             // Free steering works only while the level editor runs; the position and target
             // changes are kept until Initialize runs again.
             if (GameManager.LevelEditorRunning)

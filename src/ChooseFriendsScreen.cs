@@ -89,7 +89,8 @@ namespace Dice
 			}
 
 			// If every gamer threw, or none is signed in, friendCollection is still null here and
-			// the foreach throws a NullReferenceException.
+			// no friend is listed.
+			if (friendCollection != null)
 			foreach (FriendGamer friend in friendCollection)
 			{
 				addEntriesToList(new MenuEntry(friend.Gamertag, true, true, friend, 2));
@@ -350,9 +351,7 @@ namespace Dice
             EffectManager.deActivateCoveredEffect();
             this.covered = false;
             ScreenControl.MessageBox.Cancelled -= this.CancelMBox;
-            // Removes a handler that was never attached. The Accepted subscription to ConfirmLogin
-            // added in createFriendsList stays attached.
-            ScreenControl.MessageBox.Accepted -= this.ConfirmExitMessageBoxAccepted;
+            ScreenControl.MessageBox.Accepted -= this.ConfirmLogin;
         }
 
         private void CancelMBox(object sender, PlayerIndexEventArgs e)
@@ -361,7 +360,7 @@ namespace Dice
             this.covered = false;
             ScreenControl.setInputDistinct("storyPickScreen");
             ScreenControl.MessageBox.Cancelled -= this.CancelMBox;
-            ScreenControl.MessageBox.Accepted -= this.ConfirmExitMessageBoxAccepted;
+            ScreenControl.MessageBox.Accepted -= this.ConfirmLogin;
 
         }
 

@@ -9,7 +9,7 @@ namespace Dice
         Random r = new Random();
         public Dice()
         {
-            num = (r.Next(100))%6+1;
+            num = (r.Next(6))+1;
         }
 
         /// <summary>

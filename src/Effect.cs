@@ -249,11 +249,11 @@ namespace Dice
             if (active)
             {
                 // Alpha moves by alphaChangeRate per update, not per second; from 1 to 0 at 0.02
-                // takes 50 updates.
+                // takes 50 updates. A normal fade stops on its target, never below it.
                 if(!reverseFading){
                     if (alphaLevel > targetPower)
                     {
-                        alphaLevel = MathHelper.Max(0, alphaLevel - alphaChangeRate);
+                        alphaLevel = MathHelper.Max(targetPower, alphaLevel - alphaChangeRate);
                     }
                 }else{
                     if (alphaLevel < targetPower)

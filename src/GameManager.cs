@@ -30,7 +30,7 @@ namespace Dice
         }
 
         /// <summary>
-        /// Maps the scene state to a number from 1 to 11. It must stay the exact inverse of
+        /// Maps the scene state to a number from 1 to 12. It must stay the exact inverse of
         /// SetSceneStateINT, or a state sent as a number comes back as a different one.
         /// </summary>
         static public int GetSceneStateINT()
@@ -59,15 +59,14 @@ namespace Dice
                     return 10;
                 case SceneState.WhaitingForPrize:
                     return 11;
+                case SceneState.NewOpponent:
+                    return 12;
             }
-            // NewOpponent, FightScene's neighbours aside, has no case: NewOpponent and
-            // ChooseTypeOfMultiplayer alike fall here only if unlisted, and an unlisted state
-            // returns 1, which reads back as CheckingForWinner.
             return 1;
         }
 
         /// <summary>
-        /// Numbers outside 1 to 11 match no case and leave sceneState as it was.
+        /// Numbers outside 1 to 12 match no case and leave sceneState as it was.
         /// </summary>
         static public void SetSceneStateINT(int sceneNR)
         {
@@ -105,6 +104,9 @@ namespace Dice
                     break;
                 case 11:
                     sceneState = SceneState.WhaitingForPrize;
+                    break;
+                case 12:
+                    sceneState = SceneState.NewOpponent;
                     break;
             }
         }

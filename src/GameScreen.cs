@@ -180,8 +180,9 @@ namespace Dice
         /// </summary>
         public virtual void LoadContent(ContentManager content)
         {
-            // SignedOut is static, so this subscription outlives the screen, and each call adds
-            // one more handler.
+            // SignedOut is static, so this subscription outlives the screen; a second load
+            // replaces it and UnloadContent removes it.
+            SignedInGamer.SignedOut -= new EventHandler<SignedOutEventArgs>(handleSignOut_event);
             SignedInGamer.SignedOut += new EventHandler<SignedOutEventArgs>(handleSignOut_event);
         }
 
@@ -191,6 +192,7 @@ namespace Dice
         /// </summary>
         public virtual void UnloadContent()
         {
+            SignedInGamer.SignedOut -= new EventHandler<SignedOutEventArgs>(handleSignOut_event);
         }
 
 

@@ -62,6 +62,7 @@ namespace Dice
         }
         public override void LoadContent(ContentManager content)
         {
+            this.content = content;
             gameFont = content.Load<SpriteFont>("Fonts/AJ");
         }
 

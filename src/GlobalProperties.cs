@@ -196,7 +196,7 @@ namespace Dice
             // These are the starting record values shown before anyone beats them. recordHolder is
             // display text and record is the number that checkRecord compares against.
             currentRecordGamerTag = "SantaClaus";
-            record = 1000;
+            record = 700;
 
             ScreenSize = screenSize;
             ScreenX = x;
@@ -876,7 +876,7 @@ namespace Dice
         public static void checkRecord(float value, string gamerTag)
         {
             // A smaller value counts as better, since this is a reaction time. The starting record
-            // of 1000 means the first value below 1000 always sets the record.
+            // of 700 is the 0.700 shown before anyone beats it.
             if (value < record)
             {
                 // The value is put after "0." as text. For example, 412 becomes "0.412", which

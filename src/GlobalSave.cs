@@ -268,6 +268,10 @@ namespace Dice
             {
                 // Could not load the data for some reason
             }
+            catch (InvalidOperationException)
+            {
+                // The file holds no readable save data, such as after a write cut short
+            }
             finally
             {
                 storageContainer.Dispose();

@@ -149,6 +149,7 @@ namespace Dice
                     // blocks until its last draw and network update have finished.
                     backgroundThreadExit.Set();
                     backgroundThread.Join();
+                    backgroundThreadExit.Close();
                 }
 
                 EffectManager.CoveredEffect.active = false;

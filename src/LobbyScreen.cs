@@ -130,6 +130,10 @@ namespace Dice
                    #region HookEvents
 
                 // First remove existing hooks
+                networkSession.GamerJoined -= gamerJoinedHandler;
+                networkSession.GameStarted -= gameStartedHandler;
+                networkSession.SessionEnded -= sessionEndedHandler;
+
                 gamerJoinedHandler -=
                               new EventHandler<GamerJoinedEventArgs>(networkSession_GamerJoined);
 
@@ -140,9 +144,6 @@ namespace Dice
                               new EventHandler<NetworkSessionEndedEventArgs>(networkSession_SessionEnded);
 
                 // Hook events
-                networkSession.GamerJoined -= gamerJoinedHandler;
-                networkSession.GameStarted -= gameStartedHandler;
-                networkSession.SessionEnded -= sessionEndedHandler;
 
                 gamerJoinedHandler +=
                               new EventHandler<GamerJoinedEventArgs>(networkSession_GamerJoined);
@@ -295,7 +296,7 @@ namespace Dice
                 // A client assigns the gamers it buffered in networkSession_GamerJoined once,
                 // after alrightToJoin is set. joinedTheGame stops it from assigning them again on
                 // later updates.
-                if(GlobalProperties.alrightToJoin && !networkSession.IsHost && !GlobalProperties.joinedTheGame)
+                if(GlobalProperties.alrightToJoin && networkSession != null && !networkSession.IsHost && !GlobalProperties.joinedTheGame)
                     joinGame();
 
                 // The lobby is synced on every fifth update: the counter runs 1 to 5, sends when
@@ -331,7 +332,7 @@ namespace Dice
                 }
 
                 // On a client the cursor is held on the last entry, which is Ready.
-                if (!networkSession.IsHost)
+                if (networkSession != null && !networkSession.IsHost)
                     selectedEntry = this.menuEntries.Count - 1;
             }
             if (WorldManager.world != null)
@@ -341,6 +342,7 @@ namespace Dice
                     WorldManager.world.Dispose();
                     WorldManager.world = null;                    
                    
+                    if (networkSession != null)
                     foreach (NetworkGamer i in networkSession.AllGamers)
                     {
                         // if this player has a gamestate that's not none. then let's see where they stand.
@@ -352,6 +354,7 @@ namespace Dice
                         }
                     }
 
+                    WorldManager.Initialize(GameManager.Game.Content);
                     WorldManager.world.setWorldType(networkSession, true);
                 }
                 else
@@ -515,15 +518,15 @@ namespace Dice
         /// </summary>
         void HandleMenuSelect(LocalNetworkGamer gamer)
         {
-            // Toggles the first local gamer's ready state and copies it into the PlayerObject that
-            // holds that gamer. playersToLobby sends that PlayerObject flag to the others.
-            networkSession.LocalGamers[0].IsReady = !networkSession.LocalGamers[0].IsReady;
+            // Toggles the pressing gamer's ready state and copies it into the PlayerObject that
+            // holds that gamer. playersToLobby sends the first local gamer's flag to the others.
+            gamer.IsReady = !gamer.IsReady;
              
                 foreach (PlayerData i in GlobalProperties.playerList)
                 {
-                    if (i.PlayerObject.gamerIdentity == networkSession.LocalGamers[0])
+                    if (i.PlayerObject.gamerIdentity == gamer)
                     {
-                        i.PlayerObject.ready = networkSession.LocalGamers[0].IsReady;
+                        i.PlayerObject.ready = gamer.IsReady;
                     }
                 }
 
@@ -1118,7 +1121,7 @@ namespace Dice
         /// </summary>
         public void writeLobbyInformation()
         {
-            if (networkSession.IsHost)
+            if (networkSession != null && networkSession.IsHost)
             {
                 // Get the LocalNetworkGamer as the host
                 LocalNetworkGamer host = networkSession.Host as LocalNetworkGamer;
@@ -1388,6 +1391,9 @@ namespace Dice
                         }
                     }
                 }
+
+                // One press claims one seat at most.
+                if (registered) break;
 
                 // A seated player can navigate only if no earlier action in this update was
                 // handled.

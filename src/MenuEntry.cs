@@ -86,10 +86,9 @@ namespace Dice
         }
 
         /// <summary>
-        /// Static and shared by all entries. Each constructor that assigns it changes the font for
-        /// every entry that draws or measures with this field.
+        /// This entry's own font, the normal font unless its constructor picks another.
         /// </summary>
-        public static SpriteFont font;
+        public SpriteFont font = Fonts.font;
 
 
         public int fontType = 0;
@@ -126,7 +125,7 @@ namespace Dice
         }
 
         /// <summary>
-        /// Leaves fontType at 0 and sets the shared font to the normal font.
+        /// Leaves fontType at 0 and sets the font to the normal font.
         /// </summary>
         public MenuEntry(string text, bool textOrGraphic)
         {
@@ -141,7 +140,7 @@ namespace Dice
             this.text = text;
             this.textOrGraphics = textOrGraphic;
             this.fontType = fontType;
-            // A fontType not listed here leaves the shared font as it was.
+            // A fontType not listed here keeps the normal font.
             switch (fontType)
             {
                 case (int)Fonts.FontType.normalFont:

@@ -58,15 +58,13 @@ namespace Dice
         {
             if(alive)
             {
-                // Moves along X by 0.1 per update and only while alive. If the gap is not a
-                // multiple of 0.1 the object overshoots and moves back and forth around the
-                // target, because the values are never exactly equal.
+                // Moves along X by 0.1 per update and only while alive, stopping on the target.
                 if(position.X!=target.X)
                 {
                     if(position.X<target.X)
-                        position.X+=0.1f;
+                        position.X=Math.Min(position.X+0.1f, target.X);
                     else
-                        position.X-=0.1f;
+                        position.X=Math.Max(position.X-0.1f, target.X);
                 }
             }
 

@@ -47,6 +47,7 @@ namespace Dice
                 returnToGame.Selected -= ReturnToGameEntrySelected;
                 playAgainEntry.Selected -= PlayAgainEntrySelected;
                 exitToMenu.Selected -= ReturnToMainMenuEntrySelected;
+                exitToMenu.Selected -= LeaveSessionMenuEntrySelected;
 
                 returnToGame.Selected += ReturnToGameEntrySelected;
                 playAgainEntry.Selected += PlayAgainEntrySelected;
@@ -65,6 +66,7 @@ namespace Dice
                     returnToGame.Selected -= ReturnToGameEntrySelected;
                     returnToLobby.Selected -= ReturnToLobbyEntrySelected;
                     exitToMenu.Selected -= LeaveSessionMenuEntrySelected;
+                    exitToMenu.Selected -= ReturnToMainMenuEntrySelected;
 
                     returnToGame.Selected += ReturnToGameEntrySelected;
                     returnToLobby.Selected += ReturnToLobbyEntrySelected;
@@ -80,6 +82,7 @@ namespace Dice
                 {
                     returnToGame.Selected -= ReturnToGameEntrySelected;
                     exitToMenu.Selected -= LeaveSessionMenuEntrySelected;
+                    exitToMenu.Selected -= ReturnToMainMenuEntrySelected;
 
                     returnToGame.Selected += ReturnToGameEntrySelected;
                     exitToMenu.Selected += LeaveSessionMenuEntrySelected;

@@ -308,7 +308,7 @@ namespace Dice
                     {
                         //DOES NOTHING
                     }
-                    else if (((networkplayerPushed) && (isOut == 0)) || (UserInput.isAnyButtonDown() && (GlobalProperties.singlePlayer || GlobalProperties.localMultiplayer) && isOut == 0)) 
+                    else if (((networkplayerPushed) && (isOut == 0)) || (UserInput.isAnyButtonDown(customPlayerIndex) && (GlobalProperties.singlePlayer || GlobalProperties.localMultiplayer) && isOut == 0)) 
                     {
                         isOut = 1;
                         pushed = true;
@@ -356,7 +356,7 @@ namespace Dice
                     }
                     else
                     {
-                        if (((networkplayerPushed) && (isOut == 0)) || (UserInput.isAnyButtonDown() && (GlobalProperties.singlePlayer || GlobalProperties.localMultiplayer) && isOut == 0))
+                        if (((networkplayerPushed) && (isOut == 0)) || (UserInput.isAnyButtonDown(customPlayerIndex) && (GlobalProperties.singlePlayer || GlobalProperties.localMultiplayer) && isOut == 0))
                         {
                             // Only the first press in a prize window grabs; the checks below keep
                             // later frames from grabbing again.
@@ -420,8 +420,8 @@ namespace Dice
                 avatarRend.World = this.world;
             }
             
-            // CreateRotationY takes radians, so rotate is read as radians here.
-            this.world = Matrix.Identity * Matrix.CreateScale(scale) * Matrix.CreateRotationY(rotate) * Matrix.CreateTranslation(avatarPosition);
+            // rotate is in degrees; CreateRotationY takes radians.
+            this.world = Matrix.Identity * Matrix.CreateScale(scale) * Matrix.CreateRotationY(MathHelper.ToRadians(rotate)) * Matrix.CreateTranslation(avatarPosition);
             if (gamerIdentity != null)
             {
                 // playerName goes back to null whenever the gamertag differs and is filled on a
@@ -498,7 +498,7 @@ namespace Dice
                     avatarRend.World = this.world;
                 }
 
-                this.world = Matrix.Identity * Matrix.CreateScale(scale) * Matrix.CreateRotationY(rotate) * Matrix.CreateTranslation(avatarPosition);
+                this.world = Matrix.Identity * Matrix.CreateScale(scale) * Matrix.CreateRotationY(MathHelper.ToRadians(rotate)) * Matrix.CreateTranslation(avatarPosition);
 
                 // Update animation settings
 

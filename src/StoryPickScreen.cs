@@ -1379,14 +1379,22 @@ namespace Dice
                 }
                 
             // Fallback send. It runs only while the Guide is closed, so each message waits for the
-            // previous compose screen to close, up to five in total.
+            // previous compose screen to close, up to five in total. A send rejected again ends
+            // the fallback.
             if (sendBitsAndPieces)
             {
                     if ((!Guide.IsVisible && bitsLeft < 5))
                     {
                         story = "Husband asks his wife during dinner: 'I bet you will not be able to tell me something that will make me happy and angry at the same time!' \n" +
                             "His wife thinks for a seconds and says: 'You have the biggest cock in the neighborhood' ";
-                        Guide.ShowComposeMessage(sendBitsIndex, story, friendCollection);
+                        try
+                        {
+                            Guide.ShowComposeMessage(sendBitsIndex, story, friendCollection);
+                        }
+                        catch (ArgumentException)
+                        {
+                            sendBitsAndPieces = false;
+                        }
                         bitsLeft++;
                     }
                 

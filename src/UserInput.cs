@@ -332,6 +332,27 @@ namespace Dice
             }
         }
 
+        /// <summary>
+        /// The same test as isAnyButtonDown, on one player's controller and keyboard only, so a
+        /// seat reacts to its own player alone.
+        /// </summary>
+        public static bool isAnyButtonDown(PlayerIndex player)
+        {
+            PlayerIndex playerIndex;
+            int i = (int)player;
+
+            if (CurrentGamePadStates[i].ThumbSticks.Left != Vector2.Zero || CurrentGamePadStates[i].ThumbSticks.Right != Vector2.Zero)
+                return true;
+            foreach (Buttons button in new[] { Buttons.A, Buttons.B, Buttons.X, Buttons.Y, Buttons.DPadDown, Buttons.DPadLeft,
+                Buttons.DPadRight, Buttons.DPadUp, Buttons.LeftStick, Buttons.RightStick, Buttons.LeftShoulder,
+                Buttons.RightShoulder, Buttons.LeftTrigger, Buttons.RightTrigger, Buttons.Start, Buttons.Back, Buttons.BigButton })
+            {
+                if (IsNewButtonPress(button, player, out playerIndex))
+                    return true;
+            }
+            return IsNewKeyPress(Keys.Space, player, out playerIndex);
+        }
+
 
         /// <summary>
         /// Checks for a "pause the game" input action.

@@ -98,7 +98,7 @@ namespace Dice
             this.animationFrameCount = animationFrameCount;
             this.animationFramesPerSecond = animationFramesPerSecond;
             startFrameIndex = spriteIndexSelected;
-            
+            spriteIndex = spriteIndexSelected;
         }
 
         public int AnimationFrameCount
@@ -630,11 +630,10 @@ namespace Dice
                         if (filler)
                         {
                             // Draws the left filledValue percent of the frame, so filledValue is
-                            // expected in 0 to 100. The width is divided by 100 in integer math
-                            // first: a 250-pixel frame at 50 gives 2 * 50 = 100 pixels, not 125.
-                            spriteBatch.Draw(spriteSheet.Texture, new Rectangle((int)ScreenCenter.X, (int)ScreenCenter.Y, (int)((spriteSheet.SourceRectangle(spriteIndex).Width / 100) * filledValue * GlobalProperties.getSize()), (int)((spriteSheet.SourceRectangle(spriteIndex).Height * GlobalProperties.getSize()))),
+                            // expected in 0 to 100: a 250-pixel frame at 50 gives 125 pixels.
+                            spriteBatch.Draw(spriteSheet.Texture, new Rectangle((int)ScreenCenter.X, (int)ScreenCenter.Y, (int)(spriteSheet.SourceRectangle(spriteIndex).Width * filledValue / 100 * GlobalProperties.getSize()), (int)((spriteSheet.SourceRectangle(spriteIndex).Height * GlobalProperties.getSize()))),
 
-                              new Rectangle(spriteSheet.SourceRectangle(spriteIndex).X, spriteSheet.SourceRectangle(spriteIndex).Y, (spriteSheet.SourceRectangle(spriteIndex).Width / 100) * filledValue, spriteSheet.SourceRectangle(spriteIndex).Height),
+                              new Rectangle(spriteSheet.SourceRectangle(spriteIndex).X, spriteSheet.SourceRectangle(spriteIndex).Y, spriteSheet.SourceRectangle(spriteIndex).Width * filledValue / 100, spriteSheet.SourceRectangle(spriteIndex).Height),
                               Color.White, rotation, RelativeCenter, 0, 0f);
                         }
                         else

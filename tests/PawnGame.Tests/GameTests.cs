@@ -147,6 +147,32 @@ namespace Dice.Tests
         }
 
         [Fact]
+        public void AFadeStopsOnItsTargetAndEachMenuEntryKeepsItsOwnFont()
+        {
+            var fade = EffectManager.CoveredEffect;
+            game.OnGame(() => { fade.alphaLevel = 0.5f; fade.targetPower = 0.3f; fade.reverseFading = false; fade.active = true; });
+            game.Until(() => !fade.active, maxFrames: 30);
+            Assert.Equal(0.3f, game.OnGame(() => fade.alphaLevel));
+            game.OnGame(EffectManager.deActivateCoveredEffect);
+
+            var intro = game.OnGame(() => new MenuEntry("Press Start", true, 1));
+            game.OnGame(() => new MenuEntry("Back", true));
+            Assert.Same(Fonts.introFont, intro.font);
+        }
+
+        [Fact]
+        public void EverySceneStateComesBackFromItsNumber()
+        {
+            foreach (GameManager.SceneState state in System.Enum.GetValues(typeof(GameManager.SceneState)))
+                Assert.Equal(state, game.OnGame(() =>
+                {
+                    GameManager.sceneState = state;
+                    GameManager.SetSceneStateINT(GameManager.GetSceneStateINT());
+                    return GameManager.sceneState;
+                }));
+        }
+
+        [Fact]
         public void PressStartsCancelAsksToQuitAndAcceptExits()
         {
             ToEmptyDiceScreen();
