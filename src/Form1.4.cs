@@ -41,14 +41,15 @@ namespace Dice
             // opposite signs.
             try
             {
-                // _de1_ is the span between the bounds and _de2_ is the lower bound, so each draw
-                // is _de3_ * span + lower. For bounds 7 and 2 the span is 5, and _de3_ = 0.5 gives
-                // 4.5.
-                _de1_ = Math.Max(_D1Value1_, _D1Value2_) - Math.Min(_D1Value1_, _D1Value2_);
-                _de2_ = Math.Min(_D1Value1_, _D1Value2_);
+                // _de1_ is the span between the bounds plus one step (10^-places) and _de2_ is the
+                // lower bound less half a step, so each draw is _de3_ * span + lower and every
+                // value from the lower to the upper bound gets one step's share. For bounds 7 and
+                // 2 at 0 places the span is 6 and the lower 1.5, and _de3_ = 0.5 gives 4.5.
+                _de1_ = Math.Max(_D1Value1_, _D1Value2_) - Math.Min(_D1Value1_, _D1Value2_) + 1 / Convert.ToDecimal(Math.Pow(10, _D1Length_));
+                _de2_ = Math.Min(_D1Value1_, _D1Value2_) - 1 / Convert.ToDecimal(Math.Pow(10, _D1Length_)) / 2;
                 // Each draw is NextDouble plus a second NextDouble scaled down by 10^15, which
-                // adds decimal digits past double precision. The sum can reach just under 1 plus
-                // 1e-15, so a result can land a hair above the larger bound before rounding.
+                // adds decimal digits past double precision. NextDouble stays below 1 - 10^-10, so
+                // the sum stays below 1.
                 _de3_ = Convert.ToDecimal(RAN.NextDouble()) + (Convert.ToDecimal(RAN.NextDouble()) / (1000000000000000));
                 // Rounding uses AwayFromZero, so a value exactly halfway goes outward: with
                 // _D1Length_ = 1, 4.45 becomes 4.5 and -4.45 becomes -4.5. _D1Length_ is capped at
@@ -287,6 +288,7 @@ namespace Dice
                         _de1_ = Convert.ToDecimal(Math.Pow(10, _D1Length_));
                         _de2_ = Convert.ToDecimal(D1TextBox1.Text);
                         _D1Value1_ = Math.Truncate(_de2_ * _de1_) / _de1_;
+                        if (_D1Value1_ == _de2_) { return; }
                     }
                     catch
                     {
@@ -322,6 +324,7 @@ namespace Dice
                         _de1_ = Convert.ToDecimal(Math.Pow(10, _D1Length_));
                         _de2_ = Convert.ToDecimal(D1TextBox2.Text);
                         _D1Value2_ = Math.Truncate(_de2_ * _de1_) / _de1_;
+                        if (_D1Value2_ == _de2_) { return; }
                     }
                     catch
                     {
@@ -422,7 +425,7 @@ namespace Dice
         {
             // This copies the full untruncated string, not the shortened label text. It throws if
             // the clipboard is held by another process.
-            Clipboard.SetText(_D1ResultSt1_);
+            if (!string.IsNullOrEmpty(_D1ResultSt1_)) Clipboard.SetText(_D1ResultSt1_);
             Color _color_ = D1ResultLabel1.BackColor;
             D1ResultLabel1.BackColor = Color.FromArgb(255, 230, 230);
             // Update forces the highlight to paint right away. Without it, the Sleep on the UI
@@ -437,7 +440,7 @@ namespace Dice
         }
         private void D1ResultLabel2_Click(object sender, EventArgs e)
         {
-            Clipboard.SetText(_D1ResultSt2_);
+            if (!string.IsNullOrEmpty(_D1ResultSt2_)) Clipboard.SetText(_D1ResultSt2_);
             Color _color_ = D1ResultLabel2.BackColor;
             D1ResultLabel2.BackColor = Color.FromArgb(255, 230, 230);
             D1ResultLabel2.Update();
@@ -447,7 +450,7 @@ namespace Dice
         }
         private void D1ResultLabel3_Click(object sender, EventArgs e)
         {
-            Clipboard.SetText(_D1ResultSt3_);
+            if (!string.IsNullOrEmpty(_D1ResultSt3_)) Clipboard.SetText(_D1ResultSt3_);
             Color _color_ = D1ResultLabel3.BackColor;
             D1ResultLabel3.BackColor = Color.FromArgb(255, 230, 230);
             D1ResultLabel3.Update();
@@ -457,7 +460,7 @@ namespace Dice
         }
         private void D1ResultLabel4_Click(object sender, EventArgs e)
         {
-            Clipboard.SetText(_D1ResultSt4_);
+            if (!string.IsNullOrEmpty(_D1ResultSt4_)) Clipboard.SetText(_D1ResultSt4_);
             Color _color_ = D1ResultLabel4.BackColor;
             D1ResultLabel4.BackColor = Color.FromArgb(255, 230, 230);
             D1ResultLabel4.Update();
@@ -467,7 +470,7 @@ namespace Dice
         }
         private void D1ResultLabel5_Click(object sender, EventArgs e)
         {
-            Clipboard.SetText(_D1ResultSt5_);
+            if (!string.IsNullOrEmpty(_D1ResultSt5_)) Clipboard.SetText(_D1ResultSt5_);
             Color _color_ = D1ResultLabel5.BackColor;
             D1ResultLabel5.BackColor = Color.FromArgb(255, 230, 230);
             D1ResultLabel5.Update();
@@ -477,7 +480,7 @@ namespace Dice
         }
         private void D1ResultLabel6_Click(object sender, EventArgs e)
         {
-            Clipboard.SetText(_D1ResultSt6_);
+            if (!string.IsNullOrEmpty(_D1ResultSt6_)) Clipboard.SetText(_D1ResultSt6_);
             Color _color_ = D1ResultLabel6.BackColor;
             D1ResultLabel6.BackColor = Color.FromArgb(255, 230, 230);
             D1ResultLabel6.Update();
@@ -489,7 +492,7 @@ namespace Dice
         {
             // The first total has no string of its own and copies the first result, which is the
             // same value.
-            Clipboard.SetText(_D1ResultSt1_);
+            if (!string.IsNullOrEmpty(_D1ResultSt1_)) Clipboard.SetText(_D1ResultSt1_);
             Color _color_ = D1TotalLabel1.BackColor;
             D1TotalLabel1.BackColor = Color.FromArgb(255, 230, 230);
             D1TotalLabel1.Update();
@@ -499,7 +502,7 @@ namespace Dice
         }
         private void D1TotalLabel2_Click(object sender, EventArgs e)
         {
-            Clipboard.SetText(_D1TotalSt2_);
+            if (!string.IsNullOrEmpty(_D1TotalSt2_)) Clipboard.SetText(_D1TotalSt2_);
             Color _color_ = D1TotalLabel2.BackColor;
             D1TotalLabel2.BackColor = Color.FromArgb(255, 230, 230);
             D1TotalLabel2.Update();
@@ -509,7 +512,7 @@ namespace Dice
         }
         private void D1TotalLabel3_Click(object sender, EventArgs e)
         {
-            Clipboard.SetText(_D1TotalSt3_);
+            if (!string.IsNullOrEmpty(_D1TotalSt3_)) Clipboard.SetText(_D1TotalSt3_);
             Color _color_ = D1TotalLabel3.BackColor;
             D1TotalLabel3.BackColor = Color.FromArgb(255, 230, 230);
             D1TotalLabel3.Update();
@@ -519,7 +522,7 @@ namespace Dice
         }
         private void D1TotalLabel4_Click(object sender, EventArgs e)
         {
-            Clipboard.SetText(_D1TotalSt4_);
+            if (!string.IsNullOrEmpty(_D1TotalSt4_)) Clipboard.SetText(_D1TotalSt4_);
             Color _color_ = D1TotalLabel4.BackColor;
             D1TotalLabel4.BackColor = Color.FromArgb(255, 230, 230);
             D1TotalLabel4.Update();
@@ -529,7 +532,7 @@ namespace Dice
         }
         private void D1TotalLabel5_Click(object sender, EventArgs e)
         {
-            Clipboard.SetText(_D1TotalSt5_);
+            if (!string.IsNullOrEmpty(_D1TotalSt5_)) Clipboard.SetText(_D1TotalSt5_);
             Color _color_ = D1TotalLabel5.BackColor;
             D1TotalLabel5.BackColor = Color.FromArgb(255, 230, 230);
             D1TotalLabel5.Update();
@@ -539,7 +542,7 @@ namespace Dice
         }
         private void D1TotalLabel6_Click(object sender, EventArgs e)
         {
-            Clipboard.SetText(_D1TotalSt6_);
+            if (!string.IsNullOrEmpty(_D1TotalSt6_)) Clipboard.SetText(_D1TotalSt6_);
             Color _color_ = D1TotalLabel6.BackColor;
             D1TotalLabel6.BackColor = Color.FromArgb(255, 230, 230);
             D1TotalLabel6.Update();

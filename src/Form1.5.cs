@@ -49,21 +49,22 @@ namespace Dice
                     // typed in either order. Limits near opposite ends of the decimal range make
                     // this subtraction throw OverflowException, which the catch below turns into
                     // "Overflow".
-                    _de1_ = Math.Max(_D2Value1_ , _D2Value2_) - Math.Min(_D2Value1_, _D2Value2_);
-                    // The lower limit is the offset that the scaled fraction is added to.
-                    _de2_ = Math.Min(_D2Value1_, _D2Value2_);
+                    _de1_ = Math.Max(_D2Value1_ , _D2Value2_) - Math.Min(_D2Value1_, _D2Value2_) + 1 / Convert.ToDecimal(Math.Pow(10, _D2Length_));
+                    // The lower limit, less half a step, is the offset that the scaled fraction is
+                    // added to.
+                    _de2_ = Math.Min(_D2Value1_, _D2Value2_) - 1 / Convert.ToDecimal(Math.Pow(10, _D2Length_)) / 2;
 
                     // NextDouble gives a value in [0, 1), and converting it to decimal keeps only
                     // about 15 significant digits. A second draw, divided by 10^15, fills the
                     // digits below those. For example, 0.5 + 0.25 / 10^15 = 0.50000000000000025.
-                    // The sum is always below 1 + 10^-15.
+                    // NextDouble stays below 1 - 10^-10, so the sum is always below 1.
                     _de3_ = Convert.ToDecimal(RAN.NextDouble()) +
                          Convert.ToDecimal(RAN.NextDouble()) / Convert.ToDecimal(1000000000000000L);
-                    // The fraction scales the width and is shifted by the lower limit, then
-                    // rounded half away from zero. With limits 1 and 6 and 0 places, a fraction of
-                    // 0.5 gives 3.5, which becomes 4. Both limits can come out, but each gets only
-                    // half a step of the range: 1 covers [1, 1.5) and 6 covers [5.5, 6]. So the
-                    // end values turn up half as often as the inner ones.
+                    // The fraction scales the width, one step wider than the limits, and is
+                    // shifted by the lower limit less half a step, then rounded half away from
+                    // zero. With limits 1 and 6 and 0 places, a fraction of 0.5 gives 3.5, which
+                    // becomes 4. Every value gets one step of the range: 1 covers [0.5, 1.5) and
+                    // 6 covers [5.5, 6.5), so the end values turn up as often as the inner ones.
                     _Result1_ = Math.Round((_de3_) * _de1_ + _de2_, _D2Length_, MidpointRounding.AwayFromZero);
 
                     _de3_ = Convert.ToDecimal(RAN.NextDouble()) + Convert.ToDecimal(RAN.NextDouble()) / Convert.ToDecimal(1000000000000000L);
@@ -376,6 +377,7 @@ namespace Dice
                         // 2.789 becomes 2.78 and -2.789 becomes -2.78. If value × 10^n overflows,
                         // the catch returns and keeps the parsed value untruncated.
                         _D2Value1_ = Math.Truncate(_de2_ * _de1_) / _de1_;
+                        if (_D2Value1_ == _de2_) { return; }
                     }
                     catch
                     {
@@ -426,6 +428,7 @@ namespace Dice
                         // Digits past the chosen precision are truncated toward zero, with an
                         // early return if the scaling overflows.
                         _D2Value2_ = Math.Truncate(_de2_ * _de1_) / _de1_;
+                        if (_D2Value2_ == _de2_) { return; }
                     }
                     catch
                     {
@@ -539,7 +542,7 @@ namespace Dice
         private void D2ResultLabel1_Click(object sender, EventArgs e)
         {
             // Copies the full unshortened string, not the possibly shortened label text.
-            Clipboard.SetText(_D2ResultSt1_);
+            if (!string.IsNullOrEmpty(_D2ResultSt1_)) Clipboard.SetText(_D2ResultSt1_);
             // The current color, which is the hover color at the time of the click, is saved so
             // the flash returns to it.
             Color color = D2ResultLabel1.BackColor;
@@ -557,7 +560,7 @@ namespace Dice
         private void D2ResultLabel2_Click(object sender, EventArgs e)
         {
             // Same copy and flash as for the first result.
-            Clipboard.SetText(_D2ResultSt2_);
+            if (!string.IsNullOrEmpty(_D2ResultSt2_)) Clipboard.SetText(_D2ResultSt2_);
             Color color = D2ResultLabel2.BackColor;
             D2ResultLabel2.BackColor = Color.FromArgb(255, 230, 230);
             D2ResultLabel2.Update();
@@ -569,7 +572,7 @@ namespace Dice
 
         private void D2ResultLabel3_Click(object sender, EventArgs e)
         {
-            Clipboard.SetText(_D2ResultSt3_);
+            if (!string.IsNullOrEmpty(_D2ResultSt3_)) Clipboard.SetText(_D2ResultSt3_);
             Color color = D2ResultLabel3.BackColor;
             D2ResultLabel3.BackColor = Color.FromArgb(255, 230, 230);
             D2ResultLabel3.Update();
@@ -581,7 +584,7 @@ namespace Dice
 
         private void D2ResultLabel4_Click(object sender, EventArgs e)
         {
-            Clipboard.SetText(_D2ResultSt4_);
+            if (!string.IsNullOrEmpty(_D2ResultSt4_)) Clipboard.SetText(_D2ResultSt4_);
             Color color = D2ResultLabel4.BackColor;
             D2ResultLabel4.BackColor = Color.FromArgb(255, 230, 230);
             D2ResultLabel4.Update();
@@ -593,7 +596,7 @@ namespace Dice
 
         private void D2ResultLabel5_Click(object sender, EventArgs e)
         {
-            Clipboard.SetText(_D2ResultSt5_);
+            if (!string.IsNullOrEmpty(_D2ResultSt5_)) Clipboard.SetText(_D2ResultSt5_);
             Color color = D2ResultLabel5.BackColor;
             D2ResultLabel5.BackColor = Color.FromArgb(255, 230, 230);
             D2ResultLabel5.Update();
@@ -605,7 +608,7 @@ namespace Dice
 
         private void D2ResultLabel6_Click(object sender, EventArgs e)
         {
-            Clipboard.SetText(_D2ResultSt6_);
+            if (!string.IsNullOrEmpty(_D2ResultSt6_)) Clipboard.SetText(_D2ResultSt6_);
             Color color = D2ResultLabel6.BackColor;
             D2ResultLabel6.BackColor = Color.FromArgb(255, 230, 230);
             D2ResultLabel6.Update();
@@ -618,7 +621,7 @@ namespace Dice
         private void D2TotalLabel1_Click(object sender, EventArgs e)
         {
             // The first total has no string of its own and copies the first result.
-            Clipboard.SetText(_D2ResultSt1_);
+            if (!string.IsNullOrEmpty(_D2ResultSt1_)) Clipboard.SetText(_D2ResultSt1_);
             Color color = D2TotalLabel1.BackColor;
             D2TotalLabel1.BackColor = Color.FromArgb(255, 230, 230);
             D2TotalLabel1.Update();
@@ -631,7 +634,7 @@ namespace Dice
         private void D2TotalLabel2_Click(object sender, EventArgs e)
         {
             // Copies the full total string, or "Overflow" if the sum did not fit.
-            Clipboard.SetText(_D2TotalSt2_);
+            if (!string.IsNullOrEmpty(_D2TotalSt2_)) Clipboard.SetText(_D2TotalSt2_);
             Color color = D2TotalLabel2.BackColor;
             D2TotalLabel2.BackColor = Color.FromArgb(255, 230, 230);
             D2TotalLabel2.Update();
@@ -643,7 +646,7 @@ namespace Dice
 
         private void D2TotalLabel3_Click(object sender, EventArgs e)
         {
-            Clipboard.SetText(_D2TotalSt3_);
+            if (!string.IsNullOrEmpty(_D2TotalSt3_)) Clipboard.SetText(_D2TotalSt3_);
             Color color = D2TotalLabel3.BackColor;
             D2TotalLabel3.BackColor = Color.FromArgb(255, 230, 230);
             D2TotalLabel3.Update();
@@ -655,7 +658,7 @@ namespace Dice
 
         private void D2TotalLabel4_Click(object sender, EventArgs e)
         {
-            Clipboard.SetText(_D2TotalSt4_);
+            if (!string.IsNullOrEmpty(_D2TotalSt4_)) Clipboard.SetText(_D2TotalSt4_);
             Color color = D2TotalLabel4.BackColor;
             D2TotalLabel4.BackColor = Color.FromArgb(255, 230, 230);
             D2TotalLabel4.Update();
@@ -667,7 +670,7 @@ namespace Dice
 
         private void D2TotalLabel5_Click(object sender, EventArgs e)
         {
-            Clipboard.SetText(_D2TotalSt5_);
+            if (!string.IsNullOrEmpty(_D2TotalSt5_)) Clipboard.SetText(_D2TotalSt5_);
             Color color = D2TotalLabel5.BackColor;
             D2TotalLabel5.BackColor = Color.FromArgb(255, 230, 230);
             D2TotalLabel5.Update();
@@ -679,7 +682,7 @@ namespace Dice
 
         private void D2TotalLabel6_Click(object sender, EventArgs e)
         {
-            Clipboard.SetText(_D2TotalSt6_);
+            if (!string.IsNullOrEmpty(_D2TotalSt6_)) Clipboard.SetText(_D2TotalSt6_);
             Color color = D2TotalLabel6.BackColor;
             D2TotalLabel6.BackColor = Color.FromArgb(255, 230, 230);
             D2TotalLabel6.Update();

@@ -45,18 +45,19 @@ namespace Dice {
             // with the "Overflow" display below.
             try {
                 // The span between the two bounds, taken in either order so the user may enter
-                // them reversed. With the bounds -5 and 10 it is 15. Near the decimal limits the
-                // subtraction itself can overflow, and the catch below then reports it.
-                _de1_ = Math.Max(_D3Value1_, _D3Value2_) - Math.Min(_D3Value1_, _D3Value2_);
-                // The lower bound. Each roll is offset from this value, so the order of the two
-                // text boxes does not matter.
-                _de2_ = Math.Min(_D3Value1_, _D3Value2_);
+                // them reversed, plus one step so each value gets an equal share. With the bounds
+                // -5 and 10 at 0 places it is 16. Near the decimal limits the subtraction itself
+                // can overflow, and the catch below then reports it.
+                _de1_ = Math.Max(_D3Value1_, _D3Value2_) - Math.Min(_D3Value1_, _D3Value2_) + 1 / Convert.ToDecimal(Math.Pow(10, _D3Length_));
+                // The lower bound less half a step. Each roll is offset from this value, so the
+                // order of the two text boxes does not matter.
+                _de2_ = Math.Min(_D3Value1_, _D3Value2_) - 1 / Convert.ToDecimal(Math.Pow(10, _D3Length_)) / 2;
 
                 /* Result 1 */
                 /* Decimal.MaxValue 79,228,162,514,264,337,593,543,950,335 */
                 _de3_ = Convert.ToDecimal(RAN.NextDouble()) + (Convert.ToDecimal(RAN.NextDouble()) / 1000000000000000);
                 // The fraction times the span plus the minimum maps each roll into the range. With
-                // a span of 15, a minimum of -5 and a fraction of 0.5, the result is 2.5. Rounding
+                // a span of 16, a minimum of -5.5 and a fraction of 0.5, the result is 2.5. Rounding
                 // uses _D3Length_ places, which the length box limits to 15, well within
                 // Math.Round's 28.
                 _Result1_ = Math.Round(_de3_ * _de1_ + _de2_, _D3Length_, MidpointRounding.AwayFromZero);
@@ -315,6 +316,7 @@ namespace Dice {
                         // Scaling by 10^places, truncating and scaling back keeps only the allowed
                         // digits. With 2 places, 3.14159 becomes 314.159, then 314, then 3.14.
                         _D3Value1_ = Math.Truncate(_de2_ * _de1_) / _de1_;
+                        if (_D3Value1_ == _de2_) { return; }
                     } catch {
                         // Multiplying a very large bound by 10^places can overflow. The value is
                         // then left untruncated, but it stays marked valid.
@@ -349,6 +351,7 @@ namespace Dice {
                         _de1_ = Convert.ToDecimal(Math.Pow(10, _D3Length_));
                         _de2_ = Convert.ToDecimal(D3TextBox2.Text);
                         _D3Value2_ = Math.Truncate(_de2_ * _de1_) / _de1_;
+                        if (_D3Value2_ == _de2_) { return; }
                     } catch {
                         return;
                     }
@@ -444,7 +447,7 @@ namespace Dice {
         /// Copies the full value, not the shortened label text.
         /// </summary>
         private void D3ResultLabel1_Click(Object sender, EventArgs e) {
-            Clipboard.SetText(_D3ResultSt1_);
+            if (!string.IsNullOrEmpty(_D3ResultSt1_)) Clipboard.SetText(_D3ResultSt1_);
             // The current colour, normally the hover colour while the pointer is over the label,
             // is saved so the flash returns to it.
             System.Drawing.Color setColor = D3ResultLabel1.BackColor;
@@ -459,7 +462,7 @@ namespace Dice {
         }
 
         private void D3ResultLabel2_Click(Object sender, EventArgs e) {
-            Clipboard.SetText(_D3ResultSt2_);
+            if (!string.IsNullOrEmpty(_D3ResultSt2_)) Clipboard.SetText(_D3ResultSt2_);
             System.Drawing.Color setColor = D3ResultLabel2.BackColor;
             D3ResultLabel2.BackColor = System.Drawing.Color.FromArgb((int)255, (int)230, (int)230);
             D3ResultLabel2.Update();
@@ -469,7 +472,7 @@ namespace Dice {
         }
 
         private void D3ResultLabel3_Click(Object sender, EventArgs e) {
-            Clipboard.SetText(_D3ResultSt3_);
+            if (!string.IsNullOrEmpty(_D3ResultSt3_)) Clipboard.SetText(_D3ResultSt3_);
             System.Drawing.Color setColor = D3ResultLabel3.BackColor;
             D3ResultLabel3.BackColor = System.Drawing.Color.FromArgb((int)255, (int)230, (int)230);
             D3ResultLabel3.Update();
@@ -479,7 +482,7 @@ namespace Dice {
         }
 
         private void D3ResultLabel4_Click(Object sender, EventArgs e) {
-            Clipboard.SetText(_D3ResultSt4_);
+            if (!string.IsNullOrEmpty(_D3ResultSt4_)) Clipboard.SetText(_D3ResultSt4_);
             System.Drawing.Color setColor = D3ResultLabel4.BackColor;
             D3ResultLabel4.BackColor = System.Drawing.Color.FromArgb((int)255, (int)230, (int)230);
             D3ResultLabel4.Update();
@@ -489,7 +492,7 @@ namespace Dice {
         }
 
         private void D3ResultLabel5_Click(Object sender, EventArgs e) {
-            Clipboard.SetText(_D3ResultSt5_);
+            if (!string.IsNullOrEmpty(_D3ResultSt5_)) Clipboard.SetText(_D3ResultSt5_);
             System.Drawing.Color setColor = D3ResultLabel5.BackColor;
             D3ResultLabel5.BackColor = System.Drawing.Color.FromArgb((int)255, (int)230, (int)230);
             D3ResultLabel5.Update();
@@ -499,7 +502,7 @@ namespace Dice {
         }
 
         private void D3ResultLabel6_Click(Object sender, EventArgs e) {
-            Clipboard.SetText(_D3ResultSt6_);
+            if (!string.IsNullOrEmpty(_D3ResultSt6_)) Clipboard.SetText(_D3ResultSt6_);
             System.Drawing.Color setColor = D3ResultLabel6.BackColor;
             D3ResultLabel6.BackColor = System.Drawing.Color.FromArgb((int)255, (int)230, (int)230);
             D3ResultLabel6.Update();
@@ -513,7 +516,7 @@ namespace Dice {
         /// same.
         /// </summary>
         private void D3TotalLabel1_Click(Object sender, EventArgs e) {
-            Clipboard.SetText(_D3ResultSt1_);
+            if (!string.IsNullOrEmpty(_D3ResultSt1_)) Clipboard.SetText(_D3ResultSt1_);
             System.Drawing.Color setColor = D3TotalLabel1.BackColor;
             D3TotalLabel1.BackColor = System.Drawing.Color.FromArgb((int)255, (int)230, (int)230);
             D3TotalLabel1.Update();
@@ -523,7 +526,7 @@ namespace Dice {
         }
 
         private void D3TotalLabel2_Click(Object sender, EventArgs e) {
-            Clipboard.SetText(_D3TotalSt2_);
+            if (!string.IsNullOrEmpty(_D3TotalSt2_)) Clipboard.SetText(_D3TotalSt2_);
             System.Drawing.Color setColor = D3TotalLabel2.BackColor;
             D3TotalLabel2.BackColor = System.Drawing.Color.FromArgb((int)255, (int)230, (int)230);
             D3TotalLabel2.Update();
@@ -533,7 +536,7 @@ namespace Dice {
         }
 
         private void D3TotalLabel3_Click(Object sender, EventArgs e) {
-            Clipboard.SetText(_D3TotalSt3_);
+            if (!string.IsNullOrEmpty(_D3TotalSt3_)) Clipboard.SetText(_D3TotalSt3_);
             System.Drawing.Color setColor = D3TotalLabel3.BackColor;
             D3TotalLabel3.BackColor = System.Drawing.Color.FromArgb((int)255, (int)230, (int)230);
             D3TotalLabel3.Update();
@@ -543,7 +546,7 @@ namespace Dice {
         }
 
         private void D3TotalLabel4_Click(Object sender, EventArgs e) {
-            Clipboard.SetText(_D3TotalSt4_);
+            if (!string.IsNullOrEmpty(_D3TotalSt4_)) Clipboard.SetText(_D3TotalSt4_);
             System.Drawing.Color setColor = D3TotalLabel4.BackColor;
             D3TotalLabel4.BackColor = System.Drawing.Color.FromArgb((int)255, (int)230, (int)230);
             D3TotalLabel4.Update();
@@ -553,7 +556,7 @@ namespace Dice {
         }
 
         private void D3TotalLabel5_Click(Object sender, EventArgs e) {
-            Clipboard.SetText(_D3TotalSt5_);
+            if (!string.IsNullOrEmpty(_D3TotalSt5_)) Clipboard.SetText(_D3TotalSt5_);
             System.Drawing.Color setColor = D3TotalLabel5.BackColor;
             D3TotalLabel5.BackColor = System.Drawing.Color.FromArgb((int)255, (int)230, (int)230);
             D3TotalLabel5.Update();
@@ -563,7 +566,7 @@ namespace Dice {
         }
 
         private void D3TotalLabel6_Click(Object sender, EventArgs e) {
-            Clipboard.SetText(_D3TotalSt6_);
+            if (!string.IsNullOrEmpty(_D3TotalSt6_)) Clipboard.SetText(_D3TotalSt6_);
             System.Drawing.Color setColor = D3TotalLabel6.BackColor;
             D3TotalLabel6.BackColor = System.Drawing.Color.FromArgb((int)255, (int)230, (int)230);
             D3TotalLabel6.Update();

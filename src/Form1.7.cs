@@ -49,16 +49,16 @@ namespace Dice
                 // The bounds may be entered in either order, so the span and the base come from
                 // Max and Min. A span larger than decimal can hold throws, and the catch shows
                 // "Overflow".
-                _de1_ = Math.Max(_D4Value1_, _D4Value2_) - Math.Min(_D4Value1_, _D4Value2_);
-                _de2_ = Math.Min(_D4Value1_, _D4Value2_);
+                _de1_ = Math.Max(_D4Value1_, _D4Value2_) - Math.Min(_D4Value1_, _D4Value2_) + 1 / Convert.ToDecimal(Math.Pow(10, _D4Length_));
+                _de2_ = Math.Min(_D4Value1_, _D4Value2_) - 1 / Convert.ToDecimal(Math.Pow(10, _D4Length_)) / 2;
                 // Two NextDouble draws are combined so the fraction carries more digits than one
                 // double gives; the second draw, scaled by 10^-15, fills the digits below the
-                // first. The sum can reach just under 1 + 10^-15, so a result may round up to the
-                // upper bound.
+                // first. NextDouble stays below 1 - 10^-10, so the sum stays below 1.
                 _de3_ = Convert.ToDecimal(RAN.NextDouble()) + Convert.ToDecimal(RAN.NextDouble()) / Convert.ToDecimal(1000000000000000);
-                // Maps the fraction onto [min, max] and rounds to the chosen decimal places, with
-                // halves going away from zero. Example: bounds 1 and 6, fraction 0.5, 0 places:
-                // 0.5 * 5 + 1 = 3.5, which rounds to 4.
+                // Maps the fraction onto [min - step/2, max + step/2) and rounds to the chosen
+                // decimal places, with halves going away from zero, so each value gets one step.
+                // Example: bounds 1 and 6, fraction 0.5, 0 places: 0.5 * 6 + 0.5 = 3.5, which
+                // rounds to 4.
                 _Result1_ = Math.Round(_de3_ * _de1_ + _de2_, _D4Length_, MidpointRounding.AwayFromZero);
                 _de3_ = Convert.ToDecimal(RAN.NextDouble()) + Convert.ToDecimal(RAN.NextDouble()) / Convert.ToDecimal(1000000000000000);
                 _Result2_ = Math.Round(_de3_ * _de1_ + _de2_, _D4Length_, MidpointRounding.AwayFromZero);
@@ -221,7 +221,7 @@ namespace Dice
                 if (_D4Length_ == 0) { _D4Value1_ = Math.Truncate(_D4Value1_); }
                 else
                 {
-                    try { _de1_ = Convert.ToDecimal(Math.Pow(10, _D4Length_)); _de2_ = Convert.ToDecimal(D4TextBox1.Text); _D4Value1_ = Math.Truncate(_de2_ * _de1_) / _de1_; }
+                    try { _de1_ = Convert.ToDecimal(Math.Pow(10, _D4Length_)); _de2_ = Convert.ToDecimal(D4TextBox1.Text); _D4Value1_ = Math.Truncate(_de2_ * _de1_) / _de1_; if (_D4Value1_ == _de2_) { return; } }
                     catch { return; }
                 }
                 // Writing the truncated value back raises TextChanged once more. That second pass
@@ -243,7 +243,7 @@ namespace Dice
                 if (_D4Length_ == 0) { _D4Value2_ = Math.Truncate(_D4Value2_); }
                 else
                 {
-                    try { _de1_ = Convert.ToDecimal(Math.Pow(10, _D4Length_)); _de2_ = Convert.ToDecimal(D4TextBox2.Text); _D4Value2_ = Math.Truncate(_de2_ * _de1_) / _de1_; }
+                    try { _de1_ = Convert.ToDecimal(Math.Pow(10, _D4Length_)); _de2_ = Convert.ToDecimal(D4TextBox2.Text); _D4Value2_ = Math.Truncate(_de2_ * _de1_) / _de1_; if (_D4Value2_ == _de2_) { return; } }
                     catch { return; }
                 }
                 D4TextBox2.Text = Convert.ToString(_D4Value2_);
@@ -290,7 +290,7 @@ namespace Dice
         private void D4ResultLabel1_Click(object sender, EventArgs e)
         {
             // Copies the full stored string, not the possibly shortened label text.
-            Clipboard.SetText(_D4ResultSt1_);
+            if (!string.IsNullOrEmpty(_D4ResultSt1_)) Clipboard.SetText(_D4ResultSt1_);
             Color old = D4ResultLabel1.BackColor;
             // Update repaints the label immediately. Without it, the highlight would never be
             // drawn, because Sleep blocks the UI thread before the paint message is handled.
@@ -304,7 +304,7 @@ namespace Dice
         }
         private void D4ResultLabel2_Click(object sender, EventArgs e)
         {
-            Clipboard.SetText(_D4ResultSt2_);
+            if (!string.IsNullOrEmpty(_D4ResultSt2_)) Clipboard.SetText(_D4ResultSt2_);
             Color old = D4ResultLabel2.BackColor;
             D4ResultLabel2.BackColor = Color.FromArgb(255, 230, 230); D4ResultLabel2.Update();
             CopySound(); Thread.Sleep(250);
@@ -312,7 +312,7 @@ namespace Dice
         }
         private void D4ResultLabel3_Click(object sender, EventArgs e)
         {
-            Clipboard.SetText(_D4ResultSt3_);
+            if (!string.IsNullOrEmpty(_D4ResultSt3_)) Clipboard.SetText(_D4ResultSt3_);
             Color old = D4ResultLabel3.BackColor;
             D4ResultLabel3.BackColor = Color.FromArgb(255, 230, 230); D4ResultLabel3.Update();
             CopySound(); Thread.Sleep(250);
@@ -320,7 +320,7 @@ namespace Dice
         }
         private void D4ResultLabel4_Click(object sender, EventArgs e)
         {
-            Clipboard.SetText(_D4ResultSt4_);
+            if (!string.IsNullOrEmpty(_D4ResultSt4_)) Clipboard.SetText(_D4ResultSt4_);
             Color old = D4ResultLabel4.BackColor;
             D4ResultLabel4.BackColor = Color.FromArgb(255, 230, 230); D4ResultLabel4.Update();
             CopySound(); Thread.Sleep(250);
@@ -328,7 +328,7 @@ namespace Dice
         }
         private void D4ResultLabel5_Click(object sender, EventArgs e)
         {
-            Clipboard.SetText(_D4ResultSt5_);
+            if (!string.IsNullOrEmpty(_D4ResultSt5_)) Clipboard.SetText(_D4ResultSt5_);
             Color old = D4ResultLabel5.BackColor;
             D4ResultLabel5.BackColor = Color.FromArgb(255, 230, 230); D4ResultLabel5.Update();
             CopySound(); Thread.Sleep(250);
@@ -336,7 +336,7 @@ namespace Dice
         }
         private void D4ResultLabel6_Click(object sender, EventArgs e)
         {
-            Clipboard.SetText(_D4ResultSt6_);
+            if (!string.IsNullOrEmpty(_D4ResultSt6_)) Clipboard.SetText(_D4ResultSt6_);
             Color old = D4ResultLabel6.BackColor;
             D4ResultLabel6.BackColor = Color.FromArgb(255, 230, 230); D4ResultLabel6.Update();
             CopySound(); Thread.Sleep(250);
@@ -346,7 +346,7 @@ namespace Dice
         private void D4TotalLabel1_Click(object sender, EventArgs e)
         {
             // The first total label copies the first result, because the two are equal.
-            Clipboard.SetText(_D4ResultSt1_);
+            if (!string.IsNullOrEmpty(_D4ResultSt1_)) Clipboard.SetText(_D4ResultSt1_);
             Color old = D4TotalLabel1.BackColor;
             D4TotalLabel1.BackColor = Color.FromArgb(255, 230, 230); D4TotalLabel1.Update();
             CopySound(); Thread.Sleep(250);
@@ -354,7 +354,7 @@ namespace Dice
         }
         private void D4TotalLabel2_Click(object sender, EventArgs e)
         {
-            Clipboard.SetText(_D4TotalSt2_);
+            if (!string.IsNullOrEmpty(_D4TotalSt2_)) Clipboard.SetText(_D4TotalSt2_);
             Color old = D4TotalLabel2.BackColor;
             D4TotalLabel2.BackColor = Color.FromArgb(255, 230, 230); D4TotalLabel2.Update();
             CopySound(); Thread.Sleep(250);
@@ -362,7 +362,7 @@ namespace Dice
         }
         private void D4TotalLabel3_Click(object sender, EventArgs e)
         {
-            Clipboard.SetText(_D4TotalSt3_);
+            if (!string.IsNullOrEmpty(_D4TotalSt3_)) Clipboard.SetText(_D4TotalSt3_);
             Color old = D4TotalLabel3.BackColor;
             D4TotalLabel3.BackColor = Color.FromArgb(255, 230, 230); D4TotalLabel3.Update();
             CopySound(); Thread.Sleep(250);
@@ -370,7 +370,7 @@ namespace Dice
         }
         private void D4TotalLabel4_Click(object sender, EventArgs e)
         {
-            Clipboard.SetText(_D4TotalSt4_);
+            if (!string.IsNullOrEmpty(_D4TotalSt4_)) Clipboard.SetText(_D4TotalSt4_);
             Color old = D4TotalLabel4.BackColor;
             D4TotalLabel4.BackColor = Color.FromArgb(255, 230, 230); D4TotalLabel4.Update();
             CopySound(); Thread.Sleep(250);
@@ -378,7 +378,7 @@ namespace Dice
         }
         private void D4TotalLabel5_Click(object sender, EventArgs e)
         {
-            Clipboard.SetText(_D4TotalSt5_);
+            if (!string.IsNullOrEmpty(_D4TotalSt5_)) Clipboard.SetText(_D4TotalSt5_);
             Color old = D4TotalLabel5.BackColor;
             D4TotalLabel5.BackColor = Color.FromArgb(255, 230, 230); D4TotalLabel5.Update();
             CopySound(); Thread.Sleep(250);
@@ -386,7 +386,7 @@ namespace Dice
         }
         private void D4TotalLabel6_Click(object sender, EventArgs e)
         {
-            Clipboard.SetText(_D4TotalSt6_);
+            if (!string.IsNullOrEmpty(_D4TotalSt6_)) Clipboard.SetText(_D4TotalSt6_);
             Color old = D4TotalLabel6.BackColor;
             D4TotalLabel6.BackColor = Color.FromArgb(255, 230, 230); D4TotalLabel6.Update();
             CopySound(); Thread.Sleep(250);

@@ -25,16 +25,17 @@ namespace Dice {
     } else {
       try {
         // The span is taken as larger minus smaller, so the two bounds can be entered in either
-        // order and the roll still runs from the lower bound upward.
-        _de1_ = Math.Max (_D5Value1_, _D5Value2_) - Math.Min (_D5Value1_, _D5Value2_);
-        _de2_ = Math.Min (_D5Value1_, _D5Value2_);
+        // order and the roll still runs from the lower bound upward. One step (10^-places) more
+        // of span, from half a step below the lower bound, gives each value an equal share.
+        _de1_ = Math.Max (_D5Value1_, _D5Value2_) - Math.Min (_D5Value1_, _D5Value2_) + 1 / Convert.ToDecimal (Math.Pow(10,_D5Length_));
+        _de2_ = Math.Min (_D5Value1_, _D5Value2_) - 1 / Convert.ToDecimal (Math.Pow(10,_D5Length_)) / 2;
         // Adds a second random double scaled down by 10^15 to fill decimal digits finer than one
         // double supplies. For example, 0.5 + 0.3 / 10^15 gives 0.5000000000000003. This is
         // repeated before each of the six rolls.
         _de3_ = Convert.ToDecimal (RAN.NextDouble ()) + Convert.ToDecimal (RAN.NextDouble ()) / Convert.ToDecimal (1000000000000000);
         // Scales the fraction onto the span and shifts it by the lower bound. For example, bounds
-        // 2 and 8 with fraction 0.25 give 0.25 * 6 + 2 = 3.5. Midpoints round away from zero, so
-        // 3.5 at zero places becomes 4.
+        // 2 and 8 with fraction 0.25 at zero places give 0.25 * 7 + 1.5 = 3.25, which becomes 3.
+        // Midpoints round away from zero.
         _Result1_ = Math.Round (_de3_ * _de1_ + _de2_, _D5Length_, MidpointRounding.AwayFromZero);
         _de3_ = Convert.ToDecimal (RAN.NextDouble ()) + Convert.ToDecimal (RAN.NextDouble ()) / Convert.ToDecimal (1000000000000000);
         _Result2_ = Math.Round (_de3_ * _de1_ + _de2_, _D5Length_, MidpointRounding.AwayFromZero);
@@ -181,6 +182,7 @@ namespace Dice {
             _de1_ = Convert.ToDecimal (Math.Pow(10,_D5Length_));
             _de2_ = Convert.ToDecimal(D5TextBox1.Text);
             _D5Value1_ = Math.Truncate(_de2_ * _de1_) / _de1_;
+            if (_D5Value1_ == _de2_) { return; }
           } catch {
             return;
           }
@@ -214,6 +216,7 @@ namespace Dice {
             _de1_ = Convert.ToDecimal (Math.Pow(10,_D5Length_));
             _de2_ = Convert.ToDecimal(D5TextBox2.Text);
             _D5Value2_ = Math.Truncate(_de2_ * _de1_) / _de1_;
+            if (_D5Value2_ == _de2_) { return; }
           } catch {
             return;
           }
@@ -238,7 +241,7 @@ namespace Dice {
         D5LengthTextBox.Text=Convert.ToString(_D5Length_);
       }
     }
-    D5LengthTextBox.Select(D5TextBox1.Text.Length,0);
+    D5LengthTextBox.Select(D5LengthTextBox.Text.Length,0);
   }
   //D5LengthTextBox change
   private void D5LengthTextBox_TextChanged (object sender, EventArgs e) {
@@ -292,7 +295,7 @@ namespace Dice {
   //D5ResultLabel1 click
   private void D5ResultLabel1_Click (object sender, EventArgs e) {
     // Copies the full stored string, not the possibly shortened label text.
-    Clipboard.SetText(_D5ResultSt1_);
+    if (!string.IsNullOrEmpty(_D5ResultSt1_)) Clipboard.SetText(_D5ResultSt1_);
     // Saves the current color, which is the hover color while the pointer is over the label, so
     // the hover look comes back after the flash.
     Color _TempColor_ = D5ResultLabel1.BackColor;
@@ -306,7 +309,7 @@ namespace Dice {
   }
   //D5ResultLabel2 click
   private void D5ResultLabel2_Click (object sender, EventArgs e) {
-    Clipboard.SetText(_D5ResultSt2_);
+    if (!string.IsNullOrEmpty(_D5ResultSt2_)) Clipboard.SetText(_D5ResultSt2_);
     Color _TempColor_ = D5ResultLabel2.BackColor;
     D5ResultLabel2.BackColor = Color.FromArgb (255, 230, 230);
     D5ResultLabel2.Update();
@@ -316,7 +319,7 @@ namespace Dice {
   }
   //D5ResultLabel3 click
   private void D5ResultLabel3_Click (object sender, EventArgs e) {
-    Clipboard.SetText(_D5ResultSt3_);
+    if (!string.IsNullOrEmpty(_D5ResultSt3_)) Clipboard.SetText(_D5ResultSt3_);
     Color _TempColor_ = D5ResultLabel3.BackColor;
     D5ResultLabel3.BackColor = Color.FromArgb (255, 230, 230);
     D5ResultLabel3.Update();
@@ -326,7 +329,7 @@ namespace Dice {
   }
   //D5ResultLabel4 click
   private void D5ResultLabel4_Click (object sender, EventArgs e) {
-    Clipboard.SetText(_D5ResultSt4_);
+    if (!string.IsNullOrEmpty(_D5ResultSt4_)) Clipboard.SetText(_D5ResultSt4_);
     Color _TempColor_ = D5ResultLabel4.BackColor;
     D5ResultLabel4.BackColor = Color.FromArgb (255, 230, 230);
     D5ResultLabel4.Update();
@@ -336,7 +339,7 @@ namespace Dice {
   }
   //D5ResultLabel5 click
   private void D5ResultLabel5_Click (object sender, EventArgs e) {
-    Clipboard.SetText(_D5ResultSt5_);
+    if (!string.IsNullOrEmpty(_D5ResultSt5_)) Clipboard.SetText(_D5ResultSt5_);
     Color _TempColor_ = D5ResultLabel5.BackColor;
     D5ResultLabel5.BackColor = Color.FromArgb (255, 230, 230);
     D5ResultLabel5.Update();
@@ -346,7 +349,7 @@ namespace Dice {
   }
   //D5ResultLabel6 click
   private void D5ResultLabel6_Click (object sender, EventArgs e) {
-    Clipboard.SetText(_D5ResultSt6_);
+    if (!string.IsNullOrEmpty(_D5ResultSt6_)) Clipboard.SetText(_D5ResultSt6_);
     Color _TempColor_ = D5ResultLabel6.BackColor;
     D5ResultLabel6.BackColor = Color.FromArgb (255, 230, 230);
     D5ResultLabel6.Update();
@@ -357,7 +360,7 @@ namespace Dice {
   //D5TotalLabel1 click
   private void D5TotalLabel1_Click (object sender, EventArgs e) {
     // The first total label copies the first result string, matching its display.
-    Clipboard.SetText(_D5ResultSt1_);
+    if (!string.IsNullOrEmpty(_D5ResultSt1_)) Clipboard.SetText(_D5ResultSt1_);
     Color _TempColor_ = D5TotalLabel1.BackColor;
     D5TotalLabel1.BackColor = Color.FromArgb (255, 230, 230);
     D5TotalLabel1.Update();
@@ -367,7 +370,7 @@ namespace Dice {
   }
   //D5TotalLabel2 click
   private void D5TotalLabel2_Click (object sender, EventArgs e) {
-    Clipboard.SetText(_D5TotalSt2_);
+    if (!string.IsNullOrEmpty(_D5TotalSt2_)) Clipboard.SetText(_D5TotalSt2_);
     Color _TempColor_ = D5TotalLabel2.BackColor;
     D5TotalLabel2.BackColor = Color.FromArgb (255, 230, 230);
     D5TotalLabel2.Update();
@@ -377,7 +380,7 @@ namespace Dice {
   }
   //D5TotalLabel3 click
   private void D5TotalLabel3_Click (object sender, EventArgs e) {
-    Clipboard.SetText(_D5TotalSt3_);
+    if (!string.IsNullOrEmpty(_D5TotalSt3_)) Clipboard.SetText(_D5TotalSt3_);
     Color _TempColor_ = D5TotalLabel3.BackColor;
     D5TotalLabel3.BackColor = Color.FromArgb (255, 230, 230);
     D5TotalLabel3.Update();
@@ -387,7 +390,7 @@ namespace Dice {
   }
   //D5TotalLabel4 click
   private void D5TotalLabel4_Click (object sender, EventArgs e) {
-    Clipboard.SetText(_D5TotalSt4_);
+    if (!string.IsNullOrEmpty(_D5TotalSt4_)) Clipboard.SetText(_D5TotalSt4_);
     Color _TempColor_ = D5TotalLabel4.BackColor;
     D5TotalLabel4.BackColor = Color.FromArgb (255, 230, 230);
     D5TotalLabel4.Update();
@@ -397,7 +400,7 @@ namespace Dice {
   }
   //D5TotalLabel5 click
   private void D5TotalLabel5_Click (object sender, EventArgs e) {
-    Clipboard.SetText(_D5TotalSt5_);
+    if (!string.IsNullOrEmpty(_D5TotalSt5_)) Clipboard.SetText(_D5TotalSt5_);
     Color _TempColor_ = D5TotalLabel5.BackColor;
     D5TotalLabel5.BackColor = Color.FromArgb (255, 230, 230);
     D5TotalLabel5.Update();
@@ -407,7 +410,7 @@ namespace Dice {
   }
   //D5TotalLabel6 click
   private void D5TotalLabel6_Click (object sender, EventArgs e) {
-    Clipboard.SetText(_D5TotalSt6_);
+    if (!string.IsNullOrEmpty(_D5TotalSt6_)) Clipboard.SetText(_D5TotalSt6_);
     Color _TempColor_ = D5TotalLabel6.BackColor;
     D5TotalLabel6.BackColor = Color.FromArgb (255, 230, 230);
     D5TotalLabel6.Update();

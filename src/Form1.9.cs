@@ -44,16 +44,18 @@ namespace Dice
                 // The span is the larger bound minus the smaller one, so the order of the two text
                 // boxes does not matter. With bounds of opposite sign near the decimal limits,
                 // this subtraction can overflow and is caught below.
-                _de1_ = Math.Max(_D6Value1_, _D6Value2_) - Math.Min(_D6Value1_, _D6Value2_);
-                _de2_ = Math.Min(_D6Value1_, _D6Value2_);
+                _de1_ = Math.Max(_D6Value1_, _D6Value2_) - Math.Min(_D6Value1_, _D6Value2_) + 1 / Convert.ToDecimal(Math.Pow(10, _D6Length_));
+                _de2_ = Math.Min(_D6Value1_, _D6Value2_) - 1 / Convert.ToDecimal(Math.Pow(10, _D6Length_)) / 2;
                 // Builds a fraction from two NextDouble draws. The first gives the main value in
                 // [0, 1). The second is divided by 10^15 and adds finer digits below the first
                 // one's precision.
                 _de3_ = Convert.ToDecimal(RAN.NextDouble()) + Convert.ToDecimal(RAN.NextDouble()) / Convert.ToDecimal(1000000000000000L);
-                // Scales the fraction onto the span and shifts it up by the lower bound. The
-                // result is rounded to the chosen number of decimals, with halves rounded away
-                // from zero. Example: bounds 10 and 3 with 1 decimal give span 7 and base 3, so a
-                // fraction of 0.5 yields 6.5. The bounds may be entered in either order.
+                // Scales the fraction onto the span, one step (10^-decimals) wider than the
+                // bounds, and shifts it up by the lower bound less half a step, so each value gets
+                // one step's share. The result is rounded to the chosen number of decimals, with
+                // halves rounded away from zero. Example: bounds 10 and 3 with 1 decimal give span
+                // 7.1 and base 2.95, so a fraction of 0.5 yields 6.5. The bounds may be entered in
+                // either order.
                 _Result1_ = Math.Round(_de3_ * _de1_ + _de2_, _D6Length_, MidpointRounding.AwayFromZero);
                 _de3_ = Convert.ToDecimal(RAN.NextDouble()) + Convert.ToDecimal(RAN.NextDouble()) / Convert.ToDecimal(1000000000000000L);
                 _Result2_ = Math.Round(_de3_ * _de1_ + _de2_, _D6Length_, MidpointRounding.AwayFromZero);
@@ -288,6 +290,7 @@ namespace Dice
                         _de1_ = Convert.ToDecimal(Math.Pow(10, _D6Length_));
                         _de2_ = Convert.ToDecimal(D6TextBox1.Text.ToString());
                         _D6Value1_ = Math.Truncate(_de2_ * _de1_) / _de1_;
+                        if (_D6Value1_ == _de2_) { return; }
                     }
                     catch
                     {
@@ -328,6 +331,7 @@ namespace Dice
                         _de1_ = Convert.ToDecimal(Math.Pow(10, _D6Length_));
                         _de2_ = Convert.ToDecimal(D6TextBox2.Text.ToString());
                         _D6Value2_ = Math.Truncate(_de2_ * _de1_) / _de1_;
+                        if (_D6Value2_ == _de2_) { return; }
                     }
                     catch
                     {

@@ -55,6 +55,28 @@ namespace Dice.Tests
             Assert.All(results, r => Assert.InRange(r, 1, 6));
             for (int i = 0; i < 6; i++)
                 Assert.Equal(results.Take(i + 1).Sum(), totals[i]);
+
+            // The bounds come up as often as the values between them: a third of the draws each.
+            Get<TextBox>("D1TextBox2").Text = "3";
+            var counts = new int[4];
+            for (int roll = 0; roll < 100; roll++)
+            {
+                Get<Button>("D1RollButton").PerformClick();
+                foreach (var r in Texts("D1ResultLabel{0}").Select(int.Parse))
+                    counts[r]++;
+            }
+            Assert.InRange(counts[2], 150, 250);
+        }
+
+        [Fact]
+        public void ABoundTypedWithAZeroAfterThePointKeepsIt()
+        {
+            Get<TextBox>("D1LengthTextBox").Text = "2";
+            var bound = Get<TextBox>("D1TextBox1");
+            bound.Text = "";
+            foreach (char c in "1.05")
+                bound.Text += c;
+            Assert.Equal("1.05", bound.Text);
         }
 
         [Fact]
@@ -75,6 +97,9 @@ namespace Dice.Tests
 
             Assert.All(Texts("D2ResultLabel{0}"), r => Assert.Equal("", r));
             Assert.All(Texts("D2TotalLabel{0}"), r => Assert.Equal("", r));
+            // A click on a blank result or total copies nothing and does not fail.
+            Ui.Click(Get<Label>("D2ResultLabel1"));
+            Ui.Click(Get<Label>("D2TotalLabel2"));
         }
 
         [Fact]
