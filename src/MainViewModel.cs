@@ -20,7 +20,7 @@ namespace Dice
         public ObservableCollection<ItemViewModel> Items { get; private set; }
 
         
-        private string _diceSide;
+        private string _diceSide = "6";
         public string DiceSide
         {
             get
@@ -52,7 +52,7 @@ namespace Dice
             }
         }
 
-        private string _diceCount;
+        private string _diceCount = "1";
         public string DiceCount
         {
             get

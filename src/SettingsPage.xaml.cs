@@ -24,6 +24,7 @@ namespace Dice
             // Subscribed after the initial index is set, so setting it does not write the setting
             // back again.
             ColorsPicker.SelectionChanged += ColorsPicker_SelectionChanged;
+            UpdateColorDescription();
         }
 
         protected override void OnNavigatedTo(System.Windows.Navigation.NavigationEventArgs e)

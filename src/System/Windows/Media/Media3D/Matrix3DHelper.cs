@@ -75,9 +75,9 @@ namespace System.Windows.Media.Media3D
         {
             double thetaX, thetaY, thetaZ;
 
-            // Exact equality with ±1 marks gimbal lock, where cos(thetaY) is zero and the
-            // divisions below would be by zero.
-            if (matrix.M31 != 1.0 && matrix.M31 != -1.0)
+            // M31 at ±1, or a rounding hair beyond it, marks gimbal lock, where cos(thetaY) is
+            // zero and the divisions below would be by zero.
+            if (matrix.M31 < 1.0 && matrix.M31 > -1.0)
             {
                 thetaY = -Math.Asin(matrix.M31);
 
@@ -92,7 +92,7 @@ namespace System.Windows.Media.Media3D
                 // In gimbal lock X and Z rotations are not separable, so Z is fixed at 0 and the
                 // whole remaining angle goes to X.
                 thetaZ = 0;
-                if (matrix.M31 == -1.0)
+                if (matrix.M31 <= -1.0)
                 {
                     thetaY = Math.PI / 2;
                     thetaX = thetaZ + Math.Atan2(matrix.M12, matrix.M13);
