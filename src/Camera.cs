@@ -95,7 +95,7 @@ namespace Dice
             // viewport, the camera's near and far clipping planes
             projection = Matrix.CreatePerspectiveFieldOfView(
                 MathHelper.PiOver4,
-                (float)GlobalProperties.getScreenWidth() / (float)GlobalProperties.getScreenHeight(),
+                GlobalProperties.getScreenWidth() / GlobalProperties.getScreenHeight(),
                 nearClippingDistance, farClippingDistance);
 
             cameraTarget = new Vector3(10, 20, 0);

@@ -241,7 +241,7 @@ namespace Dice
         public void RotateTo(Vector2 direction)
         {
             // Atan2 yields -π to π, with 0 along +X and positive angles toward +Y.
-            this.Rotation = (float)Math.Atan2((double)direction.Y, (double)direction.X);
+            this.Rotation = (float)Math.Atan2(direction.Y, direction.X);
         }
 
         public virtual void Update(GameTime gameTime)

@@ -286,8 +286,6 @@ namespace Dice
         /// <returns></returns>
         public static float getSize()
         {
-            float size;
-
             // The scale is the average of the width and height ratios against 1920×1080. For
             // example, 1280×720 gives (0.667 + 0.667) / 2 = 0.667.
             float widthXsmall = ScreenSize.X / 1920;
@@ -298,10 +296,10 @@ namespace Dice
                 // On narrow screens, 110/990 (about 0.111) is taken off the height ratio before
                 // averaging, which makes the sprites smaller.
                 heightYsmall = heightYsmall - (110f / 990f);
-                return size = (widthXsmall + heightYsmall) / 2;
+                return (widthXsmall + heightYsmall) / 2;
             }
             else
-                return size = (widthXsmall + heightYsmall) / 2;
+                return (widthXsmall + heightYsmall) / 2;
         }
 
         public static float getScreenWidth()

@@ -265,7 +265,7 @@ namespace Dice
                 new Vector2(Menu.getMenuChoice("highscore").uISpriteObjectBase.worldLocation.X, Menu.getMenuChoice("highscore").uISpriteObjectBase.worldLocation.Y - GlobalProperties.getOneHeightPercentage(3f, true)),
                 Color.Gold,
                 0f,
-                new Vector2((float)(GlobalProperties.lessThickFont.MeasureString(GlobalProperties.recordHolder).X / 2), 0f),
+                new Vector2(GlobalProperties.lessThickFont.MeasureString(GlobalProperties.recordHolder).X / 2, 0f),
                 1.55f * GlobalProperties.getSize(),
                 SpriteEffects.None,
                 0f);
@@ -276,7 +276,7 @@ namespace Dice
                 new Vector2(Menu.getMenuChoice("highscore").uISpriteObjectBase.worldLocation.X, Menu.getMenuChoice("highscore").uISpriteObjectBase.worldLocation.Y + GlobalProperties.getOneHeightPercentage(8f, true)),
                 Color.Gold,
                 0f,
-                new Vector2((float)(GlobalProperties.lessThickFont.MeasureString(GlobalProperties.currentRecordGamerTag).X / 2), 0f),
+                new Vector2(GlobalProperties.lessThickFont.MeasureString(GlobalProperties.currentRecordGamerTag).X / 2, 0f),
                 1.4f * GlobalProperties.getSize(),
                 SpriteEffects.None,
                 0f);

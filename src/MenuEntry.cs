@@ -332,7 +332,6 @@ namespace Dice
             if (textOrGraphics)
             {
 
-                Color color = isSelected ? wantedColor : wantedColor;
                 // Pulsate the size of the selected menu entry.
                 double time = gameTime.TotalGameTime.TotalSeconds;
 
@@ -346,7 +345,7 @@ namespace Dice
                 Vector2 origin = new Vector2(0, font.LineSpacing / 2);
 
 
-                spriteBatch.DrawString(font, text, position, color * alphaLevel, 0,
+                spriteBatch.DrawString(font, text, position, wantedColor * alphaLevel, 0,
                                       origin, scale * GlobalProperties.getSize(), 0, 0);
                 
             }
@@ -394,12 +393,10 @@ namespace Dice
              if (textOrGraphics)
              {
 
-                 Color color = isSelected ? Color.White : Color.White;
-
                  Vector2 origin = new Vector2(0, font.LineSpacing / 2);
 
 
-                 spriteBatch.DrawString(font, text, position, color * alphaLevel, 0,
+                 spriteBatch.DrawString(font, text, position, Color.White * alphaLevel, 0,
                                        origin, extraSize * GlobalProperties.getSize(), 0, 0);
 
              }

@@ -227,7 +227,7 @@ namespace Dice
             while (true)
             {
 
-                GlobalSave.Update((GameTime)GlobalProperties.sharedGameTime);
+                GlobalSave.Update(GlobalProperties.sharedGameTime);
 
 
 
@@ -243,7 +243,7 @@ namespace Dice
         {
             // Runs before sharedGameTime is refreshed below, so it sees the previous frame's time.
             // On the first frame that time may not be set yet.
-            GlobalSave.Update((GameTime)GlobalProperties.sharedGameTime);
+            GlobalSave.Update(GlobalProperties.sharedGameTime);
             //hur länge manuell spelat i trial mode
             if (Guide.IsTrialMode)
                 trialTimer += gameTime.ElapsedGameTime.Milliseconds;

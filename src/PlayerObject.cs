@@ -329,7 +329,7 @@ namespace Dice
                 case (GameManager.SceneState.ShowingPrize):
                     // prizeTime counts milliseconds since the prize appeared, so reactionTime
                     // holds the delay of a winning grab, e.g. 3 frames of 16 ms gives 48.
-                    prizeTime += (float)(GlobalProperties.gameTimeMilliseconds);
+                    prizeTime += GlobalProperties.gameTimeMilliseconds;
 
                     if (npc)
                     {

@@ -248,7 +248,6 @@ namespace Dice
                 GlobalProperties.showTotalResult = true;               
             }
 
-            tempAngle = Vector2.Zero;
             tempAngle = inputV2.get_StickValue();
 
             // The raw stick value is normalized, so the sector tests below compare unit-vector
