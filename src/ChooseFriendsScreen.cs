@@ -101,12 +101,12 @@ namespace Dice
             // gamertag, so it holds across separate Gamer objects.
             foreach (MenuEntry pEntry in menuEntries)
             {
-                foreach (Gamer gamer in ScreenControl.StoryPickScreen.egenList)
+                foreach (Gamer gamer in ScreenControl.StoryPickScreen.chosenFriends)
                 {
 
                     if (pEntry.friendGamer.Gamertag == gamer.Gamertag)
                     {
-                        pEntry.checkEd = true;
+                        pEntry.isChecked = true;
                     }
                 }
             }
@@ -141,9 +141,9 @@ namespace Dice
             menuEntry.PositionX = Menu.FriendsFrame.uISpriteObjectBase.worldLocation.X - GlobalProperties.getOneWidhtPercentage(12);
 
             
-            // Selecting an entry toggles its check mark through BuyTheGameEntrySelected, which
+            // Selecting an entry toggles its check mark through FriendEntrySelected, which
             // acts on selectedEntry rather than the sender.
-            menuEntry.Selected += BuyTheGameEntrySelected;
+            menuEntry.Selected += FriendEntrySelected;
             menuEntries.Add(menuEntry);
         }
 
@@ -252,7 +252,7 @@ namespace Dice
                             foreach (MenuEntry menuEntry in menuEntries)
                             {
                                 MenuEntry entry = menuEntry;
-                                entry.checkEd = true;
+                                entry.isChecked = true;
                             }
 
                             allchecked = true;
@@ -262,7 +262,7 @@ namespace Dice
                             foreach (MenuEntry menuEntry in menuEntries)
                             {
                                 MenuEntry entry = menuEntry;
-                                entry.checkEd = false;
+                                entry.isChecked = false;
                             }
 
                             allchecked = false;
@@ -332,11 +332,11 @@ namespace Dice
             Guide.ShowMarketplace(Gamer.SignedInGamers[playerIndex].PlayerIndex);
         }
 
-        void BuyTheGameEntrySelected(object sender, PlayerIndexEventArgs e)
+        void FriendEntrySelected(object sender, PlayerIndexEventArgs e)
         {
-            if (menuEntries[selectedEntry].checkEd)
-                menuEntries[selectedEntry].checkEd = false;
-            else menuEntries[selectedEntry].checkEd = true;
+            if (menuEntries[selectedEntry].isChecked)
+                menuEntries[selectedEntry].isChecked = false;
+            else menuEntries[selectedEntry].isChecked = true;
         }
 
         /// <summary>

@@ -636,8 +636,8 @@ namespace Dice
             EffectManager.WhiteFrame.active = true;
 
             // player
-            foreach (PlayerData source0 in playerList)
-                source0.PlayerObject.newGameResetAtt();
+            foreach (PlayerData player in playerList)
+                player.PlayerObject.newGameResetAtt();
         }
 
         /// <summary>

@@ -343,10 +343,10 @@ namespace Dice
                     WorldManager.world = null;                    
                    
                     if (networkSession != null)
-                    foreach (NetworkGamer i in networkSession.AllGamers)
+                    foreach (NetworkGamer gamer in networkSession.AllGamers)
                     {
                         // if this player has a gamestate that's not none. then let's see where they stand.
-                        PlayerData playerData = i.Tag as PlayerData;
+                        PlayerData playerData = gamer.Tag as PlayerData;
 
                         if (playerData != null && playerData.PlayerObject != null)
                         {
@@ -522,11 +522,11 @@ namespace Dice
             // holds that gamer. playersToLobby sends the first local gamer's flag to the others.
             gamer.IsReady = !gamer.IsReady;
              
-                foreach (PlayerData i in GlobalProperties.playerList)
+                foreach (PlayerData player in GlobalProperties.playerList)
                 {
-                    if (i.PlayerObject.gamerIdentity == gamer)
+                    if (player.PlayerObject.gamerIdentity == gamer)
                     {
-                        i.PlayerObject.ready = gamer.IsReady;
+                        player.PlayerObject.ready = gamer.IsReady;
                     }
                 }
 
@@ -799,11 +799,11 @@ namespace Dice
 
             // Every inactive seat becomes a bot. Each bot counts toward both numberOfBots and
             // numberOfPlayersInGame.
-            foreach (PlayerData i in GlobalProperties.playerList)
+            foreach (PlayerData player in GlobalProperties.playerList)
             {
-                if (!i.PlayerObject.active)
+                if (!player.PlayerObject.active)
                 {
-                    i.PlayerObject.initiateBot();
+                    player.PlayerObject.initiateBot();
                     GlobalProperties.numberOfBots++;
                     GlobalProperties.numberOfPlayersInGame++;
                 }
@@ -821,11 +821,11 @@ namespace Dice
 
             GlobalProperties.difficulty = 2;
 
-            foreach (PlayerData i in GlobalProperties.playerList)
+            foreach (PlayerData player in GlobalProperties.playerList)
             {
-                if (!i.PlayerObject.active)
+                if (!player.PlayerObject.active)
                 {
-                    i.PlayerObject.initiateBot();
+                    player.PlayerObject.initiateBot();
                     GlobalProperties.numberOfBots++;
                     GlobalProperties.numberOfPlayersInGame++;
                 }
@@ -857,11 +857,11 @@ namespace Dice
 
                 GlobalProperties.difficulty = 3;
 
-                foreach (PlayerData i in GlobalProperties.playerList)
+                foreach (PlayerData player in GlobalProperties.playerList)
                 {
-                    if (!i.PlayerObject.active)
+                    if (!player.PlayerObject.active)
                     {
-                        i.PlayerObject.initiateBot();
+                        player.PlayerObject.initiateBot();
                         GlobalProperties.numberOfBots++;
                         GlobalProperties.numberOfPlayersInGame++;
                     }
@@ -881,11 +881,11 @@ namespace Dice
             // playersToLobby sends the current value.
             networkSession.LocalGamers[0].IsReady = !networkSession.LocalGamers[0].IsReady;
 
-            foreach (PlayerData i in GlobalProperties.playerList)
+            foreach (PlayerData player in GlobalProperties.playerList)
             {
-                if (i.PlayerObject.gamerIdentity == networkSession.LocalGamers[0])
+                if (player.PlayerObject.gamerIdentity == networkSession.LocalGamers[0])
                 {
-                    i.PlayerObject.ready = networkSession.LocalGamers[0].IsReady;
+                    player.PlayerObject.ready = networkSession.LocalGamers[0].IsReady;
                 }
             }
            

@@ -58,7 +58,7 @@ namespace Dice
         
 
         public bool reverseFading = false;
-        public bool checkEd;
+        public bool isChecked;
 
         /// <summary>
         /// True draws text with a font. False treats the entry as a sprite looked up in Menu by its
@@ -361,7 +361,7 @@ namespace Dice
          /// fades in. Each half cycle takes 50 draws at the default rate.
          /// </summary>
          public virtual void Draw(MenuScreen screen, bool isSelected,
-             GameTime gameTime, SpriteBatch spriteBatch, Boolean fuckit)
+             GameTime gameTime, SpriteBatch spriteBatch, Boolean blinking)
          {
 
 

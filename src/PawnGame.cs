@@ -27,7 +27,7 @@ namespace Dice
         SpriteBatch spriteBatch;
         DepthStencilState depthState;
 
-        int nuTestarVI = 0;
+        int framesDrawn = 0;
 
         int screenHeight;
         int screenWidth;
@@ -354,7 +354,7 @@ namespace Dice
         {
                 this.GraphicsDevice.Clear(Color.Black);
                 
-                nuTestarVI++;
+                framesDrawn++;
                 spriteBatch.Begin();
 
                 EffectManager.Draw(spriteBatch);

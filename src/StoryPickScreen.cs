@@ -81,7 +81,7 @@ namespace Dice
         /// Set when the right trigger is pressed and cleared when a roll starts. While set, Draw
         /// keeps the A/B prompts beside the dice even though a total is showing.
         /// </summary>
-        public bool jevlaBool = false;
+        public bool triggerPressedSinceRoll = false;
         private PlayerIndex sendBitsIndex;
         /// <summary>
         /// Once set, Update sends the fallback compose message, up to five times, whenever the
@@ -93,7 +93,7 @@ namespace Dice
         public float alphaForResults = 1,  growingAmount = 1,  flyingResultAlpha = 0.5f, aButtonAlpha = 0;
         public bool lightHasGoneOut = false;
         public List<MenuEntry> menuEntriesPosList = new List<MenuEntry>();
-        public List<Gamer> egenList = new List<Gamer>();
+        public List<Gamer> chosenFriends = new List<Gamer>();
         public bool timerForDicesRunning = false;
         /// <summary>
         /// Counts fallback messages already sent; Update stops at 5.
@@ -270,7 +270,7 @@ namespace Dice
 
                     growingAmount = 1;
                     flyingResultAlpha = 0.5f;
-                    jevlaBool = false;
+                    triggerPressedSinceRoll = false;
                     // When the previous reveal has finished (timer past intervall * dice count),
                     // the state is reset so this press rolls again.
                     if (timerShowDices > intervall * GlobalProperties.nrOfDices)
@@ -340,7 +340,7 @@ namespace Dice
 
             if ((inputV2.check_Button_Pressed(Buttons.RightTrigger)))
             {
-                jevlaBool = true;
+                triggerPressedSinceRoll = true;
                 rightTriggerWasPressed = true;
             }
 
@@ -993,14 +993,14 @@ namespace Dice
         /// the friend screen, it goes to the whole friend collection. Entry 0 sends a fixed
         /// greeting instead of a story.
         /// </summary>
-        void BuyTheGameEntrySelected(object sender, PlayerIndexEventArgs e)
+        void SendStoryEntrySelected(object sender, PlayerIndexEventArgs e)
         {
-            egenList.Clear();
+            chosenFriends.Clear();
             foreach (MenuEntry menuEntry in ScreenControl.ChooseFriendsScreen.menuEntries)
             {
-                if (menuEntry.checkEd)
+                if (menuEntry.isChecked)
                 {
-                    egenList.Add(menuEntry.friendGamer);
+                    chosenFriends.Add(menuEntry.friendGamer);
                 }
             }
 
@@ -1008,11 +1008,11 @@ namespace Dice
             // The friend collection is kept from the last signed-in gamer whose GetFriends call
             // succeeded. A privilege failure shows the no-Live message box, with accept and cancel
             // handlers attached.
-            foreach (SignedInGamer p1 in Gamer.SignedInGamers)
+            foreach (SignedInGamer signedInGamer in Gamer.SignedInGamers)
             {
                 try
                 {
-                    friendCollection = p1.GetFriends();
+                    friendCollection = signedInGamer.GetFriends();
                 }
                 catch (GamerPrivilegeException)
                 {
@@ -1030,18 +1030,18 @@ namespace Dice
             {
                 if (selectedEntry == 0)
                 {
-                    if (egenList.Count == 0)
+                    if (chosenFriends.Count == 0)
                         Guide.ShowComposeMessage(e.PlayerIndex, "Hello retard what are you up to?\n\nStory Sender", friendCollection);
                     else
-                        Guide.ShowComposeMessage(e.PlayerIndex, "Hello retard what are you up to?\n\nStory Sender", egenList);
+                        Guide.ShowComposeMessage(e.PlayerIndex, "Hello retard what are you up to?\n\nStory Sender", chosenFriends);
                 }
                 else
                 {
 
-                    if (egenList.Count == 0)
+                    if (chosenFriends.Count == 0)
                         Guide.ShowComposeMessage(e.PlayerIndex, menuEntries[selectedEntry].story + "\n\nStory Sender", friendCollection);
                     else
-                        Guide.ShowComposeMessage(e.PlayerIndex, menuEntries[selectedEntry].story + "\n\nStory Sender", egenList);
+                        Guide.ShowComposeMessage(e.PlayerIndex, menuEntries[selectedEntry].story + "\n\nStory Sender", chosenFriends);
                 }
             }
 
@@ -1422,9 +1422,9 @@ namespace Dice
             line.text = "";
             currentDialogue.Add(line);
 
-            foreach (string nutext in description)
+            foreach (string lineText in description)
             {
-                    line.text = nutext;
+                    line.text = lineText;
                     line.color = textColor;
                     currentDialogue.Add(line);
             }
@@ -1438,9 +1438,9 @@ namespace Dice
             if (endIndex > currentDialogue.Count)
             {
                 textPosition.Y = GlobalProperties.getOneHeightPercentage(30, false);
-                foreach (Line nuStr in currentDialogue)
+                foreach (Line dialogueLine in currentDialogue)
                 {
-                    textPosition.Y = textPosition.Y - nuStr.font.LineSpacing * GlobalProperties.getSize() / 2;
+                    textPosition.Y = textPosition.Y - dialogueLine.font.LineSpacing * GlobalProperties.getSize() / 2;
                 }
                 endIndex = currentDialogue.Count;
             }
@@ -1469,7 +1469,7 @@ namespace Dice
 
             // The A/B prompts sit beside the last added die, while no total is shown or after a
             // trigger press. Otherwise they are parked at the origin.
-            if (!GlobalProperties.showTotalResult || jevlaBool)
+            if (!GlobalProperties.showTotalResult || triggerPressedSinceRoll)
             {
                 switch (GlobalProperties.nrOfDices)
                 {
@@ -1726,10 +1726,10 @@ namespace Dice
                 }
 
                 // Shown total = sum of die results + modifier.
-                float ai = GlobalProperties.dicesTotalResult + GlobalProperties.extraDiceResult;
+                float shownTotal = GlobalProperties.dicesTotalResult + GlobalProperties.extraDiceResult;
 
                 if (timerShowDices > intervall * GlobalProperties.nrOfDices)
-                    spriteBatch.DrawString(Fonts.DiceTotalResultFont, ai.ToString(), new Vector2(GlobalProperties.getOneWidhtPercentage(50), GlobalProperties.getOneHeightPercentage(50, false)), dicesWhite, 0, new Vector2(Fonts.DiceTotalResultFont.MeasureString(ai.ToString()).X / 2, Fonts.DiceTotalResultFont.MeasureString(ai.ToString()).Y / 2), 2 * GlobalProperties.getSize(), SpriteEffects.None, 0);
+                    spriteBatch.DrawString(Fonts.DiceTotalResultFont, shownTotal.ToString(), new Vector2(GlobalProperties.getOneWidhtPercentage(50), GlobalProperties.getOneHeightPercentage(50, false)), dicesWhite, 0, new Vector2(Fonts.DiceTotalResultFont.MeasureString(shownTotal.ToString()).X / 2, Fonts.DiceTotalResultFont.MeasureString(shownTotal.ToString()).Y / 2), 2 * GlobalProperties.getSize(), SpriteEffects.None, 0);
 
                 // A second copy of the total grows by 0.15 per draw from 1 and stops drawing at
                 // 10, about 60 draws. Its alpha falls from 0.5 by 0.01, so it is invisible after
@@ -1739,7 +1739,7 @@ namespace Dice
                     growingAmount += 0.15f;
 
                     if (growingAmount < 10)
-                        spriteBatch.DrawString(Fonts.DiceTotalResultFont, ai.ToString(), new Vector2(GlobalProperties.getOneWidhtPercentage(50), GlobalProperties.getOneHeightPercentage(50, false)), dicesWhite * flyingResultAlpha, 0, new Vector2(Fonts.DiceTotalResultFont.MeasureString(ai.ToString()).X / 2, Fonts.DiceTotalResultFont.MeasureString(ai.ToString()).Y / 2), 2 * GlobalProperties.getSize() * growingAmount, SpriteEffects.None, 0);
+                        spriteBatch.DrawString(Fonts.DiceTotalResultFont, shownTotal.ToString(), new Vector2(GlobalProperties.getOneWidhtPercentage(50), GlobalProperties.getOneHeightPercentage(50, false)), dicesWhite * flyingResultAlpha, 0, new Vector2(Fonts.DiceTotalResultFont.MeasureString(shownTotal.ToString()).X / 2, Fonts.DiceTotalResultFont.MeasureString(shownTotal.ToString()).Y / 2), 2 * GlobalProperties.getSize() * growingAmount, SpriteEffects.None, 0);
 
                     flyingResultAlpha = MathHelper.Max(0, flyingResultAlpha - 0.01f);
                 }

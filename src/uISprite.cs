@@ -534,7 +534,7 @@ namespace Dice
             {
                 if (dice)
                 {
-                    float tintGray = 0.5f;
+                    float extraDiceScale = 0.5f;
                     // The main die is only drawn when it has a nonzero position and dice are set
                     // to be shown.
                     if (worldLocation != Vector2.Zero && GlobalProperties.showDices)
@@ -582,42 +582,42 @@ namespace Dice
                         }
                     }
                     // Extra dice always use the selected start frame without animation and are
-                    // drawn at half size; tintGray is a scale factor here, not a color.
+                    // drawn at half size (extraDiceScale).
                     if (worldLocation2 != Vector2.Zero)
-                        spriteBatch.Draw(spriteSheet.Texture, worldLocation2, spriteSheet.SourceRectangle(startIndexSelected), tintColor * dicesAlpha, rotation, RelativeCenter, GlobalProperties.getSize() * scale * tintGray, 0, 0f);
+                        spriteBatch.Draw(spriteSheet.Texture, worldLocation2, spriteSheet.SourceRectangle(startIndexSelected), tintColor * dicesAlpha, rotation, RelativeCenter, GlobalProperties.getSize() * scale * extraDiceScale, 0, 0f);
 
                     if (worldLocation3 != Vector2.Zero)
-                        spriteBatch.Draw(spriteSheet.Texture, worldLocation3, spriteSheet.SourceRectangle(startIndexSelected), tintColor * dicesAlpha, rotation, RelativeCenter, GlobalProperties.getSize() * scale * tintGray, 0, 0f);
+                        spriteBatch.Draw(spriteSheet.Texture, worldLocation3, spriteSheet.SourceRectangle(startIndexSelected), tintColor * dicesAlpha, rotation, RelativeCenter, GlobalProperties.getSize() * scale * extraDiceScale, 0, 0f);
 
                     if (worldLocation4 != Vector2.Zero)
-                        spriteBatch.Draw(spriteSheet.Texture, worldLocation4, spriteSheet.SourceRectangle(startIndexSelected), tintColor * dicesAlpha, rotation, RelativeCenter, GlobalProperties.getSize() * scale * tintGray, 0, 0f);
+                        spriteBatch.Draw(spriteSheet.Texture, worldLocation4, spriteSheet.SourceRectangle(startIndexSelected), tintColor * dicesAlpha, rotation, RelativeCenter, GlobalProperties.getSize() * scale * extraDiceScale, 0, 0f);
 
                     if (worldLocation5 != Vector2.Zero)
-                        spriteBatch.Draw(spriteSheet.Texture, worldLocation5, spriteSheet.SourceRectangle(startIndexSelected), tintColor * dicesAlpha, rotation, RelativeCenter, GlobalProperties.getSize() * scale * tintGray, 0, 0f);
+                        spriteBatch.Draw(spriteSheet.Texture, worldLocation5, spriteSheet.SourceRectangle(startIndexSelected), tintColor * dicesAlpha, rotation, RelativeCenter, GlobalProperties.getSize() * scale * extraDiceScale, 0, 0f);
 
                     if (worldLocation6 != Vector2.Zero)
-                        spriteBatch.Draw(spriteSheet.Texture, worldLocation6, spriteSheet.SourceRectangle(startIndexSelected), tintColor * dicesAlpha, rotation, RelativeCenter, GlobalProperties.getSize() * scale * tintGray, 0, 0f);
+                        spriteBatch.Draw(spriteSheet.Texture, worldLocation6, spriteSheet.SourceRectangle(startIndexSelected), tintColor * dicesAlpha, rotation, RelativeCenter, GlobalProperties.getSize() * scale * extraDiceScale, 0, 0f);
 
                     if (worldLocation7 != Vector2.Zero)
-                        spriteBatch.Draw(spriteSheet.Texture, worldLocation7, spriteSheet.SourceRectangle(startIndexSelected), tintColor * dicesAlpha, rotation, RelativeCenter, GlobalProperties.getSize() * scale * tintGray, 0, 0f);
+                        spriteBatch.Draw(spriteSheet.Texture, worldLocation7, spriteSheet.SourceRectangle(startIndexSelected), tintColor * dicesAlpha, rotation, RelativeCenter, GlobalProperties.getSize() * scale * extraDiceScale, 0, 0f);
 
                     if (worldLocation8 != Vector2.Zero)
-                        spriteBatch.Draw(spriteSheet.Texture, worldLocation8, spriteSheet.SourceRectangle(startIndexSelected), tintColor * dicesAlpha, rotation, RelativeCenter, GlobalProperties.getSize() * scale * tintGray, 0, 0f);
+                        spriteBatch.Draw(spriteSheet.Texture, worldLocation8, spriteSheet.SourceRectangle(startIndexSelected), tintColor * dicesAlpha, rotation, RelativeCenter, GlobalProperties.getSize() * scale * extraDiceScale, 0, 0f);
 
                     if (worldLocation9 != Vector2.Zero)
-                        spriteBatch.Draw(spriteSheet.Texture, worldLocation9, spriteSheet.SourceRectangle(startIndexSelected), tintColor * dicesAlpha, rotation, RelativeCenter, GlobalProperties.getSize() * scale * tintGray, 0, 0f);
+                        spriteBatch.Draw(spriteSheet.Texture, worldLocation9, spriteSheet.SourceRectangle(startIndexSelected), tintColor * dicesAlpha, rotation, RelativeCenter, GlobalProperties.getSize() * scale * extraDiceScale, 0, 0f);
 
                     if (worldLocation10 != Vector2.Zero)
-                        spriteBatch.Draw(spriteSheet.Texture, worldLocation10, spriteSheet.SourceRectangle(startIndexSelected), tintColor * dicesAlpha, rotation, RelativeCenter, GlobalProperties.getSize() * scale * tintGray, 0, 0f);
+                        spriteBatch.Draw(spriteSheet.Texture, worldLocation10, spriteSheet.SourceRectangle(startIndexSelected), tintColor * dicesAlpha, rotation, RelativeCenter, GlobalProperties.getSize() * scale * extraDiceScale, 0, 0f);
 
                     if (worldLocation11 != Vector2.Zero)
-                        spriteBatch.Draw(spriteSheet.Texture, worldLocation11, spriteSheet.SourceRectangle(startIndexSelected), tintColor * dicesAlpha, rotation, RelativeCenter, GlobalProperties.getSize() * scale * tintGray, 0, 0f);
+                        spriteBatch.Draw(spriteSheet.Texture, worldLocation11, spriteSheet.SourceRectangle(startIndexSelected), tintColor * dicesAlpha, rotation, RelativeCenter, GlobalProperties.getSize() * scale * extraDiceScale, 0, 0f);
 
                     if (worldLocation12 != Vector2.Zero)
-                        spriteBatch.Draw(spriteSheet.Texture, worldLocation12, spriteSheet.SourceRectangle(startIndexSelected), tintColor * dicesAlpha, rotation, RelativeCenter, GlobalProperties.getSize() * scale * tintGray, 0, 0f);
+                        spriteBatch.Draw(spriteSheet.Texture, worldLocation12, spriteSheet.SourceRectangle(startIndexSelected), tintColor * dicesAlpha, rotation, RelativeCenter, GlobalProperties.getSize() * scale * extraDiceScale, 0, 0f);
 
                     if (worldLocation13 != Vector2.Zero)
-                        spriteBatch.Draw(spriteSheet.Texture, worldLocation13, spriteSheet.SourceRectangle(startIndexSelected), tintColor * dicesAlpha, rotation, RelativeCenter, GlobalProperties.getSize() * scale * tintGray, 0, 0f);
+                        spriteBatch.Draw(spriteSheet.Texture, worldLocation13, spriteSheet.SourceRectangle(startIndexSelected), tintColor * dicesAlpha, rotation, RelativeCenter, GlobalProperties.getSize() * scale * extraDiceScale, 0, 0f);
                 }
                 else
                     if (stretcher)
