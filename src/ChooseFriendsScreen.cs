@@ -138,7 +138,7 @@ namespace Dice
                 menuEntry.extraPosition = menuEntries[menuEntries.Count - 1].extraPosition + menuEntry.GetHeight(this) * 2f;
             }
 
-            menuEntry.PositionX = Menu.FriendsFrame.uISpriteObjectBase.worldLocation.X - GlobalProperties.getOneWidhtPercentage(12);
+            menuEntry.PositionX = Menu.FriendsFrame.uISpriteObjectBase.worldLocation.X - GlobalProperties.getOneWidthPercentage(12);
 
             
             // Selecting an entry toggles its check mark through FriendEntrySelected, which
@@ -154,7 +154,7 @@ namespace Dice
                 return;
             // Ignores input for the first two update ticks after activation, so the press that
             // opened the screen does not also act on it.
-            if (activeForThisLong < 2)
+            if (activeForThisLong < receiveInput)
                 return;
             
                 handleSinglePlayerInput(input);

@@ -67,7 +67,7 @@ namespace Dice
             set { animationFrameCount = value; }
         }
 
-        public int frameWidht
+        public int frameWidth
         {
             get { return this.spriteSheet.SourceRectangle(spriteIndex).Width; }
         }

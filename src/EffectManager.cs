@@ -26,10 +26,10 @@ namespace Dice
         {
             spriteSheet1 = Content.Load<SpriteSheet>("Effects/effectSheet1");
 
-            WhiteFrame = addEffectSprite(spriteSheet1, "whiteScreen", "whiteScreen", 24, 1, new Vector2(GlobalProperties.getOneWidhtPercentage(50), GlobalProperties.getOneHeightPercentage(40, false)));
+            WhiteFrame = addEffectSprite(spriteSheet1, "whiteScreen", "whiteScreen", 24, 1, new Vector2(GlobalProperties.getOneWidthPercentage(50), GlobalProperties.getOneHeightPercentage(40, false)));
             // Both effects use the same sprite and position but are separate objects, so fading
             // one leaves the other untouched.
-            CoveredEffect = addEffectSprite(spriteSheet1, "whiteScreen", "whiteScreen", 24, 1, new Vector2(GlobalProperties.getOneWidhtPercentage(50), GlobalProperties.getOneHeightPercentage(40, false)));
+            CoveredEffect = addEffectSprite(spriteSheet1, "whiteScreen", "whiteScreen", 24, 1, new Vector2(GlobalProperties.getOneWidthPercentage(50), GlobalProperties.getOneHeightPercentage(40, false)));
 
             WhiteFrame.stretcher = true;
 

@@ -25,7 +25,7 @@ namespace Dice
         /// Number of Update calls a screen must have been active before MenuScreen reads input.
         /// Presses in the first updates after activation are ignored.
         /// </summary>
-        public const int recieveInput = 2;
+        public const int receiveInput = 2;
 
         public bool active;
 
@@ -206,7 +206,7 @@ namespace Dice
             if (active)
             {
                 // Capped at 600 so a long-open screen never grows the counter further. Only
-                // comparisons against small values like recieveInput need it.
+                // comparisons against small values like receiveInput need it.
                 if (activeForThisLong < 600)
                     activeForThisLong ++;
             }

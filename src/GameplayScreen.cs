@@ -118,7 +118,7 @@ namespace Dice
         public override void HandleInput(InputState input)
         {
             // Input is ignored until activeForThisLong reaches 2.
-            if (activeForThisLong < 2) return;
+            if (activeForThisLong < receiveInput) return;
 
             if (input == null) throw new ArgumentNullException("input");
 

@@ -217,18 +217,18 @@ namespace Dice
             // specialHeight. For example, at 1280 wide the first die sits at x = 12.8 × 22 =
             // 281.6. This needs ScreenSize to be set first, which is why it comes after the
             // assignments above.
-            dice1Pos = new Vector2(getOneWidhtPercentage(20 + adjustWidth), getOneHeightPercentage(specialHeight, false));
-            dice2Pos = new Vector2(getOneWidhtPercentage(25 + adjustWidth), getOneHeightPercentage(specialHeight, false));
-            dice3Pos = new Vector2(getOneWidhtPercentage(30 + adjustWidth), getOneHeightPercentage(specialHeight, false));
-            dice4Pos = new Vector2(getOneWidhtPercentage(35 + adjustWidth), getOneHeightPercentage(specialHeight, false));
-            dice5Pos = new Vector2(getOneWidhtPercentage(40 + adjustWidth), getOneHeightPercentage(specialHeight, false));
-            dice6Pos = new Vector2(getOneWidhtPercentage(45 + adjustWidth), getOneHeightPercentage(specialHeight, false));
-            dice7Pos = new Vector2(getOneWidhtPercentage(50 + adjustWidth), getOneHeightPercentage(specialHeight, false));
-            dice8Pos = new Vector2(getOneWidhtPercentage(55 + adjustWidth), getOneHeightPercentage(specialHeight, false));
-            dice9Pos = new Vector2(getOneWidhtPercentage(60 + adjustWidth), getOneHeightPercentage(specialHeight, false));
-            dice10Pos = new Vector2(getOneWidhtPercentage(65 + adjustWidth), getOneHeightPercentage(specialHeight, false));
-            dice11Pos = new Vector2(getOneWidhtPercentage(70 + adjustWidth), getOneHeightPercentage(specialHeight, false));
-            dice12Pos = new Vector2(getOneWidhtPercentage(75 + adjustWidth), getOneHeightPercentage(specialHeight, false));
+            dice1Pos = new Vector2(getOneWidthPercentage(20 + adjustWidth), getOneHeightPercentage(specialHeight, false));
+            dice2Pos = new Vector2(getOneWidthPercentage(25 + adjustWidth), getOneHeightPercentage(specialHeight, false));
+            dice3Pos = new Vector2(getOneWidthPercentage(30 + adjustWidth), getOneHeightPercentage(specialHeight, false));
+            dice4Pos = new Vector2(getOneWidthPercentage(35 + adjustWidth), getOneHeightPercentage(specialHeight, false));
+            dice5Pos = new Vector2(getOneWidthPercentage(40 + adjustWidth), getOneHeightPercentage(specialHeight, false));
+            dice6Pos = new Vector2(getOneWidthPercentage(45 + adjustWidth), getOneHeightPercentage(specialHeight, false));
+            dice7Pos = new Vector2(getOneWidthPercentage(50 + adjustWidth), getOneHeightPercentage(specialHeight, false));
+            dice8Pos = new Vector2(getOneWidthPercentage(55 + adjustWidth), getOneHeightPercentage(specialHeight, false));
+            dice9Pos = new Vector2(getOneWidthPercentage(60 + adjustWidth), getOneHeightPercentage(specialHeight, false));
+            dice10Pos = new Vector2(getOneWidthPercentage(65 + adjustWidth), getOneHeightPercentage(specialHeight, false));
+            dice11Pos = new Vector2(getOneWidthPercentage(70 + adjustWidth), getOneHeightPercentage(specialHeight, false));
+            dice12Pos = new Vector2(getOneWidthPercentage(75 + adjustWidth), getOneHeightPercentage(specialHeight, false));
 
         }
 
@@ -250,7 +250,7 @@ namespace Dice
             dicesTotalResult = 0;
         }
 
-        public static float getOneWidhtPercentage(float times)
+        public static float getOneWidthPercentage(float times)
         {
             if (ScreenSize.X < 700)
             {

@@ -232,7 +232,7 @@ namespace Dice
 
             // don't handle anything if the lobby screen hasn't waited for two seconds to avoid the cursur to go fucking crazy
             // since updates where we check for keys pressed are coming before keys are really released form the previous screen
-            if (activeForThisLong < 2) return;
+            if (activeForThisLong < receiveInput) return;
 
             if (GlobalProperties.liveMultiplayer)
             {

@@ -64,7 +64,7 @@ namespace Dice
         /// Vertical offset in percent added to the dice ring, thumbstick and bumpers; -5 moves each
         /// of them 5% up the screen.
         /// </summary>
-        public static float commonHightExtra = -5.0f;
+        public static float commonHeightExtra = -5.0f;
 
         public static List<MenuChoice> diceList = new List<MenuChoice>();
 
@@ -79,51 +79,51 @@ namespace Dice
             
             // The thumbstick sits in the middle of the dice ring, at 50% width and 45% height once
             // the offset is applied.
-            Thumbstick = AddMenuObject(spriteSheet2, "joystick", "joystick", 24, 1, new Vector2(GlobalProperties.getOneWidhtPercentage(50f), GlobalProperties.getOneHeightPercentage(50f + commonHightExtra, false)));
+            Thumbstick = AddMenuObject(spriteSheet2, "joystick", "joystick", 24, 1, new Vector2(GlobalProperties.getOneWidthPercentage(50f), GlobalProperties.getOneHeightPercentage(50f + commonHeightExtra, false)));
             
-            LeftBumper = AddMenuObject(spriteSheet5, "leftBumper_down", "leftBumper_up", 24, 1, new Vector2(GlobalProperties.getOneWidhtPercentage(40f), GlobalProperties.getOneHeightPercentage(75f + commonHightExtra, false)));
-            RightBumper = AddMenuObject(spriteSheet5, "rightBumper_down", "rightBumper_up", 24, 1, new Vector2(GlobalProperties.getOneWidhtPercentage(60f), GlobalProperties.getOneHeightPercentage(75f + commonHightExtra, false)));
+            LeftBumper = AddMenuObject(spriteSheet5, "leftBumper_down", "leftBumper_up", 24, 1, new Vector2(GlobalProperties.getOneWidthPercentage(40f), GlobalProperties.getOneHeightPercentage(75f + commonHeightExtra, false)));
+            RightBumper = AddMenuObject(spriteSheet5, "rightBumper_down", "rightBumper_up", 24, 1, new Vector2(GlobalProperties.getOneWidthPercentage(60f), GlobalProperties.getOneHeightPercentage(75f + commonHeightExtra, false)));
 
               // The eight dice form a ring around the thumbstick. For example, the two-sided die
               // is at 50% width and 15% height, and the twenty-sided die is at 30% width and 45%
               // height.
               Dice1 = AddMenuObject(spriteSheet2, "2sided_selected", "2sided", 24, 1,
-                                        new Vector2(GlobalProperties.getOneWidhtPercentage(50f), GlobalProperties.getOneHeightPercentage(20f + commonHightExtra, false)));
+                                        new Vector2(GlobalProperties.getOneWidthPercentage(50f), GlobalProperties.getOneHeightPercentage(20f + commonHeightExtra, false)));
               Dice1.uISpriteObjectBase.dice = true;
               Dice1.uISpriteObjectBase.diceType = "2sided";
               
               Dice2 = AddMenuObject(spriteSheet2, "4sided_selected", "4sided", 24, 1,
-                                        new Vector2(GlobalProperties.getOneWidhtPercentage(65f), GlobalProperties.getOneHeightPercentage(30f + commonHightExtra, false)));
+                                        new Vector2(GlobalProperties.getOneWidthPercentage(65f), GlobalProperties.getOneHeightPercentage(30f + commonHeightExtra, false)));
               Dice2.uISpriteObjectBase.dice = true;
               Dice2.uISpriteObjectBase.diceType = "4sided";
               
               Dice3 = AddMenuObject(spriteSheet2, "6sided_selected", "6sided", 24, 1,
-                                        new Vector2(GlobalProperties.getOneWidhtPercentage(70f), GlobalProperties.getOneHeightPercentage(50f + commonHightExtra, false)));
+                                        new Vector2(GlobalProperties.getOneWidthPercentage(70f), GlobalProperties.getOneHeightPercentage(50f + commonHeightExtra, false)));
               Dice3.uISpriteObjectBase.dice = true;
               Dice3.uISpriteObjectBase.diceType = "6sided";
 
               Dice4 = AddMenuObject(spriteSheet2, "8sided_selected", "8sided", 24, 1,
-                                        new Vector2(GlobalProperties.getOneWidhtPercentage(65f), GlobalProperties.getOneHeightPercentage(70f + commonHightExtra, false)));
+                                        new Vector2(GlobalProperties.getOneWidthPercentage(65f), GlobalProperties.getOneHeightPercentage(70f + commonHeightExtra, false)));
               Dice4.uISpriteObjectBase.dice = true;
               Dice4.uISpriteObjectBase.diceType = "8sided";
               
               Dice5 = AddMenuObject(spriteSheet2, "10sided_selected", "10sided", 24, 1,
-                                        new Vector2(GlobalProperties.getOneWidhtPercentage(50f), GlobalProperties.getOneHeightPercentage(80f + commonHightExtra, false)));
+                                        new Vector2(GlobalProperties.getOneWidthPercentage(50f), GlobalProperties.getOneHeightPercentage(80f + commonHeightExtra, false)));
               Dice5.uISpriteObjectBase.dice = true;
               Dice5.uISpriteObjectBase.diceType = "10sided";
 
               Dice6 = AddMenuObject(spriteSheet2, "12sided_selected", "12sided", 24, 1,
-                                        new Vector2(GlobalProperties.getOneWidhtPercentage(35f), GlobalProperties.getOneHeightPercentage(70f + commonHightExtra, false)));
+                                        new Vector2(GlobalProperties.getOneWidthPercentage(35f), GlobalProperties.getOneHeightPercentage(70f + commonHeightExtra, false)));
               Dice6.uISpriteObjectBase.dice = true;
               Dice6.uISpriteObjectBase.diceType = "12sided";
 
               Dice7 = AddMenuObject(spriteSheet2, "20sided_selected", "20sided", 24, 1,
-                                        new Vector2(GlobalProperties.getOneWidhtPercentage(30f), GlobalProperties.getOneHeightPercentage(50f + commonHightExtra, false)));
+                                        new Vector2(GlobalProperties.getOneWidthPercentage(30f), GlobalProperties.getOneHeightPercentage(50f + commonHeightExtra, false)));
               Dice7.uISpriteObjectBase.dice = true;
               Dice7.uISpriteObjectBase.diceType = "20sided";
 
               Dice8 = AddMenuObject(spriteSheet2, "100sided_selected", "100sided", 24, 1,
-                                        new Vector2(GlobalProperties.getOneWidhtPercentage(35f), GlobalProperties.getOneHeightPercentage(30f + commonHightExtra, false)));
+                                        new Vector2(GlobalProperties.getOneWidthPercentage(35f), GlobalProperties.getOneHeightPercentage(30f + commonHeightExtra, false)));
               Dice8.uISpriteObjectBase.dice = true;
               Dice8.uISpriteObjectBase.diceType = "100sided";
 
@@ -142,18 +142,18 @@ namespace Dice
               diceList.Add(Dice6);
 
               Bkg1 = AddMenuObject(spriteSheet6, "screen1_dices", "screen1_dices", 24, 1, 
-                                        new Vector2(GlobalProperties.getOneWidhtPercentage(74f), GlobalProperties.getOneHeightPercentage(67.9f, false)));
+                                        new Vector2(GlobalProperties.getOneWidthPercentage(74f), GlobalProperties.getOneHeightPercentage(67.9f, false)));
 
               Bkg2 = AddMenuObject(spriteSheet6, "screen1_text", "screen1_text", 24, 1, 
-                                        new Vector2(GlobalProperties.getOneWidhtPercentage(50f), GlobalProperties.getOneHeightPercentage(35f, false)));
+                                        new Vector2(GlobalProperties.getOneWidthPercentage(50f), GlobalProperties.getOneHeightPercentage(35f, false)));
               
               // The candle runs 96 frames at 15 frames per second, so one full cycle takes 6.4
               // seconds. The extra locations place copies at the four corners, at 10% and 90%
               // width and 20% and 80% height.
-              Candle   = AddMenuObject(spriteSheet1, "lightsOut_1", "light00", 15, 96, new Vector2(GlobalProperties.getOneWidhtPercentage(10f), GlobalProperties.getOneHeightPercentage(80f, false)));
-              Candle.uISpriteObjectBase.worldLocation2 = new Vector2(GlobalProperties.getOneWidhtPercentage(90f), GlobalProperties.getOneHeightPercentage(80f, false));
-              Candle.uISpriteObjectBase.worldLocation3 = new Vector2(GlobalProperties.getOneWidhtPercentage(10f), GlobalProperties.getOneHeightPercentage(20f, false));
-              Candle.uISpriteObjectBase.worldLocation4 = new Vector2(GlobalProperties.getOneWidhtPercentage(90f), GlobalProperties.getOneHeightPercentage(20f, false));
+              Candle   = AddMenuObject(spriteSheet1, "lightsOut_1", "light00", 15, 96, new Vector2(GlobalProperties.getOneWidthPercentage(10f), GlobalProperties.getOneHeightPercentage(80f, false)));
+              Candle.uISpriteObjectBase.worldLocation2 = new Vector2(GlobalProperties.getOneWidthPercentage(90f), GlobalProperties.getOneHeightPercentage(80f, false));
+              Candle.uISpriteObjectBase.worldLocation3 = new Vector2(GlobalProperties.getOneWidthPercentage(10f), GlobalProperties.getOneHeightPercentage(20f, false));
+              Candle.uISpriteObjectBase.worldLocation4 = new Vector2(GlobalProperties.getOneWidthPercentage(90f), GlobalProperties.getOneHeightPercentage(20f, false));
               Candle.uISpriteObjectBase.spriteFade = 0.9f;
 
               // Both buttons start at the origin, so they need to be repositioned before they are
@@ -161,7 +161,7 @@ namespace Dice
               AButton = AddMenuObject(spriteSheet6, "aButton", "aButton", 24, 1, Vector2.Zero);
               BButton = AddMenuObject(spriteSheet6, "bButton", "bButton", 24, 1, 
                                         new Vector2(0f, 0f));
-              PawnLogo = AddMenuObject(spriteSheet6, "Elsatra", "Elsatra", 24, 1, new Vector2(GlobalProperties.getOneWidhtPercentage(50f), GlobalProperties.getOneHeightPercentage(50f, false)));
+              PawnLogo = AddMenuObject(spriteSheet6, "Elsatra", "Elsatra", 24, 1, new Vector2(GlobalProperties.getOneWidthPercentage(50f), GlobalProperties.getOneHeightPercentage(50f, false)));
               PawnLogo.uISpriteObjectBase.stretcher = true;
 
               // Set last, so it is only true once every sprite above has loaded.

@@ -445,7 +445,7 @@ namespace Dice
                 return font.MeasureString(Text).X * GlobalProperties.getSize() * extraSize;
             }
             else
-                return Menu.getMenuChoice(text).uISpriteObjectBase.frameWidht;
+                return Menu.getMenuChoice(text).uISpriteObjectBase.frameWidth;
         }
     }
 

@@ -69,8 +69,8 @@ namespace Dice
         public override void HandleInput(InputState input)
         {
             // Ignores all input, cancel included, until the screen has been active for
-            // recieveInput updates.
-            if (activeForThisLong < recieveInput)
+            // receiveInput updates.
+            if (activeForThisLong < receiveInput)
                 return;
 
             // Move to the previous menu entry?
@@ -163,7 +163,7 @@ namespace Dice
                 if (menuChoice.textOrGraphics)
                 {
                     // each entry is to be centered horizontally
-                    position.X = GlobalProperties.getOneWidhtPercentage(50f + extraWidth) - 
+                    position.X = GlobalProperties.getOneWidthPercentage(50f + extraWidth) - 
                         (menuChoice.GetWidth(this) / 2);
 
                     // set the entry's position 

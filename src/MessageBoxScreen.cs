@@ -34,7 +34,7 @@ namespace Dice
         public override void HandleInput(InputState input)
         {
             // The press that opened the box must not also answer it.
-            if (activeForThisLong < recieveInput)
+            if (activeForThisLong < receiveInput)
                 return;
 
             PlayerIndex playerIndex;

@@ -123,7 +123,7 @@ namespace Dice
         {
             // Input is ignored until activeForThisLong reaches 2, so the press that opened or
             // uncovered this screen does not also select here.
-            if (activeForThisLong < 2) return;
+            if (activeForThisLong < receiveInput) return;
             // Move to the previous menu entry?
             if (input.IsMenuUp(ControllingPlayer))
             {

@@ -76,7 +76,7 @@ namespace Dice
         /// Frames between revealing one die result and the next. With 3 dice and 30 frames, the
         /// last die appears after frame 60 and the total after frame 90.
         /// </summary>
-        public int intervall = 30;
+        public int interval = 30;
         /// <summary>
         /// Set when the right trigger is pressed and cleared when a roll starts. While set, Draw
         /// keeps the A/B prompts beside the dice even though a total is showing.
@@ -103,7 +103,7 @@ namespace Dice
         /// <summary>
         /// Frames the total has been on screen. Update hides the total when this reaches 30000.
         /// </summary>
-        public int timeUntillScreen2 = 0;
+        public int totalShownFrames = 0;
         /// <summary>
         /// Reset to 0 while the bumper is held. Update increments it and clears the highlight
         /// whenever it is above 0, so the highlight survives only while the button is held.
@@ -113,7 +113,7 @@ namespace Dice
         public int lightsOutTimer = 0;
         /// <summary>
         /// Frames since the current roll began. Draw reveals die k once this passes
-        /// (k-1)*intervall. The value 1000 is used to skip the animation, because it exceeds 30*12
+        /// (k-1)*interval. The value 1000 is used to skip the animation, because it exceeds 30*12
         /// = 360 for any dice count.
         /// </summary>
         public int timerShowDices = 0;
@@ -159,7 +159,7 @@ namespace Dice
             if (Guide.IsVisible)
                 return;
 
-            if (activeForThisLong < 2)
+            if (activeForThisLong < receiveInput)
                 return;
 
             handleSinglePlayerInput(input);
@@ -271,9 +271,9 @@ namespace Dice
                     growingAmount = 1;
                     flyingResultAlpha = 0.5f;
                     triggerPressedSinceRoll = false;
-                    // When the previous reveal has finished (timer past intervall * dice count),
+                    // When the previous reveal has finished (timer past interval * dice count),
                     // the state is reset so this press rolls again.
-                    if (timerShowDices > intervall * GlobalProperties.nrOfDices)
+                    if (timerShowDices > interval * GlobalProperties.nrOfDices)
                     {
                         timerForDicesRunning = false;
                         timerShowDices = 0;
@@ -1186,7 +1186,7 @@ namespace Dice
             base.Update(gameTime);
             
             // One tick per Update. Reveal speed is therefore tied to the update rate, and
-            // intervall is counted in frames.
+            // interval is counted in frames.
             if (timerForDicesRunning)
             {
                 timerShowDices++;
@@ -1225,17 +1225,17 @@ namespace Dice
 
             if (GlobalProperties.showTotalResult)
             {
-                timeUntillScreen2++;
+                totalShownFrames++;
             }
             else
-                timeUntillScreen2 = 0;
+                totalShownFrames = 0;
 
             // Hides the total after 30000 frames of display, roughly 500 seconds at 60 updates per
             // second.
-            if (timeUntillScreen2 >= 30000)
+            if (totalShownFrames >= 30000)
             {
                 GlobalProperties.showTotalResult = false;
-                timeUntillScreen2 = 0;
+                totalShownFrames = 0;
             }
 
             //menyentry över selectedEntry
@@ -1366,7 +1366,7 @@ namespace Dice
                 if (menuEntry.currentlySelected)
                 {
                     story = menuEntry.story;
-                    AddStrings("", Fonts.BreakTextIntoList(menuEntry.story, Fonts.DescriptionFont, (int)GlobalProperties.getOneWidhtPercentage(40)));
+                    AddStrings("", Fonts.BreakTextIntoList(menuEntry.story, Fonts.DescriptionFont, (int)GlobalProperties.getOneWidthPercentage(40)));
                 }
             }
 
@@ -1478,52 +1478,52 @@ namespace Dice
                         Menu.BButton.uISpriteObjectBase.worldLocation = Vector2.Zero;
                         break;
                     case 1:
-                        Menu.AButton.uISpriteObjectBase.worldLocation = GlobalProperties.dice1Pos + new Vector2(GlobalProperties.getOneWidhtPercentage(7), 0);
-                        Menu.BButton.uISpriteObjectBase.worldLocation = GlobalProperties.dice1Pos + new Vector2(GlobalProperties.getOneWidhtPercentage(2), GlobalProperties.getOneHeightPercentage(-3, true));
+                        Menu.AButton.uISpriteObjectBase.worldLocation = GlobalProperties.dice1Pos + new Vector2(GlobalProperties.getOneWidthPercentage(7), 0);
+                        Menu.BButton.uISpriteObjectBase.worldLocation = GlobalProperties.dice1Pos + new Vector2(GlobalProperties.getOneWidthPercentage(2), GlobalProperties.getOneHeightPercentage(-3, true));
                         break;
                     case 2:
-                        Menu.AButton.uISpriteObjectBase.worldLocation = GlobalProperties.dice2Pos + new Vector2(GlobalProperties.getOneWidhtPercentage(7), 0);
-                        Menu.BButton.uISpriteObjectBase.worldLocation = GlobalProperties.dice2Pos + new Vector2(GlobalProperties.getOneWidhtPercentage(2), GlobalProperties.getOneHeightPercentage(-3, true));
+                        Menu.AButton.uISpriteObjectBase.worldLocation = GlobalProperties.dice2Pos + new Vector2(GlobalProperties.getOneWidthPercentage(7), 0);
+                        Menu.BButton.uISpriteObjectBase.worldLocation = GlobalProperties.dice2Pos + new Vector2(GlobalProperties.getOneWidthPercentage(2), GlobalProperties.getOneHeightPercentage(-3, true));
                         break;
                     case 3:
-                        Menu.AButton.uISpriteObjectBase.worldLocation = GlobalProperties.dice3Pos + new Vector2(GlobalProperties.getOneWidhtPercentage(7), 0);
-                        Menu.BButton.uISpriteObjectBase.worldLocation = GlobalProperties.dice3Pos + new Vector2(GlobalProperties.getOneWidhtPercentage(2), GlobalProperties.getOneHeightPercentage(-3, true));
+                        Menu.AButton.uISpriteObjectBase.worldLocation = GlobalProperties.dice3Pos + new Vector2(GlobalProperties.getOneWidthPercentage(7), 0);
+                        Menu.BButton.uISpriteObjectBase.worldLocation = GlobalProperties.dice3Pos + new Vector2(GlobalProperties.getOneWidthPercentage(2), GlobalProperties.getOneHeightPercentage(-3, true));
                         break;
                     case 4:
-                        Menu.AButton.uISpriteObjectBase.worldLocation = GlobalProperties.dice4Pos + new Vector2(GlobalProperties.getOneWidhtPercentage(7), 0);
-                        Menu.BButton.uISpriteObjectBase.worldLocation = GlobalProperties.dice4Pos + new Vector2(GlobalProperties.getOneWidhtPercentage(2), GlobalProperties.getOneHeightPercentage(-3, true));
+                        Menu.AButton.uISpriteObjectBase.worldLocation = GlobalProperties.dice4Pos + new Vector2(GlobalProperties.getOneWidthPercentage(7), 0);
+                        Menu.BButton.uISpriteObjectBase.worldLocation = GlobalProperties.dice4Pos + new Vector2(GlobalProperties.getOneWidthPercentage(2), GlobalProperties.getOneHeightPercentage(-3, true));
                         break;
                     case 5:
-                        Menu.AButton.uISpriteObjectBase.worldLocation = GlobalProperties.dice5Pos + new Vector2(GlobalProperties.getOneWidhtPercentage(7), 0);
-                        Menu.BButton.uISpriteObjectBase.worldLocation = GlobalProperties.dice5Pos + new Vector2(GlobalProperties.getOneWidhtPercentage(2), GlobalProperties.getOneHeightPercentage(-3, true));
+                        Menu.AButton.uISpriteObjectBase.worldLocation = GlobalProperties.dice5Pos + new Vector2(GlobalProperties.getOneWidthPercentage(7), 0);
+                        Menu.BButton.uISpriteObjectBase.worldLocation = GlobalProperties.dice5Pos + new Vector2(GlobalProperties.getOneWidthPercentage(2), GlobalProperties.getOneHeightPercentage(-3, true));
                         break;
                     case 6:
-                        Menu.AButton.uISpriteObjectBase.worldLocation = GlobalProperties.dice6Pos + new Vector2(GlobalProperties.getOneWidhtPercentage(7), 0);
-                        Menu.BButton.uISpriteObjectBase.worldLocation = GlobalProperties.dice6Pos + new Vector2(GlobalProperties.getOneWidhtPercentage(2), GlobalProperties.getOneHeightPercentage(-3, true));
+                        Menu.AButton.uISpriteObjectBase.worldLocation = GlobalProperties.dice6Pos + new Vector2(GlobalProperties.getOneWidthPercentage(7), 0);
+                        Menu.BButton.uISpriteObjectBase.worldLocation = GlobalProperties.dice6Pos + new Vector2(GlobalProperties.getOneWidthPercentage(2), GlobalProperties.getOneHeightPercentage(-3, true));
                         break;
                     case 7:
-                        Menu.AButton.uISpriteObjectBase.worldLocation = GlobalProperties.dice7Pos + new Vector2(GlobalProperties.getOneWidhtPercentage(7), 0);
-                        Menu.BButton.uISpriteObjectBase.worldLocation = GlobalProperties.dice7Pos + new Vector2(GlobalProperties.getOneWidhtPercentage(2), GlobalProperties.getOneHeightPercentage(-3, true));
+                        Menu.AButton.uISpriteObjectBase.worldLocation = GlobalProperties.dice7Pos + new Vector2(GlobalProperties.getOneWidthPercentage(7), 0);
+                        Menu.BButton.uISpriteObjectBase.worldLocation = GlobalProperties.dice7Pos + new Vector2(GlobalProperties.getOneWidthPercentage(2), GlobalProperties.getOneHeightPercentage(-3, true));
                         break;
                     case 8:
-                        Menu.AButton.uISpriteObjectBase.worldLocation = GlobalProperties.dice8Pos + new Vector2(GlobalProperties.getOneWidhtPercentage(7), 0);
-                        Menu.BButton.uISpriteObjectBase.worldLocation = GlobalProperties.dice8Pos + new Vector2(GlobalProperties.getOneWidhtPercentage(2), GlobalProperties.getOneHeightPercentage(-3, true));
+                        Menu.AButton.uISpriteObjectBase.worldLocation = GlobalProperties.dice8Pos + new Vector2(GlobalProperties.getOneWidthPercentage(7), 0);
+                        Menu.BButton.uISpriteObjectBase.worldLocation = GlobalProperties.dice8Pos + new Vector2(GlobalProperties.getOneWidthPercentage(2), GlobalProperties.getOneHeightPercentage(-3, true));
                         break;
                     case 9:
-                        Menu.AButton.uISpriteObjectBase.worldLocation = GlobalProperties.dice9Pos + new Vector2(GlobalProperties.getOneWidhtPercentage(7), 0);
-                        Menu.BButton.uISpriteObjectBase.worldLocation = GlobalProperties.dice9Pos + new Vector2(GlobalProperties.getOneWidhtPercentage(2), GlobalProperties.getOneHeightPercentage(-3, true));
+                        Menu.AButton.uISpriteObjectBase.worldLocation = GlobalProperties.dice9Pos + new Vector2(GlobalProperties.getOneWidthPercentage(7), 0);
+                        Menu.BButton.uISpriteObjectBase.worldLocation = GlobalProperties.dice9Pos + new Vector2(GlobalProperties.getOneWidthPercentage(2), GlobalProperties.getOneHeightPercentage(-3, true));
                         break;
                     case 10:
-                        Menu.AButton.uISpriteObjectBase.worldLocation = GlobalProperties.dice10Pos + new Vector2(GlobalProperties.getOneWidhtPercentage(7), 0);
-                        Menu.BButton.uISpriteObjectBase.worldLocation = GlobalProperties.dice10Pos + new Vector2(GlobalProperties.getOneWidhtPercentage(2), GlobalProperties.getOneHeightPercentage(-3, true));
+                        Menu.AButton.uISpriteObjectBase.worldLocation = GlobalProperties.dice10Pos + new Vector2(GlobalProperties.getOneWidthPercentage(7), 0);
+                        Menu.BButton.uISpriteObjectBase.worldLocation = GlobalProperties.dice10Pos + new Vector2(GlobalProperties.getOneWidthPercentage(2), GlobalProperties.getOneHeightPercentage(-3, true));
                         break;
                     case 11:
-                        Menu.AButton.uISpriteObjectBase.worldLocation = GlobalProperties.dice11Pos + new Vector2(GlobalProperties.getOneWidhtPercentage(7), 0);
-                        Menu.BButton.uISpriteObjectBase.worldLocation = GlobalProperties.dice11Pos + new Vector2(GlobalProperties.getOneWidhtPercentage(2), GlobalProperties.getOneHeightPercentage(-3, true));
+                        Menu.AButton.uISpriteObjectBase.worldLocation = GlobalProperties.dice11Pos + new Vector2(GlobalProperties.getOneWidthPercentage(7), 0);
+                        Menu.BButton.uISpriteObjectBase.worldLocation = GlobalProperties.dice11Pos + new Vector2(GlobalProperties.getOneWidthPercentage(2), GlobalProperties.getOneHeightPercentage(-3, true));
                         break;
                     case 12:
-                        Menu.AButton.uISpriteObjectBase.worldLocation = GlobalProperties.dice12Pos + new Vector2(GlobalProperties.getOneWidhtPercentage(7), 0);
-                        Menu.BButton.uISpriteObjectBase.worldLocation = GlobalProperties.dice12Pos + new Vector2(GlobalProperties.getOneWidhtPercentage(2), GlobalProperties.getOneHeightPercentage(-3, true));
+                        Menu.AButton.uISpriteObjectBase.worldLocation = GlobalProperties.dice12Pos + new Vector2(GlobalProperties.getOneWidthPercentage(7), 0);
+                        Menu.BButton.uISpriteObjectBase.worldLocation = GlobalProperties.dice12Pos + new Vector2(GlobalProperties.getOneWidthPercentage(2), GlobalProperties.getOneHeightPercentage(-3, true));
                         break;
                 }
             }
@@ -1580,7 +1580,7 @@ namespace Dice
             if (GlobalProperties.showTotalResult)
             {
                 // Bumper icons and the modifier appear only after every die has been revealed.
-                if (timerShowDices > intervall * GlobalProperties.nrOfDices)
+                if (timerShowDices > interval * GlobalProperties.nrOfDices)
                 {
                     Menu.LeftBumper.Draw(spriteBatch);
                     Menu.RightBumper.Draw(spriteBatch);
@@ -1593,17 +1593,17 @@ namespace Dice
                 else
                     dicesExtra = GlobalProperties.extraDiceResult.ToString();
 
-                if (timerShowDices > intervall * GlobalProperties.nrOfDices)
-                    spriteBatch.DrawString(Fonts.DiceFont, dicesExtra, new Vector2(GlobalProperties.getOneWidhtPercentage(50), GlobalProperties.getOneHeightPercentage(75 + Menu.commonHightExtra, false)), dicesWhite, 0, new Vector2(Fonts.DiceFont.MeasureString(dicesExtra).X / 2, Fonts.DiceFont.MeasureString(dicesExtra).Y / 2), 1 * GlobalProperties.getSize(), SpriteEffects.None, 0);
+                if (timerShowDices > interval * GlobalProperties.nrOfDices)
+                    spriteBatch.DrawString(Fonts.DiceFont, dicesExtra, new Vector2(GlobalProperties.getOneWidthPercentage(50), GlobalProperties.getOneHeightPercentage(75 + Menu.commonHeightExtra, false)), dicesWhite, 0, new Vector2(Fonts.DiceFont.MeasureString(dicesExtra).X / 2, Fonts.DiceFont.MeasureString(dicesExtra).Y / 2), 1 * GlobalProperties.getSize(), SpriteEffects.None, 0);
 
                 float diceScaleSpeed = 0.08f;
-                // Die k appears once the timer passes (k-1) * intervall. A zero result or a die
+                // Die k appears once the timer passes (k-1) * interval. A zero result or a die
                 // beyond the current count is skipped. The size grows 0.08 per draw, reaching 1
                 // after 13 draws (1.04, then clamped).
-                if (timerShowDices > 0 * intervall + 0)
+                if (timerShowDices > 0 * interval + 0)
                 {
                     if (GlobalProperties.diceNr1Result != 0 && GlobalProperties.nrOfDices > 0)
-                        spriteBatch.DrawString(Fonts.DiceFont, GlobalProperties.diceNr1Result.ToString(), GlobalProperties.dice1Pos + new Vector2(GlobalProperties.getOneWidhtPercentage(dice1Aux), GlobalProperties.getOneHeightPercentage(dice1Aux,true)), 
+                        spriteBatch.DrawString(Fonts.DiceFont, GlobalProperties.diceNr1Result.ToString(), GlobalProperties.dice1Pos + new Vector2(GlobalProperties.getOneWidthPercentage(dice1Aux), GlobalProperties.getOneHeightPercentage(dice1Aux,true)), 
                             dicesWhite * alphaForResults * 1, 0, new Vector2(Fonts.DiceFont.MeasureString(GlobalProperties.diceNr1Result.ToString()).X / 2, Fonts.DiceFont.MeasureString(GlobalProperties.diceNr1Result.ToString()).Y / 2), dice1Size * GlobalProperties.getSize(), SpriteEffects.None, 0);
 
                     if (dice1Size < 1)
@@ -1613,10 +1613,10 @@ namespace Dice
 
                 }
 
-                if (timerShowDices > 1 * intervall + 0)
+                if (timerShowDices > 1 * interval + 0)
                 {
                     if (GlobalProperties.diceNr2Result != 0 && GlobalProperties.nrOfDices > 1)
-                        spriteBatch.DrawString(Fonts.DiceFont, GlobalProperties.diceNr2Result.ToString(), GlobalProperties.dice2Pos + new Vector2(GlobalProperties.getOneWidhtPercentage(dice2Aux), GlobalProperties.getOneHeightPercentage(dice2Aux,true)), dicesWhite * alphaForResults * 1, 0, new Vector2(Fonts.DiceFont.MeasureString(GlobalProperties.diceNr2Result.ToString()).X / 2, Fonts.DiceFont.MeasureString(GlobalProperties.diceNr2Result.ToString()).Y / 2), dice2Size * GlobalProperties.getSize(), SpriteEffects.None, 0);
+                        spriteBatch.DrawString(Fonts.DiceFont, GlobalProperties.diceNr2Result.ToString(), GlobalProperties.dice2Pos + new Vector2(GlobalProperties.getOneWidthPercentage(dice2Aux), GlobalProperties.getOneHeightPercentage(dice2Aux,true)), dicesWhite * alphaForResults * 1, 0, new Vector2(Fonts.DiceFont.MeasureString(GlobalProperties.diceNr2Result.ToString()).X / 2, Fonts.DiceFont.MeasureString(GlobalProperties.diceNr2Result.ToString()).Y / 2), dice2Size * GlobalProperties.getSize(), SpriteEffects.None, 0);
 
                     if (dice2Size < 1)
                         dice2Size += diceScaleSpeed;
@@ -1624,100 +1624,100 @@ namespace Dice
                         dice2Size = 1;
 
                 }
-                if (timerShowDices > 2 * intervall + 0)
+                if (timerShowDices > 2 * interval + 0)
                 {
                     if (GlobalProperties.diceNr3Result != 0 && GlobalProperties.nrOfDices > 2)
-                        spriteBatch.DrawString(Fonts.DiceFont, GlobalProperties.diceNr3Result.ToString(), GlobalProperties.dice3Pos + new Vector2(GlobalProperties.getOneWidhtPercentage(dice3Aux), GlobalProperties.getOneHeightPercentage(dice3Aux,true)), dicesWhite * alphaForResults * 1, 0, new Vector2(Fonts.DiceFont.MeasureString(GlobalProperties.diceNr3Result.ToString()).X / 2, Fonts.DiceFont.MeasureString(GlobalProperties.diceNr3Result.ToString()).Y / 2), dice3Size * GlobalProperties.getSize(), SpriteEffects.None, 0);
+                        spriteBatch.DrawString(Fonts.DiceFont, GlobalProperties.diceNr3Result.ToString(), GlobalProperties.dice3Pos + new Vector2(GlobalProperties.getOneWidthPercentage(dice3Aux), GlobalProperties.getOneHeightPercentage(dice3Aux,true)), dicesWhite * alphaForResults * 1, 0, new Vector2(Fonts.DiceFont.MeasureString(GlobalProperties.diceNr3Result.ToString()).X / 2, Fonts.DiceFont.MeasureString(GlobalProperties.diceNr3Result.ToString()).Y / 2), dice3Size * GlobalProperties.getSize(), SpriteEffects.None, 0);
 
                     if (dice3Size < 1)
                         dice3Size += diceScaleSpeed;
                     else
                         dice3Size = 1;
                 }
-                if (timerShowDices > 3 * intervall + 0)
+                if (timerShowDices > 3 * interval + 0)
                 {
                     if (GlobalProperties.diceNr4Result != 0 && GlobalProperties.nrOfDices > 3)
-                        spriteBatch.DrawString(Fonts.DiceFont, GlobalProperties.diceNr4Result.ToString(), GlobalProperties.dice4Pos + new Vector2(GlobalProperties.getOneWidhtPercentage(dice4Aux), GlobalProperties.getOneHeightPercentage(dice4Aux,true)), dicesWhite * alphaForResults * 1, 0, new Vector2(Fonts.DiceFont.MeasureString(GlobalProperties.diceNr4Result.ToString()).X / 2, Fonts.DiceFont.MeasureString(GlobalProperties.diceNr4Result.ToString()).Y / 2), dice4Size * GlobalProperties.getSize(), SpriteEffects.None, 0);
+                        spriteBatch.DrawString(Fonts.DiceFont, GlobalProperties.diceNr4Result.ToString(), GlobalProperties.dice4Pos + new Vector2(GlobalProperties.getOneWidthPercentage(dice4Aux), GlobalProperties.getOneHeightPercentage(dice4Aux,true)), dicesWhite * alphaForResults * 1, 0, new Vector2(Fonts.DiceFont.MeasureString(GlobalProperties.diceNr4Result.ToString()).X / 2, Fonts.DiceFont.MeasureString(GlobalProperties.diceNr4Result.ToString()).Y / 2), dice4Size * GlobalProperties.getSize(), SpriteEffects.None, 0);
 
                     if (dice4Size < 1)
                         dice4Size += diceScaleSpeed;
                     else
                         dice4Size = 1;
                 }
-                if (timerShowDices > 4 * intervall + 0)
+                if (timerShowDices > 4 * interval + 0)
                 {
                     if (GlobalProperties.diceNr5Result != 0 && GlobalProperties.nrOfDices > 4)
-                        spriteBatch.DrawString(Fonts.DiceFont, GlobalProperties.diceNr5Result.ToString(), GlobalProperties.dice5Pos + new Vector2(GlobalProperties.getOneWidhtPercentage(dice5Aux), GlobalProperties.getOneHeightPercentage(dice5Aux,true)), dicesWhite * alphaForResults * 1, 0, new Vector2(Fonts.DiceFont.MeasureString(GlobalProperties.diceNr5Result.ToString()).X / 2, Fonts.DiceFont.MeasureString(GlobalProperties.diceNr5Result.ToString()).Y / 2), dice5Size * GlobalProperties.getSize(), SpriteEffects.None, 0);
+                        spriteBatch.DrawString(Fonts.DiceFont, GlobalProperties.diceNr5Result.ToString(), GlobalProperties.dice5Pos + new Vector2(GlobalProperties.getOneWidthPercentage(dice5Aux), GlobalProperties.getOneHeightPercentage(dice5Aux,true)), dicesWhite * alphaForResults * 1, 0, new Vector2(Fonts.DiceFont.MeasureString(GlobalProperties.diceNr5Result.ToString()).X / 2, Fonts.DiceFont.MeasureString(GlobalProperties.diceNr5Result.ToString()).Y / 2), dice5Size * GlobalProperties.getSize(), SpriteEffects.None, 0);
 
                     if (dice5Size < 1)
                         dice5Size += diceScaleSpeed;
                     else
                         dice5Size = 1;
                 }
-                if (timerShowDices > 5 * intervall + 0)
+                if (timerShowDices > 5 * interval + 0)
                 {
                     if (GlobalProperties.diceNr6Result != 0 && GlobalProperties.nrOfDices > 5)
-                        spriteBatch.DrawString(Fonts.DiceFont, GlobalProperties.diceNr6Result.ToString(), GlobalProperties.dice6Pos + new Vector2(GlobalProperties.getOneWidhtPercentage(dice6Aux), GlobalProperties.getOneHeightPercentage(dice6Aux,true)), dicesWhite * alphaForResults * 1, 0, new Vector2(Fonts.DiceFont.MeasureString(GlobalProperties.diceNr6Result.ToString()).X / 2, Fonts.DiceFont.MeasureString(GlobalProperties.diceNr6Result.ToString()).Y / 2), dice6Size * GlobalProperties.getSize(), SpriteEffects.None, 0);
+                        spriteBatch.DrawString(Fonts.DiceFont, GlobalProperties.diceNr6Result.ToString(), GlobalProperties.dice6Pos + new Vector2(GlobalProperties.getOneWidthPercentage(dice6Aux), GlobalProperties.getOneHeightPercentage(dice6Aux,true)), dicesWhite * alphaForResults * 1, 0, new Vector2(Fonts.DiceFont.MeasureString(GlobalProperties.diceNr6Result.ToString()).X / 2, Fonts.DiceFont.MeasureString(GlobalProperties.diceNr6Result.ToString()).Y / 2), dice6Size * GlobalProperties.getSize(), SpriteEffects.None, 0);
 
                     if (dice6Size < 1)
                         dice6Size += diceScaleSpeed;
                     else
                         dice6Size = 1;
                 }
-                if (timerShowDices > 6 * intervall + 0)
+                if (timerShowDices > 6 * interval + 0)
                 {
                     if (GlobalProperties.diceNr7Result != 0 && GlobalProperties.nrOfDices > 6)
-                        spriteBatch.DrawString(Fonts.DiceFont, GlobalProperties.diceNr7Result.ToString(), GlobalProperties.dice7Pos + new Vector2(GlobalProperties.getOneWidhtPercentage(dice7Aux), GlobalProperties.getOneHeightPercentage(dice7Aux,true)), dicesWhite * alphaForResults * 1, 0, new Vector2(Fonts.DiceFont.MeasureString(GlobalProperties.diceNr7Result.ToString()).X / 2, Fonts.DiceFont.MeasureString(GlobalProperties.diceNr7Result.ToString()).Y / 2), dice7Size * GlobalProperties.getSize(), SpriteEffects.None, 0);
+                        spriteBatch.DrawString(Fonts.DiceFont, GlobalProperties.diceNr7Result.ToString(), GlobalProperties.dice7Pos + new Vector2(GlobalProperties.getOneWidthPercentage(dice7Aux), GlobalProperties.getOneHeightPercentage(dice7Aux,true)), dicesWhite * alphaForResults * 1, 0, new Vector2(Fonts.DiceFont.MeasureString(GlobalProperties.diceNr7Result.ToString()).X / 2, Fonts.DiceFont.MeasureString(GlobalProperties.diceNr7Result.ToString()).Y / 2), dice7Size * GlobalProperties.getSize(), SpriteEffects.None, 0);
 
                     if (dice7Size < 1)
                         dice7Size += diceScaleSpeed;
                     else
                         dice7Size = 1;
                 }
-                if (timerShowDices > 7 * intervall + 0)
+                if (timerShowDices > 7 * interval + 0)
                 {
                     if (GlobalProperties.diceNr8Result != 0 && GlobalProperties.nrOfDices > 7)
-                        spriteBatch.DrawString(Fonts.DiceFont, GlobalProperties.diceNr8Result.ToString(), GlobalProperties.dice8Pos + new Vector2(GlobalProperties.getOneWidhtPercentage(dice8Aux), GlobalProperties.getOneHeightPercentage(dice8Aux,true)), dicesWhite * alphaForResults * 1, 0, new Vector2(Fonts.DiceFont.MeasureString(GlobalProperties.diceNr8Result.ToString()).X / 2, Fonts.DiceFont.MeasureString(GlobalProperties.diceNr8Result.ToString()).Y / 2), dice8Size * GlobalProperties.getSize(), SpriteEffects.None, 0);
+                        spriteBatch.DrawString(Fonts.DiceFont, GlobalProperties.diceNr8Result.ToString(), GlobalProperties.dice8Pos + new Vector2(GlobalProperties.getOneWidthPercentage(dice8Aux), GlobalProperties.getOneHeightPercentage(dice8Aux,true)), dicesWhite * alphaForResults * 1, 0, new Vector2(Fonts.DiceFont.MeasureString(GlobalProperties.diceNr8Result.ToString()).X / 2, Fonts.DiceFont.MeasureString(GlobalProperties.diceNr8Result.ToString()).Y / 2), dice8Size * GlobalProperties.getSize(), SpriteEffects.None, 0);
 
                     if (dice8Size < 1)
                         dice8Size += diceScaleSpeed;
                     else
                         dice8Size = 1;
                 }
-                if (timerShowDices > 8 * intervall + 0)
+                if (timerShowDices > 8 * interval + 0)
                 {
                     if (GlobalProperties.diceNr9Result != 0 && GlobalProperties.nrOfDices > 8)
-                        spriteBatch.DrawString(Fonts.DiceFont, GlobalProperties.diceNr9Result.ToString(), GlobalProperties.dice9Pos + new Vector2(GlobalProperties.getOneWidhtPercentage(dice9Aux), GlobalProperties.getOneHeightPercentage(dice9Aux,true)), dicesWhite * alphaForResults * 1, 0, new Vector2(Fonts.DiceFont.MeasureString(GlobalProperties.diceNr9Result.ToString()).X / 2, Fonts.DiceFont.MeasureString(GlobalProperties.diceNr9Result.ToString()).Y / 2), dice9Size * GlobalProperties.getSize(), SpriteEffects.None, 0);
+                        spriteBatch.DrawString(Fonts.DiceFont, GlobalProperties.diceNr9Result.ToString(), GlobalProperties.dice9Pos + new Vector2(GlobalProperties.getOneWidthPercentage(dice9Aux), GlobalProperties.getOneHeightPercentage(dice9Aux,true)), dicesWhite * alphaForResults * 1, 0, new Vector2(Fonts.DiceFont.MeasureString(GlobalProperties.diceNr9Result.ToString()).X / 2, Fonts.DiceFont.MeasureString(GlobalProperties.diceNr9Result.ToString()).Y / 2), dice9Size * GlobalProperties.getSize(), SpriteEffects.None, 0);
 
                     if (dice9Size < 1)
                         dice9Size += diceScaleSpeed;
                     else
                         dice9Size = 1;
                 }
-                if (timerShowDices > 9 * intervall + 0)
+                if (timerShowDices > 9 * interval + 0)
                 {
                     if (GlobalProperties.diceNr10Result != 0 && GlobalProperties.nrOfDices > 9)
-                        spriteBatch.DrawString(Fonts.DiceFont, GlobalProperties.diceNr10Result.ToString(), GlobalProperties.dice10Pos + new Vector2(GlobalProperties.getOneWidhtPercentage(dice10Aux), GlobalProperties.getOneHeightPercentage(dice10Aux,true)), dicesWhite * alphaForResults * 1, 0, new Vector2(Fonts.DiceFont.MeasureString(GlobalProperties.diceNr10Result.ToString()).X / 2, Fonts.DiceFont.MeasureString(GlobalProperties.diceNr10Result.ToString()).Y / 2), dice10Size * GlobalProperties.getSize(), SpriteEffects.None, 0);
+                        spriteBatch.DrawString(Fonts.DiceFont, GlobalProperties.diceNr10Result.ToString(), GlobalProperties.dice10Pos + new Vector2(GlobalProperties.getOneWidthPercentage(dice10Aux), GlobalProperties.getOneHeightPercentage(dice10Aux,true)), dicesWhite * alphaForResults * 1, 0, new Vector2(Fonts.DiceFont.MeasureString(GlobalProperties.diceNr10Result.ToString()).X / 2, Fonts.DiceFont.MeasureString(GlobalProperties.diceNr10Result.ToString()).Y / 2), dice10Size * GlobalProperties.getSize(), SpriteEffects.None, 0);
 
                     if (dice10Size < 1)
                         dice10Size += diceScaleSpeed;
                     else
                         dice10Size = 1;
                 }
-                if (timerShowDices > 10 * intervall + 0)
+                if (timerShowDices > 10 * interval + 0)
                 {
                     if (GlobalProperties.diceNr11Result != 0 && GlobalProperties.nrOfDices > 10)
-                        spriteBatch.DrawString(Fonts.DiceFont, GlobalProperties.diceNr11Result.ToString(), GlobalProperties.dice11Pos + new Vector2(GlobalProperties.getOneWidhtPercentage(dice11Aux), GlobalProperties.getOneHeightPercentage(dice11Aux,true)), dicesWhite * alphaForResults * 1, 0, new Vector2(Fonts.DiceFont.MeasureString(GlobalProperties.diceNr11Result.ToString()).X / 2, Fonts.DiceFont.MeasureString(GlobalProperties.diceNr11Result.ToString()).Y / 2), dice11Size * GlobalProperties.getSize(), SpriteEffects.None, 0);
+                        spriteBatch.DrawString(Fonts.DiceFont, GlobalProperties.diceNr11Result.ToString(), GlobalProperties.dice11Pos + new Vector2(GlobalProperties.getOneWidthPercentage(dice11Aux), GlobalProperties.getOneHeightPercentage(dice11Aux,true)), dicesWhite * alphaForResults * 1, 0, new Vector2(Fonts.DiceFont.MeasureString(GlobalProperties.diceNr11Result.ToString()).X / 2, Fonts.DiceFont.MeasureString(GlobalProperties.diceNr11Result.ToString()).Y / 2), dice11Size * GlobalProperties.getSize(), SpriteEffects.None, 0);
 
                     if (dice11Size < 1)
                         dice11Size += diceScaleSpeed;
                     else
                         dice11Size = 1;
                 }
-                if (timerShowDices > 11 * intervall + 0)
+                if (timerShowDices > 11 * interval + 0)
                 {
                     if (GlobalProperties.diceNr12Result != 0 && GlobalProperties.nrOfDices > 11)
-                        spriteBatch.DrawString(Fonts.DiceFont, GlobalProperties.diceNr12Result.ToString(), GlobalProperties.dice12Pos + new Vector2(GlobalProperties.getOneWidhtPercentage(dice12Aux), GlobalProperties.getOneHeightPercentage(dice12Aux,true)), dicesWhite * alphaForResults * 1, 0, new Vector2(Fonts.DiceFont.MeasureString(GlobalProperties.diceNr12Result.ToString()).X / 2, Fonts.DiceFont.MeasureString(GlobalProperties.diceNr12Result.ToString()).Y / 2), dice12Size * GlobalProperties.getSize(), SpriteEffects.None, 0);
+                        spriteBatch.DrawString(Fonts.DiceFont, GlobalProperties.diceNr12Result.ToString(), GlobalProperties.dice12Pos + new Vector2(GlobalProperties.getOneWidthPercentage(dice12Aux), GlobalProperties.getOneHeightPercentage(dice12Aux,true)), dicesWhite * alphaForResults * 1, 0, new Vector2(Fonts.DiceFont.MeasureString(GlobalProperties.diceNr12Result.ToString()).X / 2, Fonts.DiceFont.MeasureString(GlobalProperties.diceNr12Result.ToString()).Y / 2), dice12Size * GlobalProperties.getSize(), SpriteEffects.None, 0);
 
                     if (dice12Size < 1)
                         dice12Size += diceScaleSpeed;
@@ -1728,18 +1728,18 @@ namespace Dice
                 // Shown total = sum of die results + modifier.
                 float shownTotal = GlobalProperties.dicesTotalResult + GlobalProperties.extraDiceResult;
 
-                if (timerShowDices > intervall * GlobalProperties.nrOfDices)
-                    spriteBatch.DrawString(Fonts.DiceTotalResultFont, shownTotal.ToString(), new Vector2(GlobalProperties.getOneWidhtPercentage(50), GlobalProperties.getOneHeightPercentage(50, false)), dicesWhite, 0, new Vector2(Fonts.DiceTotalResultFont.MeasureString(shownTotal.ToString()).X / 2, Fonts.DiceTotalResultFont.MeasureString(shownTotal.ToString()).Y / 2), 2 * GlobalProperties.getSize(), SpriteEffects.None, 0);
+                if (timerShowDices > interval * GlobalProperties.nrOfDices)
+                    spriteBatch.DrawString(Fonts.DiceTotalResultFont, shownTotal.ToString(), new Vector2(GlobalProperties.getOneWidthPercentage(50), GlobalProperties.getOneHeightPercentage(50, false)), dicesWhite, 0, new Vector2(Fonts.DiceTotalResultFont.MeasureString(shownTotal.ToString()).X / 2, Fonts.DiceTotalResultFont.MeasureString(shownTotal.ToString()).Y / 2), 2 * GlobalProperties.getSize(), SpriteEffects.None, 0);
 
                 // A second copy of the total grows by 0.15 per draw from 1 and stops drawing at
                 // 10, about 60 draws. Its alpha falls from 0.5 by 0.01, so it is invisible after
                 // about 50.
-                if (timerShowDices > intervall * GlobalProperties.nrOfDices)
+                if (timerShowDices > interval * GlobalProperties.nrOfDices)
                 {
                     growingAmount += 0.15f;
 
                     if (growingAmount < 10)
-                        spriteBatch.DrawString(Fonts.DiceTotalResultFont, shownTotal.ToString(), new Vector2(GlobalProperties.getOneWidhtPercentage(50), GlobalProperties.getOneHeightPercentage(50, false)), dicesWhite * flyingResultAlpha, 0, new Vector2(Fonts.DiceTotalResultFont.MeasureString(shownTotal.ToString()).X / 2, Fonts.DiceTotalResultFont.MeasureString(shownTotal.ToString()).Y / 2), 2 * GlobalProperties.getSize() * growingAmount, SpriteEffects.None, 0);
+                        spriteBatch.DrawString(Fonts.DiceTotalResultFont, shownTotal.ToString(), new Vector2(GlobalProperties.getOneWidthPercentage(50), GlobalProperties.getOneHeightPercentage(50, false)), dicesWhite * flyingResultAlpha, 0, new Vector2(Fonts.DiceTotalResultFont.MeasureString(shownTotal.ToString()).X / 2, Fonts.DiceTotalResultFont.MeasureString(shownTotal.ToString()).Y / 2), 2 * GlobalProperties.getSize() * growingAmount, SpriteEffects.None, 0);
 
                     flyingResultAlpha = MathHelper.Max(0, flyingResultAlpha - 0.01f);
                 }
@@ -1747,7 +1747,7 @@ namespace Dice
 
             // Always drawn. Its alpha comes from noDicesSelectedFade, so the message is invisible
             // except just after it is triggered.
-            spriteBatch.DrawString(Fonts.DiceTotalResultFont, noDices, new Vector2(GlobalProperties.getOneWidhtPercentage(50), GlobalProperties.getOneHeightPercentage(85, false)), dicesWhite 
+            spriteBatch.DrawString(Fonts.DiceTotalResultFont, noDices, new Vector2(GlobalProperties.getOneWidthPercentage(50), GlobalProperties.getOneHeightPercentage(85, false)), dicesWhite 
                 * noDicesSelectedFade, 0, new Vector2(Fonts.DiceTotalResultFont.MeasureString(noDices).X / 2, Fonts.DiceTotalResultFont.MeasureString(noDices).Y / 2), 0.8f * GlobalProperties.getSize(), SpriteEffects.None, 0);
 
             UpdateMenuEntryLocations();

@@ -57,31 +57,31 @@ namespace Dice
             
             // Each sprite uses the same frame for its selected and unselected states, at 24 frames
             // per second with one frame.
-            Ready = addUiSprite(spriteSheet1, "ready", "ready", 24, 1, new Vector2(GlobalProperties.getOneWidhtPercentage(50), GlobalProperties.getOneHeightPercentage(40, false)));
+            Ready = addUiSprite(spriteSheet1, "ready", "ready", 24, 1, new Vector2(GlobalProperties.getOneWidthPercentage(50), GlobalProperties.getOneHeightPercentage(40, false)));
 
-            EmptyGoldbar1 = addUiSprite(spriteSheet1, "gold_empty", "gold_empty", 24, 1, new Vector2(GlobalProperties.getOneWidhtPercentage(20), GlobalProperties.getOneHeightPercentage(20, false)));
-            EmptyGoldbar2 = addUiSprite(spriteSheet1, "gold_empty", "gold_empty", 24, 1, new Vector2(GlobalProperties.getOneWidhtPercentage(40), GlobalProperties.getOneHeightPercentage(20, false)));
-            EmptyGoldbar3 = addUiSprite(spriteSheet1, "gold_empty", "gold_empty", 24, 1, new Vector2(GlobalProperties.getOneWidhtPercentage(60), GlobalProperties.getOneHeightPercentage(20, false)));
-            EmptyGoldbar4 = addUiSprite(spriteSheet1, "gold_empty", "gold_empty", 24, 1, new Vector2(GlobalProperties.getOneWidhtPercentage(80), GlobalProperties.getOneHeightPercentage(20, false)));
+            EmptyGoldbar1 = addUiSprite(spriteSheet1, "gold_empty", "gold_empty", 24, 1, new Vector2(GlobalProperties.getOneWidthPercentage(20), GlobalProperties.getOneHeightPercentage(20, false)));
+            EmptyGoldbar2 = addUiSprite(spriteSheet1, "gold_empty", "gold_empty", 24, 1, new Vector2(GlobalProperties.getOneWidthPercentage(40), GlobalProperties.getOneHeightPercentage(20, false)));
+            EmptyGoldbar3 = addUiSprite(spriteSheet1, "gold_empty", "gold_empty", 24, 1, new Vector2(GlobalProperties.getOneWidthPercentage(60), GlobalProperties.getOneHeightPercentage(20, false)));
+            EmptyGoldbar4 = addUiSprite(spriteSheet1, "gold_empty", "gold_empty", 24, 1, new Vector2(GlobalProperties.getOneWidthPercentage(80), GlobalProperties.getOneHeightPercentage(20, false)));
 
             // Filled bars share positions with the empty bars and are added to uiSprites after
             // them, so they draw on top.
-            Goldbar1 = addUiSprite(spriteSheet1, "gold_filled", "gold_filled", 24, 1, new Vector2(GlobalProperties.getOneWidhtPercentage(20), GlobalProperties.getOneHeightPercentage(20, false)));
-            Goldbar2 = addUiSprite(spriteSheet1, "gold_filled", "gold_filled", 24, 1, new Vector2(GlobalProperties.getOneWidhtPercentage(40), GlobalProperties.getOneHeightPercentage(20, false)));
-            Goldbar3 = addUiSprite(spriteSheet1, "gold_filled", "gold_filled", 24, 1, new Vector2(GlobalProperties.getOneWidhtPercentage(60), GlobalProperties.getOneHeightPercentage(20, false)));
-            Goldbar4 = addUiSprite(spriteSheet1, "gold_filled", "gold_filled", 24, 1, new Vector2(GlobalProperties.getOneWidhtPercentage(80), GlobalProperties.getOneHeightPercentage(20, false)));
+            Goldbar1 = addUiSprite(spriteSheet1, "gold_filled", "gold_filled", 24, 1, new Vector2(GlobalProperties.getOneWidthPercentage(20), GlobalProperties.getOneHeightPercentage(20, false)));
+            Goldbar2 = addUiSprite(spriteSheet1, "gold_filled", "gold_filled", 24, 1, new Vector2(GlobalProperties.getOneWidthPercentage(40), GlobalProperties.getOneHeightPercentage(20, false)));
+            Goldbar3 = addUiSprite(spriteSheet1, "gold_filled", "gold_filled", 24, 1, new Vector2(GlobalProperties.getOneWidthPercentage(60), GlobalProperties.getOneHeightPercentage(20, false)));
+            Goldbar4 = addUiSprite(spriteSheet1, "gold_filled", "gold_filled", 24, 1, new Vector2(GlobalProperties.getOneWidthPercentage(80), GlobalProperties.getOneHeightPercentage(20, false)));
 
             Goldbar1.filler = true;
             Goldbar2.filler = true;
             Goldbar3.filler = true;
             Goldbar4.filler = true;
 
-            Fail1 = addUiSprite(spriteSheet1, "fail", "fail", 24, 1, new Vector2(GlobalProperties.getOneWidhtPercentage(20), GlobalProperties.getOneHeightPercentage(20, false)));
-            Fail2 = addUiSprite(spriteSheet1, "fail", "fail", 24, 1, new Vector2(GlobalProperties.getOneWidhtPercentage(40), GlobalProperties.getOneHeightPercentage(20, false)));
-            Fail3 = addUiSprite(spriteSheet1, "fail", "fail", 24, 1, new Vector2(GlobalProperties.getOneWidhtPercentage(60), GlobalProperties.getOneHeightPercentage(20, false)));
-            Fail4 = addUiSprite(spriteSheet1, "fail", "fail", 24, 1, new Vector2(GlobalProperties.getOneWidhtPercentage(80), GlobalProperties.getOneHeightPercentage(20, false)));
+            Fail1 = addUiSprite(spriteSheet1, "fail", "fail", 24, 1, new Vector2(GlobalProperties.getOneWidthPercentage(20), GlobalProperties.getOneHeightPercentage(20, false)));
+            Fail2 = addUiSprite(spriteSheet1, "fail", "fail", 24, 1, new Vector2(GlobalProperties.getOneWidthPercentage(40), GlobalProperties.getOneHeightPercentage(20, false)));
+            Fail3 = addUiSprite(spriteSheet1, "fail", "fail", 24, 1, new Vector2(GlobalProperties.getOneWidthPercentage(60), GlobalProperties.getOneHeightPercentage(20, false)));
+            Fail4 = addUiSprite(spriteSheet1, "fail", "fail", 24, 1, new Vector2(GlobalProperties.getOneWidthPercentage(80), GlobalProperties.getOneHeightPercentage(20, false)));
 
-            Push = addUiSprite(spriteSheet1, "expression", "expression", 24, 1, new Vector2(GlobalProperties.getOneWidhtPercentage(50), GlobalProperties.getOneHeightPercentage(50, false)));
+            Push = addUiSprite(spriteSheet1, "expression", "expression", 24, 1, new Vector2(GlobalProperties.getOneWidthPercentage(50), GlobalProperties.getOneHeightPercentage(50, false)));
 
             // Placing sprites start at the origin and are expected to be moved before being shown.
             Winner = addUiSprite(spriteSheet1, "winner", "winner", 24, 1, Vector2.Zero);
@@ -93,10 +93,10 @@ namespace Dice
 
             // The A button carries one location per player slot. Its columns are spaced
             // differently from the gold bars.
-            AButton.worldLocation = new Vector2(GlobalProperties.getOneWidhtPercentage(20), GlobalProperties.getOneHeightPercentage(20, false));
-            AButton.worldLocation2 = new Vector2(GlobalProperties.getOneWidhtPercentage(50), GlobalProperties.getOneHeightPercentage(20, false));
-            AButton.worldLocation3 = new Vector2(GlobalProperties.getOneWidhtPercentage(70), GlobalProperties.getOneHeightPercentage(20, false));
-            AButton.worldLocation4 = new Vector2(GlobalProperties.getOneWidhtPercentage(90), GlobalProperties.getOneHeightPercentage(20, false));
+            AButton.worldLocation = new Vector2(GlobalProperties.getOneWidthPercentage(20), GlobalProperties.getOneHeightPercentage(20, false));
+            AButton.worldLocation2 = new Vector2(GlobalProperties.getOneWidthPercentage(50), GlobalProperties.getOneHeightPercentage(20, false));
+            AButton.worldLocation3 = new Vector2(GlobalProperties.getOneWidthPercentage(70), GlobalProperties.getOneHeightPercentage(20, false));
+            AButton.worldLocation4 = new Vector2(GlobalProperties.getOneWidthPercentage(90), GlobalProperties.getOneHeightPercentage(20, false));
             AButton.active = true;
             AButton.scale = 1f;
 

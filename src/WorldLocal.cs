@@ -259,52 +259,52 @@ namespace Dice
                             // all at 20 percent of the height. Player 1 uses worldLocation, player
                             // 2 uses worldLocation2, and so on.
                             if (GlobalProperties.player1GOPosition == 1)
-                                UserInterface.Winner.worldLocation = new Vector2(GlobalProperties.getOneWidhtPercentage(20), GlobalProperties.getOneHeightPercentage(20, false));
+                                UserInterface.Winner.worldLocation = new Vector2(GlobalProperties.getOneWidthPercentage(20), GlobalProperties.getOneHeightPercentage(20, false));
                             else
                                 if (GlobalProperties.player1GOPosition == 2)
-                                    UserInterface.Second.worldLocation = new Vector2(GlobalProperties.getOneWidhtPercentage(20), GlobalProperties.getOneHeightPercentage(20, false));
+                                    UserInterface.Second.worldLocation = new Vector2(GlobalProperties.getOneWidthPercentage(20), GlobalProperties.getOneHeightPercentage(20, false));
                                 else
                                     if (GlobalProperties.player1GOPosition == 3)
-                                        UserInterface.Third.worldLocation = new Vector2(GlobalProperties.getOneWidhtPercentage(20), GlobalProperties.getOneHeightPercentage(20, false));
+                                        UserInterface.Third.worldLocation = new Vector2(GlobalProperties.getOneWidthPercentage(20), GlobalProperties.getOneHeightPercentage(20, false));
                                     else
                                         if (GlobalProperties.player1GOPosition == 4)
-                                            UserInterface.Fourth.worldLocation = new Vector2(GlobalProperties.getOneWidhtPercentage(20), GlobalProperties.getOneHeightPercentage(20, false));
+                                            UserInterface.Fourth.worldLocation = new Vector2(GlobalProperties.getOneWidthPercentage(20), GlobalProperties.getOneHeightPercentage(20, false));
 
                             if (GlobalProperties.player2GOPosition == 1)
-                                UserInterface.Winner.worldLocation2 = new Vector2(GlobalProperties.getOneWidhtPercentage(40), GlobalProperties.getOneHeightPercentage(20, false));
+                                UserInterface.Winner.worldLocation2 = new Vector2(GlobalProperties.getOneWidthPercentage(40), GlobalProperties.getOneHeightPercentage(20, false));
                             else
                                 if (GlobalProperties.player2GOPosition == 2)
-                                    UserInterface.Second.worldLocation2 = new Vector2(GlobalProperties.getOneWidhtPercentage(40), GlobalProperties.getOneHeightPercentage(20, false));
+                                    UserInterface.Second.worldLocation2 = new Vector2(GlobalProperties.getOneWidthPercentage(40), GlobalProperties.getOneHeightPercentage(20, false));
                                 else
                                     if (GlobalProperties.player2GOPosition == 3)
-                                        UserInterface.Third.worldLocation2 = new Vector2(GlobalProperties.getOneWidhtPercentage(40), GlobalProperties.getOneHeightPercentage(20, false));
+                                        UserInterface.Third.worldLocation2 = new Vector2(GlobalProperties.getOneWidthPercentage(40), GlobalProperties.getOneHeightPercentage(20, false));
                                     else
                                         if (GlobalProperties.player2GOPosition == 4)
-                                            UserInterface.Fourth.worldLocation2 = new Vector2(GlobalProperties.getOneWidhtPercentage(40), GlobalProperties.getOneHeightPercentage(20, false));
+                                            UserInterface.Fourth.worldLocation2 = new Vector2(GlobalProperties.getOneWidthPercentage(40), GlobalProperties.getOneHeightPercentage(20, false));
 
                             if (GlobalProperties.player3GOPosition == 1)
-                                UserInterface.Winner.worldLocation3 = new Vector2(GlobalProperties.getOneWidhtPercentage(60), GlobalProperties.getOneHeightPercentage(20, false));
+                                UserInterface.Winner.worldLocation3 = new Vector2(GlobalProperties.getOneWidthPercentage(60), GlobalProperties.getOneHeightPercentage(20, false));
                             else
                                 if (GlobalProperties.player3GOPosition == 2)
-                                    UserInterface.Second.worldLocation3 = new Vector2(GlobalProperties.getOneWidhtPercentage(60), GlobalProperties.getOneHeightPercentage(20, false));
+                                    UserInterface.Second.worldLocation3 = new Vector2(GlobalProperties.getOneWidthPercentage(60), GlobalProperties.getOneHeightPercentage(20, false));
                                 else
                                     if (GlobalProperties.player3GOPosition == 3)
-                                        UserInterface.Third.worldLocation3 = new Vector2(GlobalProperties.getOneWidhtPercentage(60), GlobalProperties.getOneHeightPercentage(20, false));
+                                        UserInterface.Third.worldLocation3 = new Vector2(GlobalProperties.getOneWidthPercentage(60), GlobalProperties.getOneHeightPercentage(20, false));
                                     else
                                         if (GlobalProperties.player3GOPosition == 4)
-                                            UserInterface.Fourth.worldLocation3 = new Vector2(GlobalProperties.getOneWidhtPercentage(60), GlobalProperties.getOneHeightPercentage(20, false));
+                                            UserInterface.Fourth.worldLocation3 = new Vector2(GlobalProperties.getOneWidthPercentage(60), GlobalProperties.getOneHeightPercentage(20, false));
 
                             if (GlobalProperties.player4GOPosition == 1)
-                                UserInterface.Winner.worldLocation4 = new Vector2(GlobalProperties.getOneWidhtPercentage(80), GlobalProperties.getOneHeightPercentage(20, false));
+                                UserInterface.Winner.worldLocation4 = new Vector2(GlobalProperties.getOneWidthPercentage(80), GlobalProperties.getOneHeightPercentage(20, false));
                             else
                                 if (GlobalProperties.player4GOPosition == 2)
-                                    UserInterface.Second.worldLocation4 = new Vector2(GlobalProperties.getOneWidhtPercentage(80), GlobalProperties.getOneHeightPercentage(20, false));
+                                    UserInterface.Second.worldLocation4 = new Vector2(GlobalProperties.getOneWidthPercentage(80), GlobalProperties.getOneHeightPercentage(20, false));
                                 else
                                     if (GlobalProperties.player4GOPosition == 3)
-                                        UserInterface.Third.worldLocation4 = new Vector2(GlobalProperties.getOneWidhtPercentage(80), GlobalProperties.getOneHeightPercentage(20, false));
+                                        UserInterface.Third.worldLocation4 = new Vector2(GlobalProperties.getOneWidthPercentage(80), GlobalProperties.getOneHeightPercentage(20, false));
                                     else
                                         if (GlobalProperties.player4GOPosition == 4)
-                                            UserInterface.Fourth.worldLocation4 = new Vector2(GlobalProperties.getOneWidhtPercentage(80), GlobalProperties.getOneHeightPercentage(20, false));
+                                            UserInterface.Fourth.worldLocation4 = new Vector2(GlobalProperties.getOneWidthPercentage(80), GlobalProperties.getOneHeightPercentage(20, false));
 
                         }
                         break;

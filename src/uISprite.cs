@@ -115,7 +115,7 @@ namespace Dice
 
       
 
-        public float frameWidht
+        public float frameWidth
         {
             // Only the width includes scale; the height does not.
             get { return spriteSheet.SourceRectangle(spriteIndex).Width * scale; }
@@ -554,12 +554,12 @@ namespace Dice
                                 // the tens and ones ranges.
                                 if (selected)
                                 {
-                                    spriteBatch.Draw(spriteSheet.Texture, ScreenCenter + new Vector2(-GlobalProperties.getOneWidhtPercentage(8f), -GlobalProperties.getOneHeightPercentage(6f, true)), spriteSheet.SourceRectangle(spriteIndex), tintColor * (spriteFade - 0.5f) * special100DiceFade1, rotation, RelativeCenter, GlobalProperties.getSize() * scale * 0.5f, 0, 0f);
-                                    spriteBatch.Draw(spriteSheet.Texture, ScreenCenter + new Vector2(-GlobalProperties.getOneWidhtPercentage(4f), -GlobalProperties.getOneHeightPercentage(15f, true)), spriteSheet.SourceRectangle(spriteIndex), tintColor * (spriteFade - 0.5f) * special100DiceFade2, rotation, RelativeCenter, GlobalProperties.getSize() * scale * 0.5f, 0, 0f);
+                                    spriteBatch.Draw(spriteSheet.Texture, ScreenCenter + new Vector2(-GlobalProperties.getOneWidthPercentage(8f), -GlobalProperties.getOneHeightPercentage(6f, true)), spriteSheet.SourceRectangle(spriteIndex), tintColor * (spriteFade - 0.5f) * special100DiceFade1, rotation, RelativeCenter, GlobalProperties.getSize() * scale * 0.5f, 0, 0f);
+                                    spriteBatch.Draw(spriteSheet.Texture, ScreenCenter + new Vector2(-GlobalProperties.getOneWidthPercentage(4f), -GlobalProperties.getOneHeightPercentage(15f, true)), spriteSheet.SourceRectangle(spriteIndex), tintColor * (spriteFade - 0.5f) * special100DiceFade2, rotation, RelativeCenter, GlobalProperties.getSize() * scale * 0.5f, 0, 0f);
                                     string s1 = "10,20,30-100";
                                     string s2 = "1,2,3-100";
-                                    spriteBatch.DrawString(Fonts.DiceFont, s1, ScreenCenter + new Vector2(-GlobalProperties.getOneWidhtPercentage(14f), -GlobalProperties.getOneHeightPercentage(11f, true)), Color.White * spriteFade, 0, new Vector2(Fonts.DiceFont.MeasureString(s1).X / 2f, Fonts.DiceFont.MeasureString(s1).Y / 2f), 0.6f * GlobalProperties.getSize(), 0, 0);
-                                    spriteBatch.DrawString(Fonts.DiceFont, s2, ScreenCenter + new Vector2(-GlobalProperties.getOneWidhtPercentage(9f), -GlobalProperties.getOneHeightPercentage(20f, true)), Color.White * spriteFade, 0, new Vector2(Fonts.DiceFont.MeasureString(s2).X / 2f, Fonts.DiceFont.MeasureString(s2).Y / 2f), 0.6f * GlobalProperties.getSize(), 0, 0);
+                                    spriteBatch.DrawString(Fonts.DiceFont, s1, ScreenCenter + new Vector2(-GlobalProperties.getOneWidthPercentage(14f), -GlobalProperties.getOneHeightPercentage(11f, true)), Color.White * spriteFade, 0, new Vector2(Fonts.DiceFont.MeasureString(s1).X / 2f, Fonts.DiceFont.MeasureString(s1).Y / 2f), 0.6f * GlobalProperties.getSize(), 0, 0);
+                                    spriteBatch.DrawString(Fonts.DiceFont, s2, ScreenCenter + new Vector2(-GlobalProperties.getOneWidthPercentage(9f), -GlobalProperties.getOneHeightPercentage(20f, true)), Color.White * spriteFade, 0, new Vector2(Fonts.DiceFont.MeasureString(s2).X / 2f, Fonts.DiceFont.MeasureString(s2).Y / 2f), 0.6f * GlobalProperties.getSize(), 0, 0);
                                }
                             }
                         }
@@ -570,12 +570,12 @@ namespace Dice
                             {
                                 if (selected)
                                 {
-                                    spriteBatch.Draw(spriteSheet.Texture, ScreenCenter + new Vector2(-GlobalProperties.getOneWidhtPercentage(8f), -GlobalProperties.getOneHeightPercentage(6f, true)), spriteSheet.SourceRectangle(spriteIndex), tintColor * spriteFade * special100DiceFade1, rotation, RelativeCenter, GlobalProperties.getSize() * scale * 0.5f, 0, 0f);
-                                    spriteBatch.Draw(spriteSheet.Texture, ScreenCenter + new Vector2(-GlobalProperties.getOneWidhtPercentage(4f), -GlobalProperties.getOneHeightPercentage(15f, true)), spriteSheet.SourceRectangle(spriteIndex), tintColor * spriteFade * special100DiceFade2, rotation, RelativeCenter, GlobalProperties.getSize() * scale * 0.5f, 0, 0f);
+                                    spriteBatch.Draw(spriteSheet.Texture, ScreenCenter + new Vector2(-GlobalProperties.getOneWidthPercentage(8f), -GlobalProperties.getOneHeightPercentage(6f, true)), spriteSheet.SourceRectangle(spriteIndex), tintColor * spriteFade * special100DiceFade1, rotation, RelativeCenter, GlobalProperties.getSize() * scale * 0.5f, 0, 0f);
+                                    spriteBatch.Draw(spriteSheet.Texture, ScreenCenter + new Vector2(-GlobalProperties.getOneWidthPercentage(4f), -GlobalProperties.getOneHeightPercentage(15f, true)), spriteSheet.SourceRectangle(spriteIndex), tintColor * spriteFade * special100DiceFade2, rotation, RelativeCenter, GlobalProperties.getSize() * scale * 0.5f, 0, 0f);
                                     string s1 = "10,20,30-100";
                                     string s2 = "1,2,3-100";
-                                    spriteBatch.DrawString(Fonts.DiceFont, s1, ScreenCenter + new Vector2(-GlobalProperties.getOneWidhtPercentage(14f), -GlobalProperties.getOneHeightPercentage(11f, true)), Color.White * spriteFade, 0, new Vector2(Fonts.DiceFont.MeasureString(s1).X / 2f, Fonts.DiceFont.MeasureString(s1).Y / 2f), 0.6f *GlobalProperties.getSize(), 0, 0);
-                                    spriteBatch.DrawString(Fonts.DiceFont, s2, ScreenCenter + new Vector2(-GlobalProperties.getOneWidhtPercentage(9f), -GlobalProperties.getOneHeightPercentage(20f, true)), Color.White * spriteFade, 0, new Vector2(Fonts.DiceFont.MeasureString(s2).X / 2f, Fonts.DiceFont.MeasureString(s2).Y / 2f), 0.6f * GlobalProperties.getSize(), 0, 0);
+                                    spriteBatch.DrawString(Fonts.DiceFont, s1, ScreenCenter + new Vector2(-GlobalProperties.getOneWidthPercentage(14f), -GlobalProperties.getOneHeightPercentage(11f, true)), Color.White * spriteFade, 0, new Vector2(Fonts.DiceFont.MeasureString(s1).X / 2f, Fonts.DiceFont.MeasureString(s1).Y / 2f), 0.6f *GlobalProperties.getSize(), 0, 0);
+                                    spriteBatch.DrawString(Fonts.DiceFont, s2, ScreenCenter + new Vector2(-GlobalProperties.getOneWidthPercentage(9f), -GlobalProperties.getOneHeightPercentage(20f, true)), Color.White * spriteFade, 0, new Vector2(Fonts.DiceFont.MeasureString(s2).X / 2f, Fonts.DiceFont.MeasureString(s2).Y / 2f), 0.6f * GlobalProperties.getSize(), 0, 0);
                                 }
                             }
 
