@@ -16,7 +16,7 @@ namespace Dice
 
         //sfx
         public static SoundEffect menuSong, gameOnSong, winnerSound, hitIt, goldSound,
-            menuMoveSound, menuSelectSound, pausSound, readySound, gameSound,
+            menuMoveSound, menuSelectSound, pauseSound, readySound, gameSound,
             goodMarkerSound, badMarkerSound, goodHitSound, badHitSound;
         //instances
         public static SoundEffectInstance soundEffectInstanceInUse;

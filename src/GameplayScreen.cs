@@ -224,9 +224,9 @@ namespace Dice
 
             // A game-over pause request or a disconnect opens the pause menu without the covered
             // effect. Both set gamePaused and clear the request.
-            if (GlobalProperties.gameOverTimeToPaus || disconnect)
+            if (GlobalProperties.gameOverTimeToPause || disconnect)
             {
-                GlobalProperties.gameOverTimeToPaus = false;
+                GlobalProperties.gameOverTimeToPause = false;
                 GlobalProperties.gamePaused = true;
                 ScreenControl.PauseMenuScreen.SetPausMenu(null);
                 return false;
@@ -239,7 +239,7 @@ namespace Dice
             {
                 if (!GlobalProperties.gamePaused)
                 {
-                    GlobalProperties.gameOverTimeToPaus = false;
+                    GlobalProperties.gameOverTimeToPause = false;
                     GlobalProperties.gamePaused = true;
                     ScreenControl.PauseMenuScreen.SetPausMenu(null);
                     EffectManager.activateCoveredEffect();
@@ -250,7 +250,7 @@ namespace Dice
             {
                 if (!GlobalProperties.gamePaused)
                 {
-                    GlobalProperties.gameOverTimeToPaus = false;
+                    GlobalProperties.gameOverTimeToPause = false;
                     GlobalProperties.gamePaused = true;
                     ScreenControl.PauseMenuScreen.SetPausMenu(null);
                     EffectManager.activateCoveredEffect();
@@ -261,7 +261,7 @@ namespace Dice
             {
                 if (!GlobalProperties.gamePaused)
                 {
-                    GlobalProperties.gameOverTimeToPaus = false;
+                    GlobalProperties.gameOverTimeToPause = false;
                     GlobalProperties.gamePaused = true;
                     ScreenControl.PauseMenuScreen.SetPausMenu(null);
                     EffectManager.activateCoveredEffect();
@@ -272,7 +272,7 @@ namespace Dice
             {
                 if (!GlobalProperties.gamePaused)
                 {
-                    GlobalProperties.gameOverTimeToPaus = false;
+                    GlobalProperties.gameOverTimeToPause = false;
                     GlobalProperties.gamePaused = true;
                     ScreenControl.PauseMenuScreen.SetPausMenu(null);
                     EffectManager.activateCoveredEffect();

@@ -87,7 +87,7 @@ namespace Dice
         public static float playerOneReactionTime;
      	public static float playerTwoReactionTime;
 
-        public static bool gameOverTimeToPaus;
+        public static bool gameOverTimeToPause;
         public static bool gamePaused;
         public static bool player1Loser;
         public static bool player2Loser;
@@ -390,7 +390,7 @@ namespace Dice
             player4GOPosition = 0;
 
             // Game checks
-            gameOverTimeToPaus = false;
+            gameOverTimeToPause = false;
             gamePaused = false;
             player1Loser = false;
             player2Loser = false;
@@ -602,7 +602,7 @@ namespace Dice
             player4Gold       = 0;
 
             // Game checks
-            gameOverTimeToPaus = false;
+            gameOverTimeToPause = false;
             gamePaused         = false;
             player1Loser       = false;
             player2Loser       = false;

@@ -15,7 +15,7 @@ namespace Dice
     {
         MenuEntry startMenuEntry = new MenuEntry("Press Start", true,1);
 
-        public bool loadingSavedFiled, loadedHighScore, loadingDone, loading;
+        public bool loadingSavedFile, loadedHighScore, loadingDone, loading;
 
         public int timeBeforeLoadingStarts = 0;
 

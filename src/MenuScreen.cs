@@ -19,7 +19,7 @@ namespace Dice
         public float extraWidth;
         public float extraHeight;
 
-        public Boolean isPausScreen =  false;
+        public Boolean isPauseScreen =  false;
 
         public List<MenuEntry> menuEntries = new List<MenuEntry>();
         #endregion

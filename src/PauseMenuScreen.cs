@@ -39,7 +39,7 @@ namespace Dice
         {
             menuEntries.Clear();
             ControllingPlayer = playerIndex;
-            isPausScreen = true;
+            isPauseScreen = true;
             // With no session, the game is local, so Play Again and Return to Main Menu are
             // offered.
             if (networkSession == null)

@@ -19,7 +19,7 @@ namespace Dice
         /// <summary>
         /// Set only by the DeviceSelected handler attached in PromptMe.
         /// </summary>
-        public bool loadingSavedFiled = false;
+        public bool loadingSavedFile = false;
         public bool loadedHighScore = false;
         public bool loadingDone = false;
         public bool loading = false;
@@ -34,7 +34,7 @@ namespace Dice
         /// Counts updates while loading. The saved record is applied only after it passes 60, so
         /// the loading bar stays up for at least 61 updates.
         /// </summary>
-        private int test = 0;
+        private int loadingUpdates = 0;
         private IAsyncSaveDevice saveDevice;
         private MenuEntry startMenuEntry;
         #region Initialization
@@ -182,7 +182,7 @@ namespace Dice
                 EffectManager.deActivateCoveredEffect();
                 fadeInSecond = true;
             }
-            if (loading) test++;
+            if (loading) loadingUpdates++;
             // A trial game never loads the saved record and goes straight to the next screen.
             if (Guide.IsTrialMode)
             {
@@ -198,7 +198,7 @@ namespace Dice
             {
                 // Waits until storage is idle and the loading bar has shown for more than 60
                 // updates.
-                if (GlobalSave.storageState == GlobalSave.StorageState.NotSaving && loading && test>60)
+                if (GlobalSave.storageState == GlobalSave.StorageState.NotSaving && loading && loadingUpdates>60)
                 {
                     // If nothing was loaded, or either field is missing, the current record and
                     // its holder are kept.
@@ -373,7 +373,7 @@ namespace Dice
             sharedSaveDevice.PromptForDevice();
             sharedSaveDevice.DeviceSelected += (s, e) =>
             {
-                loadingSavedFiled = true;
+                loadingSavedFile = true;
             };
         }
     }

@@ -67,7 +67,7 @@ namespace Dice
         public bool giveGold = false;
         public bool weHaveAWinner = false;
         public bool playPushSound = false;
-        public bool gameOverTimeToPaus = false;
+        public bool gameOverTimeToPause = false;
 
         public bool bot1Pushed = false;
         public bool bot2Pushed = false;
@@ -153,7 +153,7 @@ namespace Dice
             this.newRoundEffect = false;
             this.fuckyouYouSimpleMindedPrick = false;
             this.playPushSound = false;
-            this.gameOverTimeToPaus = false;
+            this.gameOverTimeToPause = false;
             this.bot1Pushed = false;
             this.bot2Pushed = false;
             this.bot3Pushed = false;
