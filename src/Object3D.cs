@@ -42,8 +42,8 @@ namespace Dice
         public bool flying;
         public bool hit;
 
-        BasicEffect be;
-        Texture2D tex;
+        BasicEffect basicEffect;
+        Texture2D texture;
         public BoundingSphere boundingSphere;
 
         //own properties
@@ -77,11 +77,11 @@ namespace Dice
         }
 
         //the draw loop to draw the 3d objects
-        public void Draw(Matrix view, Matrix projection, Texture2D tex)
+        public void Draw(Matrix view, Matrix projection, Texture2D texture)
         {
             this.view = view;
             this.projection = projection;
-            this.tex = tex;
+            this.texture = texture;
 
             // Bone transforms are cached on the first draw, so later changes to the model's bones
             // are not picked up.
@@ -97,23 +97,23 @@ namespace Dice
                 {
                     // The cast assumes every mesh effect is a BasicEffect; any other effect type
                     // throws here.
-                    be = (BasicEffect)model.Meshes[i].Effects[j];
-                    be.World = transforms[model.Meshes[i].ParentBone.Index] * world;
+                    basicEffect = (BasicEffect)model.Meshes[i].Effects[j];
+                    basicEffect.World = transforms[model.Meshes[i].ParentBone.Index] * world;
 
                     // A null texture keeps the model's own texture.
-                    if (tex != null)
+                    if (texture != null)
                     {
-                        be.TextureEnabled = true;
-                        be.Texture = tex;
+                        basicEffect.TextureEnabled = true;
+                        basicEffect.Texture = texture;
                     }
-                    be.EnableDefaultLighting();
-                    be.Projection = projection;
-                    be.View = view;
+                    basicEffect.EnableDefaultLighting();
+                    basicEffect.Projection = projection;
+                    basicEffect.View = view;
 
-                    be.LightingEnabled = true;
+                    basicEffect.LightingEnabled = true;
                     // Set after EnableDefaultLighting, so this ambient colour is not overwritten
                     // by the defaults.
-                    be.AmbientLightColor = levelColor;
+                    basicEffect.AmbientLightColor = levelColor;
                 }
                 model.Meshes[i].Draw();
             }

@@ -44,7 +44,7 @@ namespace Dice
         public bool joinedGame;
         public bool animationLooping;
         public bool setTrueAnimation;
-        public bool setWinAnimaiton;
+        public bool setWinAnimation;
         public bool resetRound;
         public bool newGame;
         public bool networkplayerPushed;
@@ -275,7 +275,7 @@ namespace Dice
                     if (!npc)
                         pushed = false;
 
-                    setWinAnimaiton = false;
+                    setWinAnimation = false;
 
                     // newRoundBool keeps the ready or trolled animation from restarting on every
                     // frame of the NewRound state.
@@ -391,17 +391,17 @@ namespace Dice
 
                 case (GameManager.SceneState.gameOver):
 
-                    // setWinAnimaiton keeps the result animation from restarting on every gameOver
+                    // setWinAnimation keeps the result animation from restarting on every gameOver
                     // frame; it is cleared at NewRound or on reset.
-                    if (gameOverPosition == 1 && !setWinAnimaiton)
+                    if (gameOverPosition == 1 && !setWinAnimation)
                     {
                         PlayAnimation(AnimationType.Win);
-                        setWinAnimaiton = true;
+                        setWinAnimation = true;
                     }
-                    else if (gameOverPosition != 1 && !setWinAnimaiton)
+                    else if (gameOverPosition != 1 && !setWinAnimation)
                     {
                         PlayAnimation(AnimationType.Lost);
-                        setWinAnimaiton = true;
+                        setWinAnimation = true;
                     }
                     isOut = 0;
                     resetRound = true;
@@ -793,7 +793,7 @@ namespace Dice
             wonGold = false;
             decreaseOut = false;
             animationLooping = false;
-            setWinAnimaiton = false;
+            setWinAnimation = false;
             newGame = false;
             // resetRound is set true so the next NewRound clears newRoundBool and the ready
             // animation can play.
@@ -894,7 +894,7 @@ namespace Dice
             wonGold = false;
             decreaseOut = false;
             animationLooping = false;
-            setWinAnimaiton = false;
+            setWinAnimation = false;
             resetRound = false;
             newGame = false;
             networkplayerPushed = false;
