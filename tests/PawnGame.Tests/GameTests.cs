@@ -6,7 +6,7 @@ using Xunit;
 namespace Dice.Tests
 {
     /// <summary>
-    /// The jobs reachable from the start, played through the game's own screens, its keyboard
+    /// What the game does from its start, played through the game's own screens, its keyboard
     /// input and the stand-in gamepad (stubs/VirtualPad: W A S D stick, K = A, L = B, G = Start,
     /// B = Back, Q/E = left/right trigger, Z/C = bumpers).
     /// </summary>
