@@ -57,6 +57,9 @@ namespace Dice.Tests
                 Assert.Equal(results.Take(i + 1).Sum(), totals[i]);
 
             // The bounds come up as often as the values between them: a third of the draws each.
+            // Silent: a hundred roll sounds at once overlap on one SoundPlayer, which Mono's ALSA
+            // player does not survive.
+            typeof(Form1).GetField("_Sound_", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, false);
             Get<TextBox>("D1TextBox2").Text = "3";
             var counts = new int[4];
             for (int roll = 0; roll < 100; roll++)
