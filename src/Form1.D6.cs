@@ -288,7 +288,7 @@ namespace Dice
                         // rounding. Example: with 2 decimals, 3.14159 becomes 314.159, then 314,
                         // then 3.14.
                         _de1_ = Convert.ToDecimal(Math.Pow(10, _D6Length_));
-                        _de2_ = Convert.ToDecimal(D6TextBox1.Text.ToString());
+                        _de2_ = Convert.ToDecimal(D6TextBox1.Text);
                         _D6Value1_ = Math.Truncate(_de2_ * _de1_) / _de1_;
                         if (_D6Value1_ == _de2_) { return; }
                     }
@@ -329,7 +329,7 @@ namespace Dice
                     try
                     {
                         _de1_ = Convert.ToDecimal(Math.Pow(10, _D6Length_));
-                        _de2_ = Convert.ToDecimal(D6TextBox2.Text.ToString());
+                        _de2_ = Convert.ToDecimal(D6TextBox2.Text);
                         _D6Value2_ = Math.Truncate(_de2_ * _de1_) / _de1_;
                         if (_D6Value2_ == _de2_) { return; }
                     }
@@ -411,9 +411,9 @@ namespace Dice
                 try
                 {
                     _de1_ = Convert.ToDecimal(Math.Pow(10, _D6Length_));
-                    _de2_ = Convert.ToDecimal(D6TextBox1.Text.ToString());
+                    _de2_ = Convert.ToDecimal(D6TextBox1.Text);
                     _D6Value1_ = Math.Truncate(_de2_ * _de1_) / _de1_;
-                    _de2_ = Convert.ToDecimal(D6TextBox2.Text.ToString());
+                    _de2_ = Convert.ToDecimal(D6TextBox2.Text);
                     _D6Value2_ = Math.Truncate(_de2_ * _de1_) / _de1_;
                 }
                 catch
