@@ -197,8 +197,8 @@ namespace Dice
             }
             // Hotkey ids 1 to 6 are released after saving, even when the file was not rewritten;
             // these ids must match the ones used when registering.
-            UnregisterHotKey(Handle, 1); UnregisterHotKey(Handle, 2); UnregisterHotKey(Handle, 3);
-            UnregisterHotKey(Handle, 4); UnregisterHotKey(Handle, 5); UnregisterHotKey(Handle, 6); 
+            UnregisterHotKey(Handle, HOTKEY_ID_D1Roll); UnregisterHotKey(Handle, HOTKEY_ID_D2Roll); UnregisterHotKey(Handle, HOTKEY_ID_D3Roll);
+            UnregisterHotKey(Handle, HOTKEY_ID_D4Roll); UnregisterHotKey(Handle, HOTKEY_ID_D5Roll); UnregisterHotKey(Handle, HOTKEY_ID_D6Roll); 
         }        
 
         /// <summary>

@@ -19,7 +19,7 @@ namespace Dice
                 // Drops every hotkey this window holds under ids 1 to 6 before they are registered
                 // again below. A slot that has since been disabled or cleared then stops firing.
                 // The ids must stay in step with the ids passed to RegisterHotKey further down.
-                UnregisterHotKey(this.Handle, 1); UnregisterHotKey(this.Handle, 2); UnregisterHotKey(this.Handle, 3); UnregisterHotKey(this.Handle, 4); UnregisterHotKey(this.Handle, 5); UnregisterHotKey(this.Handle, 6);
+                UnregisterHotKey(this.Handle, HOTKEY_ID_D1Roll); UnregisterHotKey(this.Handle, HOTKEY_ID_D2Roll); UnregisterHotKey(this.Handle, HOTKEY_ID_D3Roll); UnregisterHotKey(this.Handle, HOTKEY_ID_D4Roll); UnregisterHotKey(this.Handle, HOTKEY_ID_D5Roll); UnregisterHotKey(this.Handle, HOTKEY_ID_D6Roll);
                 // These flags must be reset first because the code below only ever sets them to
                 // true. Without the reset, a modifier the user has unticked would stay ticked.
                 _HotKey01EnableCheckBoxChecked_ = false; _HotKey02EnableCheckBoxChecked_ = false; _HotKey03EnableCheckBoxChecked_ = false; _HotKey04EnableCheckBoxChecked_ = false; _HotKey05EnableCheckBoxChecked_ = false; _HotKey06EnableCheckBoxChecked_ = false;
@@ -420,22 +420,22 @@ namespace Dice
                         // The id is 1 for this slot, matching the UnregisterHotKey call at the
                         // top. The return value of RegisterHotKey is not checked, so a combination
                         // already taken elsewhere fails without any message.
-                        case 0: RegisterHotKey(this.Handle, 1, 0, (int)System.Enum.Parse(typeof(System.Windows.Forms.Keys), _HotKey01TextBoxText_)); break;
-                        case 1: RegisterHotKey(this.Handle, 1, 1, (int)System.Enum.Parse(typeof(System.Windows.Forms.Keys), _HotKey01TextBoxText_)); break;
-                        case 2: RegisterHotKey(this.Handle, 1, 2, (int)System.Enum.Parse(typeof(System.Windows.Forms.Keys), _HotKey01TextBoxText_)); break;
-                        case 3: RegisterHotKey(this.Handle, 1, 3, (int)System.Enum.Parse(typeof(System.Windows.Forms.Keys), _HotKey01TextBoxText_)); break;
-                        case 4: RegisterHotKey(this.Handle, 1, 4, (int)System.Enum.Parse(typeof(System.Windows.Forms.Keys), _HotKey01TextBoxText_)); break;
-                        case 5: RegisterHotKey(this.Handle, 1, 5, (int)System.Enum.Parse(typeof(System.Windows.Forms.Keys), _HotKey01TextBoxText_)); break;
-                        case 6: RegisterHotKey(this.Handle, 1, 6, (int)System.Enum.Parse(typeof(System.Windows.Forms.Keys), _HotKey01TextBoxText_)); break;
-                        case 7: RegisterHotKey(this.Handle, 1, 7, (int)System.Enum.Parse(typeof(System.Windows.Forms.Keys), _HotKey01TextBoxText_)); break;
-                        case 8: RegisterHotKey(this.Handle, 1, 8, (int)System.Enum.Parse(typeof(System.Windows.Forms.Keys), _HotKey01TextBoxText_)); break;
-                        case 9: RegisterHotKey(this.Handle, 1, 9, (int)System.Enum.Parse(typeof(System.Windows.Forms.Keys), _HotKey01TextBoxText_)); break;
-                        case 10: RegisterHotKey(this.Handle, 1, 10, (int)System.Enum.Parse(typeof(System.Windows.Forms.Keys), _HotKey01TextBoxText_)); break;
-                        case 11: RegisterHotKey(this.Handle, 1, 11, (int)System.Enum.Parse(typeof(System.Windows.Forms.Keys), _HotKey01TextBoxText_)); break;
-                        case 12: RegisterHotKey(this.Handle, 1, 12, (int)System.Enum.Parse(typeof(System.Windows.Forms.Keys), _HotKey01TextBoxText_)); break;
-                        case 13: RegisterHotKey(this.Handle, 1, 13, (int)System.Enum.Parse(typeof(System.Windows.Forms.Keys), _HotKey01TextBoxText_)); break;
-                        case 14: RegisterHotKey(this.Handle, 1, 14, (int)System.Enum.Parse(typeof(System.Windows.Forms.Keys), _HotKey01TextBoxText_)); break;
-                        case 15: RegisterHotKey(this.Handle, 1, 15, (int)System.Enum.Parse(typeof(System.Windows.Forms.Keys), _HotKey01TextBoxText_)); break;
+                        case 0: RegisterHotKey(this.Handle, HOTKEY_ID_D1Roll, 0, (int)System.Enum.Parse(typeof(System.Windows.Forms.Keys), _HotKey01TextBoxText_)); break;
+                        case 1: RegisterHotKey(this.Handle, HOTKEY_ID_D1Roll, 1, (int)System.Enum.Parse(typeof(System.Windows.Forms.Keys), _HotKey01TextBoxText_)); break;
+                        case 2: RegisterHotKey(this.Handle, HOTKEY_ID_D1Roll, 2, (int)System.Enum.Parse(typeof(System.Windows.Forms.Keys), _HotKey01TextBoxText_)); break;
+                        case 3: RegisterHotKey(this.Handle, HOTKEY_ID_D1Roll, 3, (int)System.Enum.Parse(typeof(System.Windows.Forms.Keys), _HotKey01TextBoxText_)); break;
+                        case 4: RegisterHotKey(this.Handle, HOTKEY_ID_D1Roll, 4, (int)System.Enum.Parse(typeof(System.Windows.Forms.Keys), _HotKey01TextBoxText_)); break;
+                        case 5: RegisterHotKey(this.Handle, HOTKEY_ID_D1Roll, 5, (int)System.Enum.Parse(typeof(System.Windows.Forms.Keys), _HotKey01TextBoxText_)); break;
+                        case 6: RegisterHotKey(this.Handle, HOTKEY_ID_D1Roll, 6, (int)System.Enum.Parse(typeof(System.Windows.Forms.Keys), _HotKey01TextBoxText_)); break;
+                        case 7: RegisterHotKey(this.Handle, HOTKEY_ID_D1Roll, 7, (int)System.Enum.Parse(typeof(System.Windows.Forms.Keys), _HotKey01TextBoxText_)); break;
+                        case 8: RegisterHotKey(this.Handle, HOTKEY_ID_D1Roll, 8, (int)System.Enum.Parse(typeof(System.Windows.Forms.Keys), _HotKey01TextBoxText_)); break;
+                        case 9: RegisterHotKey(this.Handle, HOTKEY_ID_D1Roll, 9, (int)System.Enum.Parse(typeof(System.Windows.Forms.Keys), _HotKey01TextBoxText_)); break;
+                        case 10: RegisterHotKey(this.Handle, HOTKEY_ID_D1Roll, 10, (int)System.Enum.Parse(typeof(System.Windows.Forms.Keys), _HotKey01TextBoxText_)); break;
+                        case 11: RegisterHotKey(this.Handle, HOTKEY_ID_D1Roll, 11, (int)System.Enum.Parse(typeof(System.Windows.Forms.Keys), _HotKey01TextBoxText_)); break;
+                        case 12: RegisterHotKey(this.Handle, HOTKEY_ID_D1Roll, 12, (int)System.Enum.Parse(typeof(System.Windows.Forms.Keys), _HotKey01TextBoxText_)); break;
+                        case 13: RegisterHotKey(this.Handle, HOTKEY_ID_D1Roll, 13, (int)System.Enum.Parse(typeof(System.Windows.Forms.Keys), _HotKey01TextBoxText_)); break;
+                        case 14: RegisterHotKey(this.Handle, HOTKEY_ID_D1Roll, 14, (int)System.Enum.Parse(typeof(System.Windows.Forms.Keys), _HotKey01TextBoxText_)); break;
+                        case 15: RegisterHotKey(this.Handle, HOTKEY_ID_D1Roll, 15, (int)System.Enum.Parse(typeof(System.Windows.Forms.Keys), _HotKey01TextBoxText_)); break;
                     }
             }
             catch { _HotKey01TextBoxText_ = ""; }
@@ -471,22 +471,22 @@ namespace Dice
                 if (_HotKey02EnableCheckBoxChecked_ && _HotKey02TextBoxText_ != "")
                     switch (_2_)
                     {
-                        case 0: RegisterHotKey(this.Handle, 2, 0, (int)System.Enum.Parse(typeof(System.Windows.Forms.Keys), _HotKey02TextBoxText_)); break;
-                        case 1: RegisterHotKey(this.Handle, 2, 1, (int)System.Enum.Parse(typeof(System.Windows.Forms.Keys), _HotKey02TextBoxText_)); break;
-                        case 2: RegisterHotKey(this.Handle, 2, 2, (int)System.Enum.Parse(typeof(System.Windows.Forms.Keys), _HotKey02TextBoxText_)); break;
-                        case 3: RegisterHotKey(this.Handle, 2, 3, (int)System.Enum.Parse(typeof(System.Windows.Forms.Keys), _HotKey02TextBoxText_)); break;
-                        case 4: RegisterHotKey(this.Handle, 2, 4, (int)System.Enum.Parse(typeof(System.Windows.Forms.Keys), _HotKey02TextBoxText_)); break;
-                        case 5: RegisterHotKey(this.Handle, 2, 5, (int)System.Enum.Parse(typeof(System.Windows.Forms.Keys), _HotKey02TextBoxText_)); break;
-                        case 6: RegisterHotKey(this.Handle, 2, 6, (int)System.Enum.Parse(typeof(System.Windows.Forms.Keys), _HotKey02TextBoxText_)); break;
-                        case 7: RegisterHotKey(this.Handle, 2, 7, (int)System.Enum.Parse(typeof(System.Windows.Forms.Keys), _HotKey02TextBoxText_)); break;
-                        case 8: RegisterHotKey(this.Handle, 2, 8, (int)System.Enum.Parse(typeof(System.Windows.Forms.Keys), _HotKey02TextBoxText_)); break;
-                        case 9: RegisterHotKey(this.Handle, 2, 9, (int)System.Enum.Parse(typeof(System.Windows.Forms.Keys), _HotKey02TextBoxText_)); break;
-                        case 10: RegisterHotKey(this.Handle, 2, 10, (int)System.Enum.Parse(typeof(System.Windows.Forms.Keys), _HotKey02TextBoxText_)); break;
-                        case 11: RegisterHotKey(this.Handle, 2, 11, (int)System.Enum.Parse(typeof(System.Windows.Forms.Keys), _HotKey02TextBoxText_)); break;
-                        case 12: RegisterHotKey(this.Handle, 2, 12, (int)System.Enum.Parse(typeof(System.Windows.Forms.Keys), _HotKey02TextBoxText_)); break;
-                        case 13: RegisterHotKey(this.Handle, 2, 13, (int)System.Enum.Parse(typeof(System.Windows.Forms.Keys), _HotKey02TextBoxText_)); break;
-                        case 14: RegisterHotKey(this.Handle, 2, 14, (int)System.Enum.Parse(typeof(System.Windows.Forms.Keys), _HotKey02TextBoxText_)); break;
-                        case 15: RegisterHotKey(this.Handle, 2, 15, (int)System.Enum.Parse(typeof(System.Windows.Forms.Keys), _HotKey02TextBoxText_)); break;
+                        case 0: RegisterHotKey(this.Handle, HOTKEY_ID_D2Roll, 0, (int)System.Enum.Parse(typeof(System.Windows.Forms.Keys), _HotKey02TextBoxText_)); break;
+                        case 1: RegisterHotKey(this.Handle, HOTKEY_ID_D2Roll, 1, (int)System.Enum.Parse(typeof(System.Windows.Forms.Keys), _HotKey02TextBoxText_)); break;
+                        case 2: RegisterHotKey(this.Handle, HOTKEY_ID_D2Roll, 2, (int)System.Enum.Parse(typeof(System.Windows.Forms.Keys), _HotKey02TextBoxText_)); break;
+                        case 3: RegisterHotKey(this.Handle, HOTKEY_ID_D2Roll, 3, (int)System.Enum.Parse(typeof(System.Windows.Forms.Keys), _HotKey02TextBoxText_)); break;
+                        case 4: RegisterHotKey(this.Handle, HOTKEY_ID_D2Roll, 4, (int)System.Enum.Parse(typeof(System.Windows.Forms.Keys), _HotKey02TextBoxText_)); break;
+                        case 5: RegisterHotKey(this.Handle, HOTKEY_ID_D2Roll, 5, (int)System.Enum.Parse(typeof(System.Windows.Forms.Keys), _HotKey02TextBoxText_)); break;
+                        case 6: RegisterHotKey(this.Handle, HOTKEY_ID_D2Roll, 6, (int)System.Enum.Parse(typeof(System.Windows.Forms.Keys), _HotKey02TextBoxText_)); break;
+                        case 7: RegisterHotKey(this.Handle, HOTKEY_ID_D2Roll, 7, (int)System.Enum.Parse(typeof(System.Windows.Forms.Keys), _HotKey02TextBoxText_)); break;
+                        case 8: RegisterHotKey(this.Handle, HOTKEY_ID_D2Roll, 8, (int)System.Enum.Parse(typeof(System.Windows.Forms.Keys), _HotKey02TextBoxText_)); break;
+                        case 9: RegisterHotKey(this.Handle, HOTKEY_ID_D2Roll, 9, (int)System.Enum.Parse(typeof(System.Windows.Forms.Keys), _HotKey02TextBoxText_)); break;
+                        case 10: RegisterHotKey(this.Handle, HOTKEY_ID_D2Roll, 10, (int)System.Enum.Parse(typeof(System.Windows.Forms.Keys), _HotKey02TextBoxText_)); break;
+                        case 11: RegisterHotKey(this.Handle, HOTKEY_ID_D2Roll, 11, (int)System.Enum.Parse(typeof(System.Windows.Forms.Keys), _HotKey02TextBoxText_)); break;
+                        case 12: RegisterHotKey(this.Handle, HOTKEY_ID_D2Roll, 12, (int)System.Enum.Parse(typeof(System.Windows.Forms.Keys), _HotKey02TextBoxText_)); break;
+                        case 13: RegisterHotKey(this.Handle, HOTKEY_ID_D2Roll, 13, (int)System.Enum.Parse(typeof(System.Windows.Forms.Keys), _HotKey02TextBoxText_)); break;
+                        case 14: RegisterHotKey(this.Handle, HOTKEY_ID_D2Roll, 14, (int)System.Enum.Parse(typeof(System.Windows.Forms.Keys), _HotKey02TextBoxText_)); break;
+                        case 15: RegisterHotKey(this.Handle, HOTKEY_ID_D2Roll, 15, (int)System.Enum.Parse(typeof(System.Windows.Forms.Keys), _HotKey02TextBoxText_)); break;
                     }
             }
             catch { _HotKey02TextBoxText_ = ""; }
@@ -520,22 +520,22 @@ namespace Dice
                 if (_HotKey03EnableCheckBoxChecked_ && _HotKey03TextBoxText_ != "")
                     switch (_2_)
                     {
-                        case 0: RegisterHotKey(this.Handle, 3, 0, (int)System.Enum.Parse(typeof(System.Windows.Forms.Keys), _HotKey03TextBoxText_)); break;
-                        case 1: RegisterHotKey(this.Handle, 3, 1, (int)System.Enum.Parse(typeof(System.Windows.Forms.Keys), _HotKey03TextBoxText_)); break;
-                        case 2: RegisterHotKey(this.Handle, 3, 2, (int)System.Enum.Parse(typeof(System.Windows.Forms.Keys), _HotKey03TextBoxText_)); break;
-                        case 3: RegisterHotKey(this.Handle, 3, 3, (int)System.Enum.Parse(typeof(System.Windows.Forms.Keys), _HotKey03TextBoxText_)); break;
-                        case 4: RegisterHotKey(this.Handle, 3, 4, (int)System.Enum.Parse(typeof(System.Windows.Forms.Keys), _HotKey03TextBoxText_)); break;
-                        case 5: RegisterHotKey(this.Handle, 3, 5, (int)System.Enum.Parse(typeof(System.Windows.Forms.Keys), _HotKey03TextBoxText_)); break;
-                        case 6: RegisterHotKey(this.Handle, 3, 6, (int)System.Enum.Parse(typeof(System.Windows.Forms.Keys), _HotKey03TextBoxText_)); break;
-                        case 7: RegisterHotKey(this.Handle, 3, 7, (int)System.Enum.Parse(typeof(System.Windows.Forms.Keys), _HotKey03TextBoxText_)); break;
-                        case 8: RegisterHotKey(this.Handle, 3, 8, (int)System.Enum.Parse(typeof(System.Windows.Forms.Keys), _HotKey03TextBoxText_)); break;
-                        case 9: RegisterHotKey(this.Handle, 3, 9, (int)System.Enum.Parse(typeof(System.Windows.Forms.Keys), _HotKey03TextBoxText_)); break;
-                        case 10: RegisterHotKey(this.Handle, 3, 10, (int)System.Enum.Parse(typeof(System.Windows.Forms.Keys), _HotKey03TextBoxText_)); break;
-                        case 11: RegisterHotKey(this.Handle, 3, 11, (int)System.Enum.Parse(typeof(System.Windows.Forms.Keys), _HotKey03TextBoxText_)); break;
-                        case 12: RegisterHotKey(this.Handle, 3, 12, (int)System.Enum.Parse(typeof(System.Windows.Forms.Keys), _HotKey03TextBoxText_)); break;
-                        case 13: RegisterHotKey(this.Handle, 3, 13, (int)System.Enum.Parse(typeof(System.Windows.Forms.Keys), _HotKey03TextBoxText_)); break;
-                        case 14: RegisterHotKey(this.Handle, 3, 14, (int)System.Enum.Parse(typeof(System.Windows.Forms.Keys), _HotKey03TextBoxText_)); break;
-                        case 15: RegisterHotKey(this.Handle, 3, 15, (int)System.Enum.Parse(typeof(System.Windows.Forms.Keys), _HotKey03TextBoxText_)); break;
+                        case 0: RegisterHotKey(this.Handle, HOTKEY_ID_D3Roll, 0, (int)System.Enum.Parse(typeof(System.Windows.Forms.Keys), _HotKey03TextBoxText_)); break;
+                        case 1: RegisterHotKey(this.Handle, HOTKEY_ID_D3Roll, 1, (int)System.Enum.Parse(typeof(System.Windows.Forms.Keys), _HotKey03TextBoxText_)); break;
+                        case 2: RegisterHotKey(this.Handle, HOTKEY_ID_D3Roll, 2, (int)System.Enum.Parse(typeof(System.Windows.Forms.Keys), _HotKey03TextBoxText_)); break;
+                        case 3: RegisterHotKey(this.Handle, HOTKEY_ID_D3Roll, 3, (int)System.Enum.Parse(typeof(System.Windows.Forms.Keys), _HotKey03TextBoxText_)); break;
+                        case 4: RegisterHotKey(this.Handle, HOTKEY_ID_D3Roll, 4, (int)System.Enum.Parse(typeof(System.Windows.Forms.Keys), _HotKey03TextBoxText_)); break;
+                        case 5: RegisterHotKey(this.Handle, HOTKEY_ID_D3Roll, 5, (int)System.Enum.Parse(typeof(System.Windows.Forms.Keys), _HotKey03TextBoxText_)); break;
+                        case 6: RegisterHotKey(this.Handle, HOTKEY_ID_D3Roll, 6, (int)System.Enum.Parse(typeof(System.Windows.Forms.Keys), _HotKey03TextBoxText_)); break;
+                        case 7: RegisterHotKey(this.Handle, HOTKEY_ID_D3Roll, 7, (int)System.Enum.Parse(typeof(System.Windows.Forms.Keys), _HotKey03TextBoxText_)); break;
+                        case 8: RegisterHotKey(this.Handle, HOTKEY_ID_D3Roll, 8, (int)System.Enum.Parse(typeof(System.Windows.Forms.Keys), _HotKey03TextBoxText_)); break;
+                        case 9: RegisterHotKey(this.Handle, HOTKEY_ID_D3Roll, 9, (int)System.Enum.Parse(typeof(System.Windows.Forms.Keys), _HotKey03TextBoxText_)); break;
+                        case 10: RegisterHotKey(this.Handle, HOTKEY_ID_D3Roll, 10, (int)System.Enum.Parse(typeof(System.Windows.Forms.Keys), _HotKey03TextBoxText_)); break;
+                        case 11: RegisterHotKey(this.Handle, HOTKEY_ID_D3Roll, 11, (int)System.Enum.Parse(typeof(System.Windows.Forms.Keys), _HotKey03TextBoxText_)); break;
+                        case 12: RegisterHotKey(this.Handle, HOTKEY_ID_D3Roll, 12, (int)System.Enum.Parse(typeof(System.Windows.Forms.Keys), _HotKey03TextBoxText_)); break;
+                        case 13: RegisterHotKey(this.Handle, HOTKEY_ID_D3Roll, 13, (int)System.Enum.Parse(typeof(System.Windows.Forms.Keys), _HotKey03TextBoxText_)); break;
+                        case 14: RegisterHotKey(this.Handle, HOTKEY_ID_D3Roll, 14, (int)System.Enum.Parse(typeof(System.Windows.Forms.Keys), _HotKey03TextBoxText_)); break;
+                        case 15: RegisterHotKey(this.Handle, HOTKEY_ID_D3Roll, 15, (int)System.Enum.Parse(typeof(System.Windows.Forms.Keys), _HotKey03TextBoxText_)); break;
                     }
             }
             catch { _HotKey03TextBoxText_ = ""; }
@@ -569,22 +569,22 @@ namespace Dice
                 if (_HotKey04EnableCheckBoxChecked_ && _HotKey04TextBoxText_ != "")
                     switch (_2_)
                     {
-                        case 0: RegisterHotKey(this.Handle, 4, 0, (int)System.Enum.Parse(typeof(System.Windows.Forms.Keys), _HotKey04TextBoxText_)); break;
-                        case 1: RegisterHotKey(this.Handle, 4, 1, (int)System.Enum.Parse(typeof(System.Windows.Forms.Keys), _HotKey04TextBoxText_)); break;
-                        case 2: RegisterHotKey(this.Handle, 4, 2, (int)System.Enum.Parse(typeof(System.Windows.Forms.Keys), _HotKey04TextBoxText_)); break;
-                        case 3: RegisterHotKey(this.Handle, 4, 3, (int)System.Enum.Parse(typeof(System.Windows.Forms.Keys), _HotKey04TextBoxText_)); break;
-                        case 4: RegisterHotKey(this.Handle, 4, 4, (int)System.Enum.Parse(typeof(System.Windows.Forms.Keys), _HotKey04TextBoxText_)); break;
-                        case 5: RegisterHotKey(this.Handle, 4, 5, (int)System.Enum.Parse(typeof(System.Windows.Forms.Keys), _HotKey04TextBoxText_)); break;
-                        case 6: RegisterHotKey(this.Handle, 4, 6, (int)System.Enum.Parse(typeof(System.Windows.Forms.Keys), _HotKey04TextBoxText_)); break;
-                        case 7: RegisterHotKey(this.Handle, 4, 7, (int)System.Enum.Parse(typeof(System.Windows.Forms.Keys), _HotKey04TextBoxText_)); break;
-                        case 8: RegisterHotKey(this.Handle, 4, 8, (int)System.Enum.Parse(typeof(System.Windows.Forms.Keys), _HotKey04TextBoxText_)); break;
-                        case 9: RegisterHotKey(this.Handle, 4, 9, (int)System.Enum.Parse(typeof(System.Windows.Forms.Keys), _HotKey04TextBoxText_)); break;
-                        case 10: RegisterHotKey(this.Handle, 4, 10, (int)System.Enum.Parse(typeof(System.Windows.Forms.Keys), _HotKey04TextBoxText_)); break;
-                        case 11: RegisterHotKey(this.Handle, 4, 11, (int)System.Enum.Parse(typeof(System.Windows.Forms.Keys), _HotKey04TextBoxText_)); break;
-                        case 12: RegisterHotKey(this.Handle, 4, 12, (int)System.Enum.Parse(typeof(System.Windows.Forms.Keys), _HotKey04TextBoxText_)); break;
-                        case 13: RegisterHotKey(this.Handle, 4, 13, (int)System.Enum.Parse(typeof(System.Windows.Forms.Keys), _HotKey04TextBoxText_)); break;
-                        case 14: RegisterHotKey(this.Handle, 4, 14, (int)System.Enum.Parse(typeof(System.Windows.Forms.Keys), _HotKey04TextBoxText_)); break;
-                        case 15: RegisterHotKey(this.Handle, 4, 15, (int)System.Enum.Parse(typeof(System.Windows.Forms.Keys), _HotKey04TextBoxText_)); break;
+                        case 0: RegisterHotKey(this.Handle, HOTKEY_ID_D4Roll, 0, (int)System.Enum.Parse(typeof(System.Windows.Forms.Keys), _HotKey04TextBoxText_)); break;
+                        case 1: RegisterHotKey(this.Handle, HOTKEY_ID_D4Roll, 1, (int)System.Enum.Parse(typeof(System.Windows.Forms.Keys), _HotKey04TextBoxText_)); break;
+                        case 2: RegisterHotKey(this.Handle, HOTKEY_ID_D4Roll, 2, (int)System.Enum.Parse(typeof(System.Windows.Forms.Keys), _HotKey04TextBoxText_)); break;
+                        case 3: RegisterHotKey(this.Handle, HOTKEY_ID_D4Roll, 3, (int)System.Enum.Parse(typeof(System.Windows.Forms.Keys), _HotKey04TextBoxText_)); break;
+                        case 4: RegisterHotKey(this.Handle, HOTKEY_ID_D4Roll, 4, (int)System.Enum.Parse(typeof(System.Windows.Forms.Keys), _HotKey04TextBoxText_)); break;
+                        case 5: RegisterHotKey(this.Handle, HOTKEY_ID_D4Roll, 5, (int)System.Enum.Parse(typeof(System.Windows.Forms.Keys), _HotKey04TextBoxText_)); break;
+                        case 6: RegisterHotKey(this.Handle, HOTKEY_ID_D4Roll, 6, (int)System.Enum.Parse(typeof(System.Windows.Forms.Keys), _HotKey04TextBoxText_)); break;
+                        case 7: RegisterHotKey(this.Handle, HOTKEY_ID_D4Roll, 7, (int)System.Enum.Parse(typeof(System.Windows.Forms.Keys), _HotKey04TextBoxText_)); break;
+                        case 8: RegisterHotKey(this.Handle, HOTKEY_ID_D4Roll, 8, (int)System.Enum.Parse(typeof(System.Windows.Forms.Keys), _HotKey04TextBoxText_)); break;
+                        case 9: RegisterHotKey(this.Handle, HOTKEY_ID_D4Roll, 9, (int)System.Enum.Parse(typeof(System.Windows.Forms.Keys), _HotKey04TextBoxText_)); break;
+                        case 10: RegisterHotKey(this.Handle, HOTKEY_ID_D4Roll, 10, (int)System.Enum.Parse(typeof(System.Windows.Forms.Keys), _HotKey04TextBoxText_)); break;
+                        case 11: RegisterHotKey(this.Handle, HOTKEY_ID_D4Roll, 11, (int)System.Enum.Parse(typeof(System.Windows.Forms.Keys), _HotKey04TextBoxText_)); break;
+                        case 12: RegisterHotKey(this.Handle, HOTKEY_ID_D4Roll, 12, (int)System.Enum.Parse(typeof(System.Windows.Forms.Keys), _HotKey04TextBoxText_)); break;
+                        case 13: RegisterHotKey(this.Handle, HOTKEY_ID_D4Roll, 13, (int)System.Enum.Parse(typeof(System.Windows.Forms.Keys), _HotKey04TextBoxText_)); break;
+                        case 14: RegisterHotKey(this.Handle, HOTKEY_ID_D4Roll, 14, (int)System.Enum.Parse(typeof(System.Windows.Forms.Keys), _HotKey04TextBoxText_)); break;
+                        case 15: RegisterHotKey(this.Handle, HOTKEY_ID_D4Roll, 15, (int)System.Enum.Parse(typeof(System.Windows.Forms.Keys), _HotKey04TextBoxText_)); break;
                     }
             }
             catch { _HotKey04TextBoxText_ = ""; }
@@ -618,22 +618,22 @@ namespace Dice
                 if (_HotKey05EnableCheckBoxChecked_ && _HotKey05TextBoxText_ != "")
                     switch (_2_)
                     {
-                        case 0: RegisterHotKey(this.Handle, 5, 0, (int)System.Enum.Parse(typeof(System.Windows.Forms.Keys), _HotKey05TextBoxText_)); break;
-                        case 1: RegisterHotKey(this.Handle, 5, 1, (int)System.Enum.Parse(typeof(System.Windows.Forms.Keys), _HotKey05TextBoxText_)); break;
-                        case 2: RegisterHotKey(this.Handle, 5, 2, (int)System.Enum.Parse(typeof(System.Windows.Forms.Keys), _HotKey05TextBoxText_)); break;
-                        case 3: RegisterHotKey(this.Handle, 5, 3, (int)System.Enum.Parse(typeof(System.Windows.Forms.Keys), _HotKey05TextBoxText_)); break;
-                        case 4: RegisterHotKey(this.Handle, 5, 4, (int)System.Enum.Parse(typeof(System.Windows.Forms.Keys), _HotKey05TextBoxText_)); break;
-                        case 5: RegisterHotKey(this.Handle, 5, 5, (int)System.Enum.Parse(typeof(System.Windows.Forms.Keys), _HotKey05TextBoxText_)); break;
-                        case 6: RegisterHotKey(this.Handle, 5, 6, (int)System.Enum.Parse(typeof(System.Windows.Forms.Keys), _HotKey05TextBoxText_)); break;
-                        case 7: RegisterHotKey(this.Handle, 5, 7, (int)System.Enum.Parse(typeof(System.Windows.Forms.Keys), _HotKey05TextBoxText_)); break;
-                        case 8: RegisterHotKey(this.Handle, 5, 8, (int)System.Enum.Parse(typeof(System.Windows.Forms.Keys), _HotKey05TextBoxText_)); break;
-                        case 9: RegisterHotKey(this.Handle, 5, 9, (int)System.Enum.Parse(typeof(System.Windows.Forms.Keys), _HotKey05TextBoxText_)); break;
-                        case 10: RegisterHotKey(this.Handle, 5, 10, (int)System.Enum.Parse(typeof(System.Windows.Forms.Keys), _HotKey05TextBoxText_)); break;
-                        case 11: RegisterHotKey(this.Handle, 5, 11, (int)System.Enum.Parse(typeof(System.Windows.Forms.Keys), _HotKey05TextBoxText_)); break;
-                        case 12: RegisterHotKey(this.Handle, 5, 12, (int)System.Enum.Parse(typeof(System.Windows.Forms.Keys), _HotKey05TextBoxText_)); break;
-                        case 13: RegisterHotKey(this.Handle, 5, 13, (int)System.Enum.Parse(typeof(System.Windows.Forms.Keys), _HotKey05TextBoxText_)); break;
-                        case 14: RegisterHotKey(this.Handle, 5, 14, (int)System.Enum.Parse(typeof(System.Windows.Forms.Keys), _HotKey05TextBoxText_)); break;
-                        case 15: RegisterHotKey(this.Handle, 5, 15, (int)System.Enum.Parse(typeof(System.Windows.Forms.Keys), _HotKey05TextBoxText_)); break;
+                        case 0: RegisterHotKey(this.Handle, HOTKEY_ID_D5Roll, 0, (int)System.Enum.Parse(typeof(System.Windows.Forms.Keys), _HotKey05TextBoxText_)); break;
+                        case 1: RegisterHotKey(this.Handle, HOTKEY_ID_D5Roll, 1, (int)System.Enum.Parse(typeof(System.Windows.Forms.Keys), _HotKey05TextBoxText_)); break;
+                        case 2: RegisterHotKey(this.Handle, HOTKEY_ID_D5Roll, 2, (int)System.Enum.Parse(typeof(System.Windows.Forms.Keys), _HotKey05TextBoxText_)); break;
+                        case 3: RegisterHotKey(this.Handle, HOTKEY_ID_D5Roll, 3, (int)System.Enum.Parse(typeof(System.Windows.Forms.Keys), _HotKey05TextBoxText_)); break;
+                        case 4: RegisterHotKey(this.Handle, HOTKEY_ID_D5Roll, 4, (int)System.Enum.Parse(typeof(System.Windows.Forms.Keys), _HotKey05TextBoxText_)); break;
+                        case 5: RegisterHotKey(this.Handle, HOTKEY_ID_D5Roll, 5, (int)System.Enum.Parse(typeof(System.Windows.Forms.Keys), _HotKey05TextBoxText_)); break;
+                        case 6: RegisterHotKey(this.Handle, HOTKEY_ID_D5Roll, 6, (int)System.Enum.Parse(typeof(System.Windows.Forms.Keys), _HotKey05TextBoxText_)); break;
+                        case 7: RegisterHotKey(this.Handle, HOTKEY_ID_D5Roll, 7, (int)System.Enum.Parse(typeof(System.Windows.Forms.Keys), _HotKey05TextBoxText_)); break;
+                        case 8: RegisterHotKey(this.Handle, HOTKEY_ID_D5Roll, 8, (int)System.Enum.Parse(typeof(System.Windows.Forms.Keys), _HotKey05TextBoxText_)); break;
+                        case 9: RegisterHotKey(this.Handle, HOTKEY_ID_D5Roll, 9, (int)System.Enum.Parse(typeof(System.Windows.Forms.Keys), _HotKey05TextBoxText_)); break;
+                        case 10: RegisterHotKey(this.Handle, HOTKEY_ID_D5Roll, 10, (int)System.Enum.Parse(typeof(System.Windows.Forms.Keys), _HotKey05TextBoxText_)); break;
+                        case 11: RegisterHotKey(this.Handle, HOTKEY_ID_D5Roll, 11, (int)System.Enum.Parse(typeof(System.Windows.Forms.Keys), _HotKey05TextBoxText_)); break;
+                        case 12: RegisterHotKey(this.Handle, HOTKEY_ID_D5Roll, 12, (int)System.Enum.Parse(typeof(System.Windows.Forms.Keys), _HotKey05TextBoxText_)); break;
+                        case 13: RegisterHotKey(this.Handle, HOTKEY_ID_D5Roll, 13, (int)System.Enum.Parse(typeof(System.Windows.Forms.Keys), _HotKey05TextBoxText_)); break;
+                        case 14: RegisterHotKey(this.Handle, HOTKEY_ID_D5Roll, 14, (int)System.Enum.Parse(typeof(System.Windows.Forms.Keys), _HotKey05TextBoxText_)); break;
+                        case 15: RegisterHotKey(this.Handle, HOTKEY_ID_D5Roll, 15, (int)System.Enum.Parse(typeof(System.Windows.Forms.Keys), _HotKey05TextBoxText_)); break;
                     }
             }
             catch { _HotKey05TextBoxText_ = ""; }
@@ -667,22 +667,22 @@ namespace Dice
                 if (_HotKey06EnableCheckBoxChecked_ && _HotKey06TextBoxText_ != "")
                     switch (_2_)
                     {
-                        case 0: RegisterHotKey(this.Handle, 6, 0, (int)System.Enum.Parse(typeof(System.Windows.Forms.Keys), _HotKey06TextBoxText_)); break;
-                        case 1: RegisterHotKey(this.Handle, 6, 1, (int)System.Enum.Parse(typeof(System.Windows.Forms.Keys), _HotKey06TextBoxText_)); break;
-                        case 2: RegisterHotKey(this.Handle, 6, 2, (int)System.Enum.Parse(typeof(System.Windows.Forms.Keys), _HotKey06TextBoxText_)); break;
-                        case 3: RegisterHotKey(this.Handle, 6, 3, (int)System.Enum.Parse(typeof(System.Windows.Forms.Keys), _HotKey06TextBoxText_)); break;
-                        case 4: RegisterHotKey(this.Handle, 6, 4, (int)System.Enum.Parse(typeof(System.Windows.Forms.Keys), _HotKey06TextBoxText_)); break;
-                        case 5: RegisterHotKey(this.Handle, 6, 5, (int)System.Enum.Parse(typeof(System.Windows.Forms.Keys), _HotKey06TextBoxText_)); break;
-                        case 6: RegisterHotKey(this.Handle, 6, 6, (int)System.Enum.Parse(typeof(System.Windows.Forms.Keys), _HotKey06TextBoxText_)); break;
-                        case 7: RegisterHotKey(this.Handle, 6, 7, (int)System.Enum.Parse(typeof(System.Windows.Forms.Keys), _HotKey06TextBoxText_)); break;
-                        case 8: RegisterHotKey(this.Handle, 6, 8, (int)System.Enum.Parse(typeof(System.Windows.Forms.Keys), _HotKey06TextBoxText_)); break;
-                        case 9: RegisterHotKey(this.Handle, 6, 9, (int)System.Enum.Parse(typeof(System.Windows.Forms.Keys), _HotKey06TextBoxText_)); break;
-                        case 10: RegisterHotKey(this.Handle, 6, 10, (int)System.Enum.Parse(typeof(System.Windows.Forms.Keys), _HotKey06TextBoxText_)); break;
-                        case 11: RegisterHotKey(this.Handle, 6, 11, (int)System.Enum.Parse(typeof(System.Windows.Forms.Keys), _HotKey06TextBoxText_)); break;
-                        case 12: RegisterHotKey(this.Handle, 6, 12, (int)System.Enum.Parse(typeof(System.Windows.Forms.Keys), _HotKey06TextBoxText_)); break;
-                        case 13: RegisterHotKey(this.Handle, 6, 13, (int)System.Enum.Parse(typeof(System.Windows.Forms.Keys), _HotKey06TextBoxText_)); break;
-                        case 14: RegisterHotKey(this.Handle, 6, 14, (int)System.Enum.Parse(typeof(System.Windows.Forms.Keys), _HotKey06TextBoxText_)); break;
-                        case 15: RegisterHotKey(this.Handle, 6, 15, (int)System.Enum.Parse(typeof(System.Windows.Forms.Keys), _HotKey06TextBoxText_)); break;
+                        case 0: RegisterHotKey(this.Handle, HOTKEY_ID_D6Roll, 0, (int)System.Enum.Parse(typeof(System.Windows.Forms.Keys), _HotKey06TextBoxText_)); break;
+                        case 1: RegisterHotKey(this.Handle, HOTKEY_ID_D6Roll, 1, (int)System.Enum.Parse(typeof(System.Windows.Forms.Keys), _HotKey06TextBoxText_)); break;
+                        case 2: RegisterHotKey(this.Handle, HOTKEY_ID_D6Roll, 2, (int)System.Enum.Parse(typeof(System.Windows.Forms.Keys), _HotKey06TextBoxText_)); break;
+                        case 3: RegisterHotKey(this.Handle, HOTKEY_ID_D6Roll, 3, (int)System.Enum.Parse(typeof(System.Windows.Forms.Keys), _HotKey06TextBoxText_)); break;
+                        case 4: RegisterHotKey(this.Handle, HOTKEY_ID_D6Roll, 4, (int)System.Enum.Parse(typeof(System.Windows.Forms.Keys), _HotKey06TextBoxText_)); break;
+                        case 5: RegisterHotKey(this.Handle, HOTKEY_ID_D6Roll, 5, (int)System.Enum.Parse(typeof(System.Windows.Forms.Keys), _HotKey06TextBoxText_)); break;
+                        case 6: RegisterHotKey(this.Handle, HOTKEY_ID_D6Roll, 6, (int)System.Enum.Parse(typeof(System.Windows.Forms.Keys), _HotKey06TextBoxText_)); break;
+                        case 7: RegisterHotKey(this.Handle, HOTKEY_ID_D6Roll, 7, (int)System.Enum.Parse(typeof(System.Windows.Forms.Keys), _HotKey06TextBoxText_)); break;
+                        case 8: RegisterHotKey(this.Handle, HOTKEY_ID_D6Roll, 8, (int)System.Enum.Parse(typeof(System.Windows.Forms.Keys), _HotKey06TextBoxText_)); break;
+                        case 9: RegisterHotKey(this.Handle, HOTKEY_ID_D6Roll, 9, (int)System.Enum.Parse(typeof(System.Windows.Forms.Keys), _HotKey06TextBoxText_)); break;
+                        case 10: RegisterHotKey(this.Handle, HOTKEY_ID_D6Roll, 10, (int)System.Enum.Parse(typeof(System.Windows.Forms.Keys), _HotKey06TextBoxText_)); break;
+                        case 11: RegisterHotKey(this.Handle, HOTKEY_ID_D6Roll, 11, (int)System.Enum.Parse(typeof(System.Windows.Forms.Keys), _HotKey06TextBoxText_)); break;
+                        case 12: RegisterHotKey(this.Handle, HOTKEY_ID_D6Roll, 12, (int)System.Enum.Parse(typeof(System.Windows.Forms.Keys), _HotKey06TextBoxText_)); break;
+                        case 13: RegisterHotKey(this.Handle, HOTKEY_ID_D6Roll, 13, (int)System.Enum.Parse(typeof(System.Windows.Forms.Keys), _HotKey06TextBoxText_)); break;
+                        case 14: RegisterHotKey(this.Handle, HOTKEY_ID_D6Roll, 14, (int)System.Enum.Parse(typeof(System.Windows.Forms.Keys), _HotKey06TextBoxText_)); break;
+                        case 15: RegisterHotKey(this.Handle, HOTKEY_ID_D6Roll, 15, (int)System.Enum.Parse(typeof(System.Windows.Forms.Keys), _HotKey06TextBoxText_)); break;
                     }
             }
             catch { _HotKey06TextBoxText_ = ""; }

@@ -598,12 +598,12 @@ namespace Dice
             {
                 // The hotkey id in WParam selects the roll button, 1 through 6. PerformClick goes
                 // through the same handler as a mouse click, including its validity checks.
-                if (((int)m.WParam) == 1) D1RollButton.PerformClick();
-                if (((int)m.WParam) == 2) D2RollButton.PerformClick();
-                if (((int)m.WParam) == 3) D3RollButton.PerformClick();
-                if (((int)m.WParam) == 4) D4RollButton.PerformClick();
-                if (((int)m.WParam) == 5) D5RollButton.PerformClick();
-                if (((int)m.WParam) == 6) D6RollButton.PerformClick();
+                if (((int)m.WParam) == HOTKEY_ID_D1Roll) D1RollButton.PerformClick();
+                if (((int)m.WParam) == HOTKEY_ID_D2Roll) D2RollButton.PerformClick();
+                if (((int)m.WParam) == HOTKEY_ID_D3Roll) D3RollButton.PerformClick();
+                if (((int)m.WParam) == HOTKEY_ID_D4Roll) D4RollButton.PerformClick();
+                if (((int)m.WParam) == HOTKEY_ID_D5Roll) D5RollButton.PerformClick();
+                if (((int)m.WParam) == HOTKEY_ID_D6Roll) D6RollButton.PerformClick();
             }
         }
 
