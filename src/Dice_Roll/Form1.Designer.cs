@@ -56,7 +56,7 @@ namespace  Dice_Roll{
             this.twitterToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.youtubeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.label1 = new System.Windows.Forms.Label();
-            this.button1 = new System.Windows.Forms.Button();
+            this.btn_rng = new System.Windows.Forms.Button();
             this.pbtn_dice10 = new System.Windows.Forms.PictureBox();
             this.pbtn_dice5 = new System.Windows.Forms.PictureBox();
             this.pbtn_dice6 = new System.Windows.Forms.PictureBox();
@@ -67,7 +67,7 @@ namespace  Dice_Roll{
             this.pbtn_dice2 = new System.Windows.Forms.PictureBox();
             this.pbtn_dice3 = new System.Windows.Forms.PictureBox();
             this.pbtn_dice1 = new System.Windows.Forms.PictureBox();
-            this.button2 = new System.Windows.Forms.Button();
+            this.btn_help = new System.Windows.Forms.Button();
             this.groupBox1.SuspendLayout();
             this.groupBox2.SuspendLayout();
             this.menuStrip1.SuspendLayout();
@@ -247,8 +247,8 @@ namespace  Dice_Roll{
             // groupBox2
             // 
             this.groupBox2.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-            this.groupBox2.Controls.Add(this.button2);
-            this.groupBox2.Controls.Add(this.button1);
+            this.groupBox2.Controls.Add(this.btn_help);
+            this.groupBox2.Controls.Add(this.btn_rng);
             this.groupBox2.Controls.Add(this.label1);
             this.groupBox2.Controls.Add(this.cbtn_total);
             this.groupBox2.Location = new System.Drawing.Point(12, 220);
@@ -380,15 +380,15 @@ namespace  Dice_Roll{
             this.label1.TabIndex = 15;
             this.label1.Text = "Created By Jane Doe";
             // 
-            // button1
+            // btn_rng
             // 
-            this.button1.Location = new System.Drawing.Point(464, 19);
-            this.button1.Name = "button1";
-            this.button1.Size = new System.Drawing.Size(39, 23);
-            this.button1.TabIndex = 16;
-            this.button1.Text = "RNG";
-            this.button1.UseVisualStyleBackColor = true;
-            this.button1.Click += new System.EventHandler(this.button1_Click);
+            this.btn_rng.Location = new System.Drawing.Point(464, 19);
+            this.btn_rng.Name = "btn_rng";
+            this.btn_rng.Size = new System.Drawing.Size(39, 23);
+            this.btn_rng.TabIndex = 16;
+            this.btn_rng.Text = "RNG";
+            this.btn_rng.UseVisualStyleBackColor = true;
+            this.btn_rng.Click += new System.EventHandler(this.btn_rng_Click);
             // 
             // pbtn_dice10
             // 
@@ -500,15 +500,15 @@ namespace  Dice_Roll{
             this.pbtn_dice1.TabIndex = 2;
             this.pbtn_dice1.TabStop = false;
             // 
-            // button2
+            // btn_help
             // 
-            this.button2.Location = new System.Drawing.Point(505, 19);
-            this.button2.Name = "button2";
-            this.button2.Size = new System.Drawing.Size(17, 23);
-            this.button2.TabIndex = 17;
-            this.button2.Text = "?";
-            this.button2.UseVisualStyleBackColor = true;
-            this.button2.Click += new System.EventHandler(this.button2_Click);
+            this.btn_help.Location = new System.Drawing.Point(505, 19);
+            this.btn_help.Name = "btn_help";
+            this.btn_help.Size = new System.Drawing.Size(17, 23);
+            this.btn_help.TabIndex = 17;
+            this.btn_help.Text = "?";
+            this.btn_help.UseVisualStyleBackColor = true;
+            this.btn_help.Click += new System.EventHandler(this.btn_help_Click);
             // 
             // Form1
             // 
@@ -595,7 +595,7 @@ namespace  Dice_Roll{
         private System.Windows.Forms.ToolStripMenuItem twitterToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem youtubeToolStripMenuItem;
         private System.Windows.Forms.Label label1;
-        private System.Windows.Forms.Button button1;
-        private System.Windows.Forms.Button button2;
+        private System.Windows.Forms.Button btn_rng;
+        private System.Windows.Forms.Button btn_help;
     }
 }

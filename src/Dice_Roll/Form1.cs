@@ -13,16 +13,16 @@ namespace Dice_Roll
         /// rolls. Each radio button handler sets all ten, so the one-true rule holds after any
         /// selection.
         /// </summary>
-        bool ico_dice1 = true;
-        bool ico_dice2 = false;
-        bool ico_dice3 = false;
-        bool ico_dice4 = false;
-        bool ico_dice5 = false;
-        bool ico_dice6 = false;
-        bool ico_dice7 = false;
-        bool ico_dice8 = false;
-        bool ico_dice9 = false;
-        bool ico_dice10 = false;
+        bool sel_dice1 = true;
+        bool sel_dice2 = false;
+        bool sel_dice3 = false;
+        bool sel_dice4 = false;
+        bool sel_dice5 = false;
+        bool sel_dice6 = false;
+        bool sel_dice7 = false;
+        bool sel_dice8 = false;
+        bool sel_dice9 = false;
+        bool sel_dice10 = false;
 
         /// <summary>
         /// Last face value of each die, 1 to 6, or 0 before it has ever been rolled. Only the dice
@@ -90,27 +90,27 @@ namespace Dice_Roll
             // Because only one flag is true, only one of these blocks runs per click. Each block
             // rerolls every die from the first up to its count, so no die keeps a value from an
             // earlier roll.
-            if (ico_dice1 == true)
+            if (sel_dice1 == true)
             {
                 num_dice1 = RollDie(pbtn_dice1);
                 // The label text is updated even while the Total checkbox hides it, so the sum is
                 // current as soon as it is shown again.
                 lbl_num_total.Text = "Total: " + Convert.ToString(num_dice1);
             }
-            if (ico_dice2 == true)
+            if (sel_dice2 == true)
             {
                 num_dice1 = RollDie(pbtn_dice1);
                 num_dice2 = RollDie(pbtn_dice2);
                 lbl_num_total.Text = "Total: " + Convert.ToString(num_dice1 + num_dice2);
             }
-            if (ico_dice3 == true)
+            if (sel_dice3 == true)
             {
                 num_dice1 = RollDie(pbtn_dice1);
                 num_dice2 = RollDie(pbtn_dice2);
                 num_dice3 = RollDie(pbtn_dice3);
                 lbl_num_total.Text = "Total: " + Convert.ToString(num_dice1 + num_dice2 + num_dice3);
             }
-            if (ico_dice4 == true)
+            if (sel_dice4 == true)
             {
                 num_dice1 = RollDie(pbtn_dice1);
                 num_dice2 = RollDie(pbtn_dice2);
@@ -118,7 +118,7 @@ namespace Dice_Roll
                 num_dice4 = RollDie(pbtn_dice4);
                 lbl_num_total.Text = "Total: " + Convert.ToString(num_dice1 + num_dice2 + num_dice3 + num_dice4);
             }
-            if (ico_dice5 == true)
+            if (sel_dice5 == true)
             {
                 num_dice1 = RollDie(pbtn_dice1);
                 num_dice2 = RollDie(pbtn_dice2);
@@ -127,7 +127,7 @@ namespace Dice_Roll
                 num_dice5 = RollDie(pbtn_dice5);
                 lbl_num_total.Text = "Total: " + Convert.ToString(num_dice1 + num_dice2 + num_dice3 + num_dice4 + num_dice5);
             }
-            if (ico_dice6 == true)
+            if (sel_dice6 == true)
             {
                 num_dice1 = RollDie(pbtn_dice1);
                 num_dice2 = RollDie(pbtn_dice2);
@@ -137,7 +137,7 @@ namespace Dice_Roll
                 num_dice6 = RollDie(pbtn_dice6);
                 lbl_num_total.Text = "Total: " + Convert.ToString(num_dice1 + num_dice2 + num_dice3 + num_dice4 + num_dice5 + num_dice6);
             }
-            if (ico_dice7 == true)
+            if (sel_dice7 == true)
             {
                 num_dice1 = RollDie(pbtn_dice1);
                 num_dice2 = RollDie(pbtn_dice2);
@@ -148,7 +148,7 @@ namespace Dice_Roll
                 num_dice7 = RollDie(pbtn_dice7);
                 lbl_num_total.Text = "Total: " + Convert.ToString(num_dice1 + num_dice2 + num_dice3 + num_dice4 + num_dice5 + num_dice6 + num_dice7);
             }
-            if (ico_dice8 == true)
+            if (sel_dice8 == true)
             {
                 num_dice1 = RollDie(pbtn_dice1);
                 num_dice2 = RollDie(pbtn_dice2);
@@ -160,7 +160,7 @@ namespace Dice_Roll
                 num_dice8 = RollDie(pbtn_dice8);
                 lbl_num_total.Text = "Total: " + Convert.ToString(num_dice1 + num_dice2 + num_dice3 + num_dice4 + num_dice5 + num_dice6 + num_dice7 + num_dice8);
             }
-            if (ico_dice9 == true)
+            if (sel_dice9 == true)
             {
                 num_dice1 = RollDie(pbtn_dice1);
                 num_dice2 = RollDie(pbtn_dice2);
@@ -173,7 +173,7 @@ namespace Dice_Roll
                 num_dice9 = RollDie(pbtn_dice9);
                 lbl_num_total.Text = "Total: " + Convert.ToString(num_dice1 + num_dice2 + num_dice3 + num_dice4 + num_dice5 + num_dice6 + num_dice7 + num_dice8 + num_dice9);
             }
-            if (ico_dice10 == true)
+            if (sel_dice10 == true)
             {
                 num_dice1 = RollDie(pbtn_dice1);
                 num_dice2 = RollDie(pbtn_dice2);
@@ -198,16 +198,16 @@ namespace Dice_Roll
         {
             // These flags must match the visibility set below, or the Roll button would roll dice
             // that are hidden or skip dice that are shown.
-            ico_dice1 = true;
-            ico_dice2 = false;
-            ico_dice3 = false;
-            ico_dice4 = false;
-            ico_dice5 = false;
-            ico_dice6 = false;
-            ico_dice7 = false;
-            ico_dice8 = false;
-            ico_dice9 = false;
-            ico_dice10 = false;
+            sel_dice1 = true;
+            sel_dice2 = false;
+            sel_dice3 = false;
+            sel_dice4 = false;
+            sel_dice5 = false;
+            sel_dice6 = false;
+            sel_dice7 = false;
+            sel_dice8 = false;
+            sel_dice9 = false;
+            sel_dice10 = false;
 
 
             // The first n picture boxes are shown for n dice and the rest hidden. The layout puts
@@ -226,16 +226,16 @@ namespace Dice_Roll
 
         private void rbtn_dice2_CheckedChanged(object sender, EventArgs e)
         {
-            ico_dice1 = false;
-            ico_dice2 = true;
-            ico_dice3 = false;
-            ico_dice4 = false;
-            ico_dice5 = false;
-            ico_dice6 = false;
-            ico_dice7 = false;
-            ico_dice8 = false;
-            ico_dice9 = false;
-            ico_dice10 = false;
+            sel_dice1 = false;
+            sel_dice2 = true;
+            sel_dice3 = false;
+            sel_dice4 = false;
+            sel_dice5 = false;
+            sel_dice6 = false;
+            sel_dice7 = false;
+            sel_dice8 = false;
+            sel_dice9 = false;
+            sel_dice10 = false;
 
             pbtn_dice1.Visible = true;
             pbtn_dice2.Visible = true;
@@ -251,16 +251,16 @@ namespace Dice_Roll
 
         private void rbtn_dice3_CheckedChanged(object sender, EventArgs e)
         {
-            ico_dice1 = false;
-            ico_dice2 = false;
-            ico_dice3 = true;
-            ico_dice4 = false;
-            ico_dice5 = false;
-            ico_dice6 = false;
-            ico_dice7 = false;
-            ico_dice8 = false;
-            ico_dice9 = false;
-            ico_dice10 = false;
+            sel_dice1 = false;
+            sel_dice2 = false;
+            sel_dice3 = true;
+            sel_dice4 = false;
+            sel_dice5 = false;
+            sel_dice6 = false;
+            sel_dice7 = false;
+            sel_dice8 = false;
+            sel_dice9 = false;
+            sel_dice10 = false;
 
             pbtn_dice1.Visible = true;
             pbtn_dice2.Visible = true;
@@ -277,16 +277,16 @@ namespace Dice_Roll
 
         private void rbtn_dice4_CheckedChanged(object sender, EventArgs e)
         {
-            ico_dice1 = false;
-            ico_dice2 = false;
-            ico_dice3 = false;
-            ico_dice4 = true;
-            ico_dice5 = false;
-            ico_dice6 = false;
-            ico_dice7 = false;
-            ico_dice8 = false;
-            ico_dice9 = false;
-            ico_dice10 = false;
+            sel_dice1 = false;
+            sel_dice2 = false;
+            sel_dice3 = false;
+            sel_dice4 = true;
+            sel_dice5 = false;
+            sel_dice6 = false;
+            sel_dice7 = false;
+            sel_dice8 = false;
+            sel_dice9 = false;
+            sel_dice10 = false;
 
             pbtn_dice1.Visible = true;
             pbtn_dice2.Visible = true;
@@ -302,16 +302,16 @@ namespace Dice_Roll
 
         private void rbtn_dice5_CheckedChanged(object sender, EventArgs e)
         {
-            ico_dice1 = false;
-            ico_dice2 = false;
-            ico_dice3 = false;
-            ico_dice4 = false;
-            ico_dice5 = true;
-            ico_dice6 = false;
-            ico_dice7 = false;
-            ico_dice8 = false;
-            ico_dice9 = false;
-            ico_dice10 = false;
+            sel_dice1 = false;
+            sel_dice2 = false;
+            sel_dice3 = false;
+            sel_dice4 = false;
+            sel_dice5 = true;
+            sel_dice6 = false;
+            sel_dice7 = false;
+            sel_dice8 = false;
+            sel_dice9 = false;
+            sel_dice10 = false;
 
             pbtn_dice1.Visible = true;
             pbtn_dice2.Visible = true;
@@ -327,16 +327,16 @@ namespace Dice_Roll
 
         private void rbtn_dice6_CheckedChanged(object sender, EventArgs e)
         {
-            ico_dice1 = false;
-            ico_dice2 = false;
-            ico_dice3 = false;
-            ico_dice4 = false;
-            ico_dice5 = false;
-            ico_dice6 = true;
-            ico_dice7 = false;
-            ico_dice8 = false;
-            ico_dice9 = false;
-            ico_dice10 = false;
+            sel_dice1 = false;
+            sel_dice2 = false;
+            sel_dice3 = false;
+            sel_dice4 = false;
+            sel_dice5 = false;
+            sel_dice6 = true;
+            sel_dice7 = false;
+            sel_dice8 = false;
+            sel_dice9 = false;
+            sel_dice10 = false;
 
             pbtn_dice1.Visible = true;
             pbtn_dice2.Visible = true;
@@ -353,16 +353,16 @@ namespace Dice_Roll
 
         private void rbtn_dice7_CheckedChanged(object sender, EventArgs e)
         {
-            ico_dice1 = false;
-            ico_dice2 = false;
-            ico_dice3 = false;
-            ico_dice4 = false;
-            ico_dice5 = false;
-            ico_dice6 = false;
-            ico_dice7 = true;
-            ico_dice8 = false;
-            ico_dice9 = false;
-            ico_dice10 = false;
+            sel_dice1 = false;
+            sel_dice2 = false;
+            sel_dice3 = false;
+            sel_dice4 = false;
+            sel_dice5 = false;
+            sel_dice6 = false;
+            sel_dice7 = true;
+            sel_dice8 = false;
+            sel_dice9 = false;
+            sel_dice10 = false;
 
             pbtn_dice1.Visible = true;
             pbtn_dice2.Visible = true;
@@ -378,16 +378,16 @@ namespace Dice_Roll
 
         private void rbtn_dice8_CheckedChanged(object sender, EventArgs e)
         {
-            ico_dice1 = false;
-            ico_dice2 = false;
-            ico_dice3 = false;
-            ico_dice4 = false;
-            ico_dice5 = false;
-            ico_dice6 = false;
-            ico_dice7 = false;
-            ico_dice8 = true;
-            ico_dice9 = false;
-            ico_dice10 = false;
+            sel_dice1 = false;
+            sel_dice2 = false;
+            sel_dice3 = false;
+            sel_dice4 = false;
+            sel_dice5 = false;
+            sel_dice6 = false;
+            sel_dice7 = false;
+            sel_dice8 = true;
+            sel_dice9 = false;
+            sel_dice10 = false;
 
             pbtn_dice1.Visible = true;
             pbtn_dice2.Visible = true;
@@ -404,16 +404,16 @@ namespace Dice_Roll
 
         private void rbtn_dice9_CheckedChanged(object sender, EventArgs e)
         {
-            ico_dice1 = false;
-            ico_dice2 = false;
-            ico_dice3 = false;
-            ico_dice4 = false;
-            ico_dice5 = false;
-            ico_dice6 = false;
-            ico_dice7 = false;
-            ico_dice8 = false;
-            ico_dice9 = true;
-            ico_dice10 = false;
+            sel_dice1 = false;
+            sel_dice2 = false;
+            sel_dice3 = false;
+            sel_dice4 = false;
+            sel_dice5 = false;
+            sel_dice6 = false;
+            sel_dice7 = false;
+            sel_dice8 = false;
+            sel_dice9 = true;
+            sel_dice10 = false;
 
             pbtn_dice1.Visible = true;
             pbtn_dice2.Visible = true;
@@ -433,16 +433,16 @@ namespace Dice_Roll
         /// </summary>
         private void rbtn_dice10_CheckedChanged(object sender, EventArgs e)
         {
-            ico_dice1 = false;
-            ico_dice2 = false;
-            ico_dice3 = false;
-            ico_dice4 = false;
-            ico_dice5 = false;
-            ico_dice6 = false;
-            ico_dice7 = false;
-            ico_dice8 = false;
-            ico_dice9 = false;
-            ico_dice10 = true;
+            sel_dice1 = false;
+            sel_dice2 = false;
+            sel_dice3 = false;
+            sel_dice4 = false;
+            sel_dice5 = false;
+            sel_dice6 = false;
+            sel_dice7 = false;
+            sel_dice8 = false;
+            sel_dice9 = false;
+            sel_dice10 = true;
 
             pbtn_dice1.Visible = true;
             pbtn_dice2.Visible = true;
@@ -540,14 +540,14 @@ namespace Dice_Roll
         /// Each click creates and shows a new, independent, modeless window, so several can be open
         /// at once. None of them blocks the dice form.
         /// </summary>
-        private void button1_Click(object sender, EventArgs e)
+        private void btn_rng_Click(object sender, EventArgs e)
         {
             Form2 form2 = new Form2();
             form2.Show();
 
         }
 
-        private void button2_Click(object sender, EventArgs e)
+        private void btn_help_Click(object sender, EventArgs e)
         {
             // The \n breaks the message onto two lines in the dialog.
             MessageBox.Show("The RNG (Random Number Generator) Button\nopens a new window where you can get random numbers!");

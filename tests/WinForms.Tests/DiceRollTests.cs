@@ -61,7 +61,7 @@ namespace Dice.Tests
         [Fact]
         public void RngDrawsBetweenTheTypedBoundsAndSaysWhenOneIsNotAWholeNumber()
         {
-            Get<Button>("button1").PerformClick();
+            Get<Button>("btn_rng").PerformClick();
             var rng = Application.OpenForms.OfType<Dice_Roll.Form2>().Last();
             Get<TextBox>(rng, "txt_min").Text = "12";
             Get<TextBox>(rng, "txt_max").Text = "10";
