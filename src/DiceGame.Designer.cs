@@ -33,7 +33,7 @@ namespace Dice
             this.components = new global::System.ComponentModel.Container();
             var resources = new global::System.ComponentModel.ComponentResourceManager(typeof(DiceGame));
             this.RollButton = new global::System.Windows.Forms.Button();
-            this.prgressbar = new global::System.Windows.Forms.ProgressBar();
+            this.progressbar = new global::System.Windows.Forms.ProgressBar();
             this.tmrTimer = new global::System.Windows.Forms.Timer(this.components);
             this.PicDice2 = new global::System.Windows.Forms.PictureBox();
             this.PicDice1 = new global::System.Windows.Forms.PictureBox();
@@ -54,12 +54,12 @@ namespace Dice
             this.RollButton.Text = "Roll";
             this.RollButton.UseVisualStyleBackColor = false;
             // 
-            // prgressbar
+            // progressbar
             // 
-            this.prgressbar.Location = new global::System.Drawing.Point(1, 217);
-            this.prgressbar.Name = "prgressbar";
-            this.prgressbar.Size = new global::System.Drawing.Size(264, 23);
-            this.prgressbar.TabIndex = 2;
+            this.progressbar.Location = new global::System.Drawing.Point(1, 217);
+            this.progressbar.Name = "progressbar";
+            this.progressbar.Size = new global::System.Drawing.Size(264, 23);
+            this.progressbar.TabIndex = 2;
             // 
             // PicDice2
             // 
@@ -95,7 +95,7 @@ namespace Dice
             this.AutoScaleMode = global::System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new global::System.Drawing.Size(264, 241);
             this.Controls.Add(this.Label1);
-            this.Controls.Add(this.prgressbar);
+            this.Controls.Add(this.progressbar);
             this.Controls.Add(this.RollButton);
             this.Controls.Add(this.PicDice2);
             this.Controls.Add(this.PicDice1);
@@ -187,22 +187,22 @@ namespace Dice
 
 
         [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
-        [global::System.Runtime.CompilerServices.AccessedThroughProperty("prgressbar")]
-        private global::System.Windows.Forms.ProgressBar _prgressbar;
+        [global::System.Runtime.CompilerServices.AccessedThroughProperty("progressbar")]
+        private global::System.Windows.Forms.ProgressBar _progressbar;
 
-        internal virtual global::System.Windows.Forms.ProgressBar prgressbar
+        internal virtual global::System.Windows.Forms.ProgressBar progressbar
         {
             [global::System.Diagnostics.DebuggerNonUserCode()]
             get
             {
-                return _prgressbar;
+                return _progressbar;
             }
 
             [global::System.Diagnostics.DebuggerNonUserCode()]
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                _prgressbar = value;
+                _progressbar = value;
             }
         }
 

@@ -22,14 +22,14 @@ namespace Dice
             rndm = new Random();
             // With the bar's default range of 0 to 100, 5 per tick fills it on the 20th tick: 19
             // ticks draw faces, the 20th shows the total.
-            prgressbar.Increment(5);
-            if (prgressbar.Value == 100)
+            progressbar.Increment(5);
+            if (progressbar.Value == progressbar.Maximum)
             {
                 tmrTimer.Stop();
                 // This tick draws nothing, so the total matches the faces already shown, 2 to 12.
                 Label1.Text = (dice1 + dice2).ToString();
                 // Resetting to 0 lets the next roll count 20 ticks again.
-                prgressbar.Value = 0;
+                progressbar.Value = 0;
             }
             else
             {

@@ -19,7 +19,7 @@ namespace Dice.Tests
             Assert.InRange(dice1, 1, 6);
             Assert.InRange(dice2, 1, 6);
             Assert.Equal((dice1 + dice2).ToString(), form.Label1.Text);
-            Assert.Equal(0, form.prgressbar.Value);
+            Assert.Equal(0, form.progressbar.Value);
             Assert.NotNull(form.PicDice1.Image);
         }
     }
