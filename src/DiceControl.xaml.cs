@@ -75,8 +75,6 @@ namespace Dice {
 			// angles.
 			modelRotation = Matrix3DHelper.CreateRotationZ(z * 0.01) * Matrix3DHelper.CreateRotationX(-y * 0.01) * Matrix3DHelper.CreateRotationY(x * 0.01) * modelRotation;
 
-			Vector3D euler = Matrix3DHelper.GetEulerDegrees(modelRotation);
-
 			Rotate(modelRotation, localPosition, Front, Back, Left, Right, Top, Bottom);
 		}
 		/// <summary>
@@ -253,14 +251,12 @@ namespace Dice {
 			else if(animation == AnimationType.Rotating)
 				animationTimer.Stop();
 
-			var p = position;
-
-			dX = p.X - lastPosition.X;
-			dY = p.Y - lastPosition.Y;
+			dX = position.X - lastPosition.X;
+			dY = position.Y - lastPosition.Y;
 
 			RotateModel(dX, dY);
 
-			lastPosition = p;
+			lastPosition = position;
 		}
 
 		public void Press(Point position) {

@@ -30,16 +30,16 @@ namespace Dice
 
         private void InitializeAppBar()
         {
-            ApplicationBarMenuItem review= new ApplicationBarMenuItem(AppResources.Review);
-            review.Click += new EventHandler(ApplicationBarMenuItem_Click_1);
+            ApplicationBarMenuItem reviewMenuItem = new ApplicationBarMenuItem(AppResources.Review);
+            reviewMenuItem.Click += new EventHandler(OnReviewItemClick);
 
             ApplicationBarMenuItem settingsMenuItem = new ApplicationBarMenuItem(AppResources.Settings);
             settingsMenuItem.Click += new EventHandler(OnSettingsItemClick);
 
             ApplicationBarMenuItem aboutMenuItem = new ApplicationBarMenuItem(AppResources.About);
-            aboutMenuItem.Click += new EventHandler(ApplicationBarMenuItem_Click);
+            aboutMenuItem.Click += new EventHandler(OnAboutItemClick);
 
-            ApplicationBar.MenuItems.Add(review);
+            ApplicationBar.MenuItems.Add(reviewMenuItem);
             ApplicationBar.MenuItems.Add(settingsMenuItem);
             ApplicationBar.MenuItems.Add(aboutMenuItem);
         }
@@ -98,12 +98,12 @@ namespace Dice
             NavigationService.Navigate(new Uri("/SettingsPage.xaml", UriKind.Relative));
         }
 
-        private void ApplicationBarMenuItem_Click(object sender, EventArgs e)
+        private void OnAboutItemClick(object sender, EventArgs e)
         {
             NavigationService.Navigate(new Uri("/AboutPage.xaml", UriKind.Relative));
         }
 
-        private void ApplicationBarMenuItem_Click_1(object sender, EventArgs e)
+        private void OnReviewItemClick(object sender, EventArgs e)
         {
             MarketplaceReviewTask marketplaceReviewTask = new MarketplaceReviewTask();
             marketplaceReviewTask.Show();
